@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+
+namespace Alritec.FTaxBase
+{
+	[Serializable]
+	public class OtherObjExt
+	{
+		private List<Dlllist> mDllList;
+
+		/// <summary>
+		/// There is no setter and nothing here creates the list, so it stays null unless set by
+		/// serialization.
+		/// </summary>
+		public List<Dlllist> dlllist
+		{
+			 get
+			{
+				return this.mDllList;
+			}
+		}
+	}
+}
