@@ -21,7 +21,7 @@ namespace clep
             //程序当前路径（去掉文件，只有目录+runtime）
             string demoPath = AppDomain.CurrentDomain.BaseDirectory;
             //根路径
-            string rootPath = Path.GetDirectoryName(demoPath.TrimEnd('\\'));
+            string rootPath = Path.GetDirectoryName(demoPath.TrimEnd('\\', '/'));
             //要处理的数据库
             string dbpath = rootPath + @"\cc3268.dll";
 
