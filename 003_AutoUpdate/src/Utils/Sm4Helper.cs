@@ -1,5 +1,6 @@
 using System.Runtime.InteropServices;
 using System.Text;
+using static GM_x86; // SM4_encrypt_ecb/SM4_decrypt_ecb of GM_x86.dll (stand-in: stubs/GM_x86)
 
 namespace AutoUpdate.Utils
 {
@@ -8,12 +9,6 @@ namespace AutoUpdate.Utils
     /// </summary>
     public class Sm4Helper
     {
-        [DllImport("GM_x86.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
-        private static extern void SM4_encrypt_ecb(byte[] key, int mode, byte[] plaintext, int plaintext_len, byte[] enc_output);
-
-        [DllImport("GM_x86.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
-        private static extern void SM4_decrypt_ecb(byte[] key, int mode, byte[] ciphertext, int ciphertext_len, byte[] dec_output);
-
         /// <summary>
         /// 加密
         /// </summary>
@@ -22,9 +17,10 @@ namespace AutoUpdate.Utils
         /// <returns></returns>
         public static string Encrypt(string str, string key)
         {
-            var resultLength = str.Length / 3 * 4 + 128;
+            var input = Encoding.UTF8.GetBytes(str);
+            var resultLength = input.Length / 3 * 4 + 128;
             var result = new byte[resultLength];
-            SM4_encrypt_ecb(Encoding.UTF8.GetBytes(key), 1, Encoding.UTF8.GetBytes(str), str.Length, result);
+            SM4_encrypt_ecb(Encoding.UTF8.GetBytes(key), 1, input, input.Length, result);
             var strResult = Encoding.UTF8.GetString(result);
             strResult = strResult.Remove(strResult.IndexOf('\0'));
             return strResult;
