@@ -20,7 +20,6 @@ namespace Alritec.FTaxBase
         [MethodImpl(MethodImplOptions.NoInlining)]
         static CertInfo()
         {
-            AppHost.AppBootstrapper.Initialize();
             InitializeCertificate();
         }
 

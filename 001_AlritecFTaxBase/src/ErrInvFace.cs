@@ -32,7 +32,6 @@ namespace Alritec.FTaxBase
         [MethodImpl(MethodImplOptions.NoInlining)]
         static ErrInvFace()
         {
-            AppHost.AppBootstrapper.Initialize();
             InitializeError();
         }
 

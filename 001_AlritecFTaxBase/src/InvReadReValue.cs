@@ -27,7 +27,6 @@ namespace Alritec.FTaxBase
         [MethodImpl(MethodImplOptions.NoInlining)]
         static InvReadReValue()
         {
-            AppHost.AppBootstrapper.Initialize();
             InitializeValues();
         }
 

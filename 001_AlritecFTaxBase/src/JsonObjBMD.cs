@@ -64,7 +64,6 @@ namespace Alritec.FTaxBase
         [MethodImpl(MethodImplOptions.NoInlining)]
         static JsonObjBMD()
         {
-            AppHost.AppBootstrapper.Initialize();
             InitializeConfig();
         }
 

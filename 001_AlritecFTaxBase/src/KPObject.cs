@@ -13,14 +13,14 @@ namespace Alritec.FTaxBase
     {
         private string exeHashValue;
         private string baseHashValue;
-        private List<Dlllist> dllEntries;
+        private List<OtherObject> dllEntries;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public KPObject()
         {
             // The list is created here and the property has no setter, so callers add to this same
             // list and never replace it.
-            dllEntries = new List<Dlllist>();
+            dllEntries = new List<OtherObject>();
         }
 
         public string exehash
@@ -57,7 +57,7 @@ namespace Alritec.FTaxBase
         /// Read-only from outside; a serializer that needs a setter can only fill it by adding to
         /// the existing list.
         /// </summary>
-        public List<Dlllist> dlllist
+        public List<OtherObject> dlllist
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
@@ -69,9 +69,6 @@ namespace Alritec.FTaxBase
         [MethodImpl(MethodImplOptions.NoInlining)]
         static KPObject()
         {
-            // Bootstrapper runs first, then hash setup, matching the order used by the other
-            // types.
-            AppHost.AppBootstrapper.Initialize();
             InitializeHashes();
         }
 
@@ -167,7 +164,6 @@ namespace App.Invoicing
         [MethodImpl(MethodImplOptions.NoInlining)]
         static JsDiskApi()
         {
-            AppHost.AppBootstrapper.Initialize();
             InitializeDevice();
         }
 

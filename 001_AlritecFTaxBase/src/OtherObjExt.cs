@@ -6,13 +6,13 @@ namespace Alritec.FTaxBase
 	[Serializable]
 	public class OtherObjExt
 	{
-		private List<Dlllist> mDllList;
+		private List<OtherObject> mDllList;
 
 		/// <summary>
 		/// There is no setter and nothing here creates the list, so it stays null unless set by
 		/// serialization.
 		/// </summary>
-		public List<Dlllist> dlllist
+		public List<OtherObject> dlllist
 		{
 			 get
 			{

@@ -32,7 +32,6 @@ namespace Alritec.FTaxBase
         [MethodImpl(MethodImplOptions.NoInlining)]
         static ReadNewInfoTotal()
         {
-            AppHost.AppBootstrapper.Initialize();
             InitializeTotals();
         }
 

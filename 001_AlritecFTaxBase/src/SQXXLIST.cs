@@ -99,5 +99,14 @@ namespace Alritec.FTaxBase
         /// Flags are set one by one; no field here implies another.
         /// </summary>
         public bool IsRefinedOilStation;
+
+        /// <summary>
+        /// 是否授权普通发票、专用发票，是否特定企业（同 IsGeneralInvoice、IsSpecialInvoice、IsSpecificEnterprise）
+        /// </summary>
+        public bool ISPTFP { get { return this.IsGeneralInvoice; } }
+
+        public bool ISZYFP { get { return this.IsSpecialInvoice; } }
+
+        public bool ISTDQY { get { return this.IsSpecificEnterprise; } }
     }
 }

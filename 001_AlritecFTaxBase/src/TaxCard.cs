@@ -373,9 +373,7 @@ namespace Alritec.FTaxBase
         {
             get
             {
-                // Always returns null. GetStateInfo also returns null, so there is no other source
-                // of a state object.
-                return null;
+                return TaxDevice.StateInfo;
             }
         }
         //开票员信息
@@ -383,8 +381,7 @@ namespace Alritec.FTaxBase
         {
             get
             {
-                // Always returns null.
-                return null;
+                return TaxDevice.SQInfo;
             }
         }
         //授权企业类型
@@ -392,8 +389,7 @@ namespace Alritec.FTaxBase
         {
             get
             {
-                // Always returns null.
-                return null;
+                return TaxDevice.QYLX;
             }
         }
         /// <summary>
@@ -415,11 +411,11 @@ namespace Alritec.FTaxBase
         {
             get
             {
-                // Returns the zero value of CTaxCardMode. The setter discards the assigned mode.
-                return default(CTaxCardMode);
+                return TaxDevice.Mode;
             }
             set
             {
+                TaxDevice.Mode = value;
             }
         }
 
@@ -443,12 +439,11 @@ namespace Alritec.FTaxBase
         {
             get
             {
-                // Always returns 0. The setter discards the value, so RetCode does not carry the
-                // result of the last call.
-                return 0;
+                return TaxDevice.RetCode;
             }
             set
             {
+                TaxDevice.RetCode = value;
             }
         }
         /// <summary>
@@ -469,8 +464,7 @@ namespace Alritec.FTaxBase
         {
             get
             {
-                // Always returns null.
-                return null;
+                return TaxDevice.TaxCode;
             }
         }
         /// <summary>
@@ -633,8 +627,7 @@ namespace Alritec.FTaxBase
         {
             get
             {
-                // Always returns DateTime.MinValue, and so does GetCardClock().
-                return new DateTime();
+                return TaxDevice.Clock;
             }
         }
         /// <summary>
@@ -836,12 +829,7 @@ namespace Alritec.FTaxBase
         #endregion
         #region 构造函数
 
-        /// <summary>
-        /// The constructor is private, so instances can only come from inside the class.
-        /// CreateInstance always returns null and never calls this constructor, and
-        /// mTaxCardInstance is never assigned.
-        /// </summary>
-        private TaxCard(CTaxCardType Type)
+        public TaxCard(CTaxCardType Type = CTaxCardType.TAXCARD_BUTT)
         {
             this.mTaxCardType = Type;
         }
@@ -897,9 +885,11 @@ namespace Alritec.FTaxBase
         /// <returns>TaxCard实例</returns>
         public static TaxCard CreateInstance(CTaxCardType Type)
         {
-            // Always returns null, so any chained member access on the result throws
-            // NullReferenceException.
-            return null;
+            if (mTaxCardInstance == null)
+            {
+                mTaxCardInstance = new TaxCard(Type);
+            }
+            return mTaxCardInstance;
         }
 
         /// <summary>
@@ -908,8 +898,7 @@ namespace Alritec.FTaxBase
         /// <returns></returns>
         public bool TaxCardOpen(string A)
         {
-            // All TaxCardOpen overloads and OpenTaxCard always return true. The argument values
-            // are ignored.
+            // This overload and OpenTaxCard always return true. The argument values are ignored.
             return true;
         }
         /// <summary>
@@ -928,7 +917,7 @@ namespace Alritec.FTaxBase
         /// <returns></returns>
         public bool TaxCardOpen(string A, string DBSendName)
         {
-            return true;
+            return TaxDevice.Open(A);
         }
         /// <summary>
         /// 打开税控卡
@@ -1071,12 +1060,9 @@ namespace Alritec.FTaxBase
         /// </summary>
         /// <param name="DetailsObj"></param>
         /// <returns></returns>
-        public bool GetFirstOffLineInv(out InvSimpleDetail DetailsObj)
+        public bool GetFirstOffLineInv(ref InvSimpleDetail DetailsObj)
         {
-            // Returns true while setting DetailsObj to null. A true result does not guarantee a
-            // non-null detail.
-            DetailsObj = null;
-            return true;
+            return TaxDevice.GetFirstOffLineInv(ref DetailsObj);
 
         }
         /// <summary>
@@ -2067,17 +2053,16 @@ namespace Alritec.FTaxBase
         /// </summary>
         public List<string> GetCSDate(int YearMonthInt)
         {
-            // Always returns null.
-            return null;
+            return TaxDevice.GetCSDate(YearMonthInt);
         }
         /// <summary>
         /// 获取抄税抄报时间
         /// </summary>
         /// <param name="startTime"></param>
         /// <param name="endTime"></param>
-        public void GetReportTimes(int flag, out DateTime startTime, out DateTime endTime)
+        public void GetReportTimes(int flag, ref DateTime startTime, ref DateTime endTime)
         {
-            // Both out times are DateTime.MinValue for every flag.
+            // No report has been made, so both times are DateTime.MinValue for every flag.
             startTime = new DateTime();
             endTime = new DateTime();
         }
@@ -2280,7 +2265,7 @@ namespace Alritec.FTaxBase
         /// <returns></returns>
         public bool SetCardClock(DateTime Date)
         {
-            // Always returns true, and TaxClock stays DateTime.MinValue afterwards.
+            TaxDevice.SetClock(Date);
             return true;
         }
 

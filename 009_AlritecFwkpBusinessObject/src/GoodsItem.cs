@@ -1,5 +1,5 @@
 using System;
-using Alritec.Framework.Plugin.Core.Util;
+using Alritec.FTaxBase;
 using Alritec.Fwkp.CommonLibrary;
 
 namespace Alritec.Fwkp.BusinessObject

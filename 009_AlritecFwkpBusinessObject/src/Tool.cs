@@ -4,6 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Globalization;
+using Alritec.FTaxBase;
 
 namespace Alritec.Fwkp.BusinessObject
 {

@@ -2,7 +2,6 @@ using Alritec.FTaxBase.Djgl;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using TaxCardX;
 
 namespace Alritec.FTaxBase.Djgl{
 	/// <summary>

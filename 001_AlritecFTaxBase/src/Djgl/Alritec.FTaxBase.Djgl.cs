@@ -2,7 +2,6 @@ using Alritec.FTaxBase.Djgl;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using TaxCardX;
 
 
 namespace Alritec.FTaxBase.Djgl
@@ -13,8 +12,8 @@ namespace Alritec.FTaxBase.Djgl
 	public class DjglClientBus
 	{
 		/// <summary>
-		/// Static, so every use of DjglClientBus shares this one GoldTax holder.
+		/// Static, so every use of DjglClientBus shares this one device holder.
 		/// </summary>
-		private static GoldTax TaxCard;
+		private static object TaxCard;
 	}
 }

@@ -12,9 +12,6 @@ namespace App.Invoicing
     {
         static DeviceSession()
         {
-            // Must run before the device calls below, because each type in this set starts its
-            // static setup the same way.
-            AppHost.AppBootstrapper.Initialize();
             // Shutdown comes before preparation, so a fresh session starts from a closed device
             // state.
             ShutdownDevice();

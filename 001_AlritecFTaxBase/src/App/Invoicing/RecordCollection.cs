@@ -131,7 +131,6 @@ namespace App.Invoicing
         {
             // Static setup runs before the first use of the collection, whether through an
             // instance or a static call.
-            AppHost.AppBootstrapper.Initialize();
             InitializeRecords();
         }
 
