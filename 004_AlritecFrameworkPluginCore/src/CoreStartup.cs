@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
+using Alritec.Framework.Plugin.Core.Plugin;
 using Alritec.Framework.Plugin.Core.Util;
 using log4net;
 
@@ -12,20 +14,40 @@ namespace Alritec.Framework.Plugin.Core
         private static readonly ILog log;
         private List<string> plugInFiles;
 
-        public static void LoadProperty()
+        /// <summary>
+        /// Loads the settings file (settings.xml) of the given folder into PropertyUtil.
+        /// </summary>
+        public static void LoadProperty(string dir)
         {
+            PropertyUtil.Initialize(dir, "settings.xml", ROOT_NAME);
         }
 
+        /// <summary>
+        /// Loads the .addin files beside the given assembly into PlugInTree, then their assemblies.
+        /// </summary>
         public static void LoadPlugins(Assembly asm)
         {
+            CoreStartup startup = new CoreStartup();
+            startup.plugInFiles = new List<string>();
+            startup.AddPlugInsFromDirectory(Path.GetDirectoryName(asm.Location));
+            PlugInTree.Load(startup.plugInFiles);
+            startup.RunInitialization();
         }
 
         private void AddPlugInsFromDirectory(string plugInDir)
         {
+            plugInFiles.AddRange(FileUtil.SearchDirectory(plugInDir, ".addin"));
         }
 
         private void RunInitialization()
         {
+            foreach (PlugIn plugIn in PlugInTree.PlugIns)
+            {
+                foreach (Runtime runtime in plugIn.Runtimes)
+                {
+                    runtime.Load(Path.GetDirectoryName(plugIn.PlugInFileName));
+                }
+            }
         }
 
         static CoreStartup()
@@ -33,8 +55,7 @@ namespace Alritec.Framework.Plugin.Core
             CoreStartup.NotifyInitializing();
             CoreStartup.NotifyInitialized();
             APP_NAME = "Alritec.FT.Begin.JSE";
-            // ROOT_NAME gets the default only when no root name is preset; otherwise it keeps its
-            // prior value.
+            // ROOT_NAME gets the default only when no root name is preset.
             if (!CoreStartup.IsRootNamePreset())
             {
                 ROOT_NAME = "EAIS";
@@ -46,7 +67,7 @@ namespace Alritec.Framework.Plugin.Core
 
         internal static bool IsRootNamePreset()
         {
-            return true;
+            return ROOT_NAME != null;
         }
 
         internal static void NotifyInitialized()

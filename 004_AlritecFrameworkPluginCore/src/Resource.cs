@@ -6,17 +6,17 @@ using System.Globalization;
 using System.Resources;
 using System.Runtime.CompilerServices;
 
-namespace Alritec.Framework.Plugin.Core
+namespace Alritec.Framework.Plugin.Core.Properties
 {
 	[GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "15.0.0.0"), DebuggerNonUserCode]
-	internal class Resource
+	internal partial class Resources
 	{
 		private static object resourceMan;
 
 		private static object resourceCulture;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal Resource()
+		internal Resources()
 		{
 		}
 
@@ -26,7 +26,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(ResourceManager);
+				return resourceMan as ResourceManager ?? (ResourceManager)(resourceMan = new BlankResourceManager());
 			}
 		}
 
@@ -36,11 +36,12 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(CultureInfo);
+				return (CultureInfo)resourceCulture;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				resourceCulture = value;
 			}
 		}
 
@@ -49,7 +50,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -58,7 +59,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -67,7 +68,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -76,7 +77,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -85,7 +86,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -94,7 +95,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -103,7 +104,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -112,7 +113,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -121,7 +122,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -130,7 +131,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -139,7 +140,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -148,7 +149,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -157,7 +158,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -166,7 +167,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -175,7 +176,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -184,7 +185,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -193,7 +194,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -211,7 +212,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -220,7 +221,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -229,7 +230,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -238,7 +239,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -247,7 +248,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -256,7 +257,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -265,7 +266,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -274,7 +275,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -283,7 +284,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -292,7 +293,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -301,7 +302,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -310,7 +311,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -319,7 +320,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -328,7 +329,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -337,7 +338,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -346,7 +347,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -355,7 +356,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -364,7 +365,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -373,7 +374,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -382,7 +383,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -391,7 +392,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -400,7 +401,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -409,7 +410,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -418,7 +419,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -427,7 +428,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -436,7 +437,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -445,7 +446,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -454,7 +455,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -463,7 +464,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -472,7 +473,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -481,7 +482,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -490,7 +491,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -499,7 +500,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -508,7 +509,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -517,7 +518,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -526,7 +527,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -535,7 +536,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -544,7 +545,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -553,7 +554,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -562,7 +563,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -571,7 +572,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -580,7 +581,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 
@@ -589,7 +590,7 @@ namespace Alritec.Framework.Plugin.Core
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return default(Bitmap);
+				return Blank();
 			}
 		}
 	}

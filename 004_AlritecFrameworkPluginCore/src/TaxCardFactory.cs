@@ -3,8 +3,8 @@ namespace Alritec.Framework.Plugin.Core
     using Alritec.FTaxBase;
 
     /// <summary>
-    /// Static holder for the configured tax-card type and a shared lock object; the private
-    /// constructor means it is never instantiated.
+    /// Hands out the shared tax card of the configured type; the private constructor means it is
+    /// never instantiated.
     /// </summary>
     public sealed class TaxCardFactory
     {
@@ -19,8 +19,22 @@ namespace Alritec.Framework.Plugin.Core
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static TaxCard CreateTaxCard()
         {
-            // CreateTaxCard always returns null, so callers must handle a null card.
-            return null;
+            return CreateTaxCard(CardType);
+        }
+
+        /// <summary>
+        /// The one shared card: made on the first call with the type asked for, then handed out as is.
+        /// </summary>
+        public static TaxCard CreateTaxCard(CTaxCardType type)
+        {
+            lock (padlock)
+            {
+                if (instance == null)
+                {
+                    instance = TaxCard.CreateInstance(type);
+                }
+                return instance;
+            }
         }
         static TaxCardFactory()
         {

@@ -86,7 +86,7 @@ namespace Alritec.Framework.Plugin.Core
 			e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
 			//表示绘制节点
 			Rectangle bounds = new Rectangle(0, e.Node.Bounds.Top, this.Width, e.Node.Bounds.Height);
-			if ((e.State & TreeNodeStates.Selected) != TreeNodeStates.None)   //判断节点是否被选中
+			if ((e.State & TreeNodeStates.Selected) != 0)   //判断节点是否被选中
 			{
 				Rectangle rect = new Rectangle(Margin, e.Node.Bounds.Top + Margin, this.Width - 2 * Margin - 1, e.Node.Bounds.Height - 2 * Margin);
 				e.Graphics.FillRectangle(new SolidBrush(System.Drawing.Color.FromArgb(214, 235, 255)), rect);

@@ -11,27 +11,24 @@ namespace Alritec.Framework.Plugin.Core.Command
         [MethodImpl(MethodImplOptions.NoInlining)]
         bool IBaseCommand.isValid()
         {
-            // Always valid, regardless of SetValid, so overriding SetValid has no effect through
-            // IBaseCommand.
-            return true;
+            return SetValid();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         void IBaseCommand.Run()
         {
-            // Does nothing and never calls RunCommand, so overriding RunCommand changes no
-            // behaviour reached through IBaseCommand.
-            return;
+            if (((IBaseCommand)this).isValid())
+            {
+                RunCommand();
+            }
         }
 
         object IBaseCommand.Owner
         {
-            // Reads as null even after a set, because the setter discards the value and the owner
-            // field is not used.
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
+            get { return owner; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { owner = value; }
         }
 
         /// <summary>
@@ -41,8 +38,21 @@ namespace Alritec.Framework.Plugin.Core.Command
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected Alritec.Framework.Plugin.Core.Controls.DockForm ShowForm<T>()
         {
-            // Always returns null for any T; callers must handle a null form.
-            return null;
+            // The form opens as a child of the owner window: an MDI child when the owner is an
+            // MDI container.
+            Alritec.Framework.Plugin.Core.Controls.DockForm form = (Alritec.Framework.Plugin.Core.Controls.DockForm)System.Activator.CreateInstance(typeof(T));
+            Form ownerForm = owner as Form;
+            if (ownerForm != null && ownerForm.IsMdiContainer)
+            {
+                form.MdiParent = ownerForm;
+            }
+            else
+            {
+                form.Owner = ownerForm;
+            }
+            form.FormClosed += form_FormClosed;
+            form.Show();
+            return form;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -74,11 +84,10 @@ namespace Alritec.Framework.Plugin.Core.Command
         private bool isChecked;
         bool ICheckableCommand.Checked
         {
-            // Always reports checked; a set is discarded and isChecked is never updated.
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return true; }
+            get { return isChecked; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { isChecked = value; }
         }
     }
 

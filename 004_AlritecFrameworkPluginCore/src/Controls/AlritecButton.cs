@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using Alritec.Framework.Plugin.Core.Helper;
 
 namespace Alritec.Framework.Plugin.Core.Controls
 {

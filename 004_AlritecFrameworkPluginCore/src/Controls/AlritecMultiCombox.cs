@@ -9,6 +9,7 @@ using System.Windows.Forms;
 
 namespace Alritec.Framework.Plugin.Core.Controls
 {
+    using Control = System.Windows.Forms.Control;
     /// <summary>
     /// 提供一个类似Combox下拉菜单的自定义控件；下拉菜单可设置多列显示、自动提示填充等功能
     /// </summary>

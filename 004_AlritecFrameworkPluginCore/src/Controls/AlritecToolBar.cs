@@ -11,6 +11,7 @@ using System.Linq;
 
 namespace Alritec.Framework.Plugin.Core.Controls
 {
+    using Control = System.Windows.Forms.Control;
     /// <summary>
     /// 工具条组件
     /// </summary>
@@ -35,9 +36,9 @@ namespace Alritec.Framework.Plugin.Core.Controls
         #endregion
 
         #region 窗体初始化
-        private tpButton leftButton;       //左侧滚动按钮
-        private tpButton rightButton;      //右侧滚动按钮
-        private tpButton expandButton;	//展开菜单按钮
+        private Button leftButton;       //左侧滚动按钮
+        private Button rightButton;      //右侧滚动按钮
+        private Button expandButton;	//展开菜单按钮
 
         private int _curPos;
         private int _pageSize;
@@ -52,7 +53,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
             // 25 ms between ticks, roughly 40 frames a second of scroll animation when the timer
             // runs.
             timer1.Interval = 25;
-            leftButton = new tpButton();
+            leftButton = new Button();
             // Height is still the default here; OnPaint moves this button to its real place before
             // showing it.
             leftButton.Location = new Point(19, Height - 0);
@@ -69,7 +70,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
             leftButton.Click += new EventHandler(this.tpButton_Click);
             Controls.Add(leftButton);
 
-            rightButton = new tpButton();
+            rightButton = new Button();
             rightButton.Location = new Point(Width - 21, Height - 0);
             rightButton.FlatStyle = FlatStyle.Flat;
             rightButton.FlatAppearance.BorderSize = 0;
@@ -84,7 +85,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
             rightButton.Click += new EventHandler(this.tpButton_Click);
             Controls.Add(rightButton);
 
-            expandButton = new tpButton();
+            expandButton = new Button();
             expandButton.Location = new Point(Width - 40, Height - 20);
             expandButton.FlatStyle = FlatStyle.Flat;
             expandButton.FlatAppearance.BorderSize = 0;
@@ -146,11 +147,11 @@ namespace Alritec.Framework.Plugin.Core.Controls
         {
             // The left arrow raises _curPos and the right arrow lowers it; there is no bound check
             // here, and OnPaint shows the left arrow only while _curPos > 0.
-            if ((sender as tpButton) == leftButton)
+            if ((sender as Button) == leftButton)
             {
                 ++_curPos;
             }
-            else if ((sender as tpButton) == rightButton)
+            else if ((sender as Button) == rightButton)
             {
                 --_curPos;
             }
@@ -234,7 +235,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
             // A duplicate Text is silently ignored, so the first node with a given caption wins.
             if (resItem.Text == null)
             {
-                ToolBarItem item = new ToolBarItem(text, menuID, image);
+                ToolBarItem item = new ToolBarItem { Text = text, MenuID = menuID, Bitmap = image };
                 _sortedItems.Add(_sortedItems.Count, item);
             }
         }
@@ -363,8 +364,8 @@ namespace Alritec.Framework.Plugin.Core.Controls
                     pe.Graphics.DrawString((string)this._sortedItems[i].Text, serifFont, SystemBrushes.ControlText, (float)values[0].X + ((42 - size.Width) / 2), (float)stepY - 2);
                 }
                 //定义节点级图片描述
-                if (this._sortedItems[i].Image != null)
-                    pe.Graphics.DrawImage((Image)this._sortedItems[i].Image, values[0].X + 9, stepY + 1);
+                if (this._sortedItems[i].Bitmap != null)
+                    pe.Graphics.DrawImage((Image)this._sortedItems[i].Bitmap, values[0].X + 9, stepY + 1);
 
                 //定义指标转折点
                 if (i == (_curPos + _pageSize) - (2 + _curSizeMove) && _curSizeMove < 28)

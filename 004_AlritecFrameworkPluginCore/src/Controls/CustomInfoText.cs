@@ -5,6 +5,9 @@ using System.Windows.Forms;
 
 namespace Alritec.Framework.Plugin.Core.Controls
 {
+    // Core.Control (ExceptionBox) is a namespace too, so the WinForms type is named here.
+    using Control = System.Windows.Forms.Control;
+
 	/// <summary>
 	/// Banner control that paints a rule, a vertical gradient, an optional icon and a caption, all
 	/// placed relative to the area being repainted.

@@ -1,4 +1,4 @@
-using Alritec.Framework.Plugin.Core.MutiQuery;
+using Alritec.Framework.Plugin.Core.Util;
 using Alritec.Framework.Plugin.Core.PrintGrid;
 using log4net;
 using Newtonsoft.Json.Linq;
@@ -28,11 +28,6 @@ namespace Alritec.Framework.Plugin.Core.Controls
         /// </summary>
         private ILog loger = LogUtil.GetLogger<CustomStyleDataGrid>(); 
         private CustomStyle _gridStyle;
-        /// <summary>
-        /// Starts null. The multi-condition query form is held here so one instance can be reused
-        /// rather than built on every call.
-        /// </summary>
-        private Alritec.Framework.Plugin.Core.MutiQuery.MutiConditionQuery mQueryForm = null;
         private DataTable mDataTable = null;
         /// <summary>
         /// Starts as true, so by default the field holds the "abort cell painting" state.

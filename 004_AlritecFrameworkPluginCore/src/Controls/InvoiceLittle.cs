@@ -523,7 +523,8 @@ namespace Alritec.Framework.Plugin.Core.Controls
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InvoiceLittle));
+            // No .resx ships with the project, so the resource layout is skipped.
+            System.ComponentModel.ComponentResourceManager resources = new NoResxResourceManager();
             this.invoicePanelLt1 = new Alritec.Framework.Plugin.Core.Controls.InvoicePanelLt();
             this.KPRQ = new Alritec.Framework.Plugin.Core.Controls.AlritecLBL();
             this.label1 = new Alritec.Framework.Plugin.Core.Controls.AlritecLBL();

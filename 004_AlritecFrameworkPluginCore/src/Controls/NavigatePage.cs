@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.ComponentModel;
 using System;
-using Alritec.Framework.Core.Controls;
 using System.Drawing;
 
 namespace Alritec.Framework.Plugin.Core.Controls
@@ -59,7 +58,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
         {
         }
 
-        private void navigateMenuTree1_MenuHideClick(object sender, Alritec.Framework.Core.Controls.MenuHideClickEventArgs e)
+        private void navigateMenuTree1_MenuHideClick(object sender, MenuHideClickEventArgs e)
         {
             // Computed from OriginalWidth rather than the current width, so repeated hide clicks
             // do not keep narrowing the panel.
@@ -106,7 +105,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
             this.navigateMenuTree1.Size = new System.Drawing.Size(176, 313);
             this.navigateMenuTree1.TabIndex = 0;
             this.navigateMenuTree1.MenuClick += new System.EventHandler<MenuClickEventArgs>(this.navigateMenuTree1_MenuClick);
-            this.navigateMenuTree1.MenuHideClick += new System.EventHandler<Alritec.Framework.Core.Controls.MenuHideClickEventArgs>(this.navigateMenuTree1_MenuHideClick);
+            this.navigateMenuTree1.MenuHideClick += new System.EventHandler<MenuHideClickEventArgs>(this.navigateMenuTree1_MenuHideClick);
             // 
             // navigateMenu1
             // 

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using Alritec.Framework.PluginBase.Win32;
-using Alritec.Framework.PluginBase.Forms;
 
 namespace Alritec.Framework.Plugin.Core.Controls
 {

@@ -6,6 +6,9 @@ using System.Windows.Forms;
 
 namespace Alritec.Framework.Plugin.Core.Controls
 {
+    // Core.Control (ExceptionBox) is a namespace too, so the WinForms type is named here.
+    using Control = System.Windows.Forms.Control;
+
     /// <summary>
     /// 二级菜单项
     /// </summary>
@@ -53,6 +56,9 @@ namespace Alritec.Framework.Plugin.Core.Controls
             }
 
         }
+
+        /// <summary>Position of the item in its toolbar (set by AlritecToolBar on resize).</summary>
+        public int ResID { get; set; }
 
         [Description("获取或设置控件对应的菜单ID")]
         public string MenuID

@@ -12,6 +12,9 @@ using System.ComponentModel;
 
 namespace Alritec.Framework.Plugin.Core.Controls
 {
+    // Core.Control (ExceptionBox) is a namespace too, so the WinForms type is named here.
+    using Control = System.Windows.Forms.Control;
+
     /// <summary>
     /// 从xml文件加载控件类
     /// </summary>
@@ -70,6 +73,9 @@ namespace Alritec.Framework.Plugin.Core.Controls
             }
             set
             {
+                // A relative path (..\Config\...) is taken from the program's folder.
+                if (!Path.IsPathRooted(value))
+                    value = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, value);
                 xmlPath = value;
                 layoutPath = value;
                 // The layout file and the method file share one base path: "main.xml" gives
@@ -133,7 +139,8 @@ namespace Alritec.Framework.Plugin.Core.Controls
 
             // The returned table is keyed by XmlNode instances and compared by reference, so later
             // lookups only succeed with the very node objects held in this table.
-            Hashtable _attributes = GetAttributes(methodPath);
+            Hashtable _attributes = new Hashtable();
+            AddLayoutAttributes(xn, _attributes);
             ClearControl();
 
             // 解析xml文件流构建控件树
@@ -143,6 +150,21 @@ namespace Alritec.Framework.Plugin.Core.Controls
             // LoadComponent0 fills as it creates each named control.
             BindMethods();
 
+        }
+
+        /// <summary>
+        /// Each element of the layout with its own attributes (type, assmbly, name, ...), keyed by the node.
+        /// </summary>
+        private void AddLayoutAttributes(XmlNode node, Hashtable attributes)
+        {
+            if (node.Attributes == null)
+                return;
+            Hashtable att = new Hashtable();
+            foreach (XmlAttribute attribute in node.Attributes)
+                att[attribute.Name] = attribute.Value;
+            attributes[node] = att;
+            foreach (XmlNode child in node.ChildNodes)
+                AddLayoutAttributes(child, attributes);
         }
 
         /// <summary>
@@ -981,20 +1003,21 @@ namespace Alritec.Framework.Plugin.Core.Controls
                     ((string)set["type"]).ToUpper().Contains("Alritec.Framework.Plugin.Core.Controls.AlritecDataGrid".ToUpper()))
                 {
                     ((Alritec.Framework.Plugin.Core.Controls.AlritecDataGrid)ctrl).TaxInvoiceType = (string)set["taxInvoieType"];
-                    ((Alritec.Framework.Plugin.Core.Controls.AlritecDataGrid)ctrl).DataGridCellEndEditEvent += new DataGridCellEndEditEventHandler(AlritecDataGrid_DataGridCellEndEditEvent);
-                    ((Alritec.Framework.Plugin.Core.Controls.AlritecDataGrid)ctrl).DataGridRowDbClickEvent += new DataGridRowDbClickEventHandler(AlritecDataGrid_DataGridRowDbClickEvent);
-                    ((Alritec.Framework.Plugin.Core.Controls.AlritecDataGrid)ctrl).DataGridRowClickEvent += new DataGridRowClickEventHandler(AlritecDataGrid_DataGridRowClickEvent);
-                    ((Alritec.Framework.Plugin.Core.Controls.AlritecDataGrid)ctrl).GoToPageEvent += new GoToPageEventHandler(AlritecDataGrid_GoToPageEvent);
+                    ((Alritec.Framework.Plugin.Core.Controls.AlritecDataGrid)ctrl).DataGridCellEndEditEvent += new EventHandler<DataGridRowEventArgs>(AlritecDataGrid_DataGridCellEndEditEvent);
+                    ((Alritec.Framework.Plugin.Core.Controls.AlritecDataGrid)ctrl).DataGridRowDbClickEvent += new EventHandler<DataGridRowEventArgs>(AlritecDataGrid_DataGridRowDbClickEvent);
+                    ((Alritec.Framework.Plugin.Core.Controls.AlritecDataGrid)ctrl).DataGridRowClickEvent += new EventHandler<DataGridRowEventArgs>(AlritecDataGrid_DataGridRowClickEvent);
+                    ((Alritec.Framework.Plugin.Core.Controls.AlritecDataGrid)ctrl).GoToPageEvent += new EventHandler<GoToPageEventArgs>(AlritecDataGrid_GoToPageEvent);
                 }
                 //Alritec MultiCombox控件数据项改变时的动态事件处理
                 Hashtable set1 = (Hashtable)temp_method[m];
                 // The same entry is checked again. A multi-combo control loaded through this path
                 // gets its data-change handler.
                 if (set1 != null && set1["type"] != null &&
-                    ((string)set1["type"]).ToUpper().Contains("Alritec.Framework.Plugin.Core.Controls.ATComboBoxS.AlritecMultiCombox".ToUpper()))
+                    ((string)set1["type"]).ToUpper().Contains("Alritec.Framework.Plugin.Core.Controls.AlritecMultiCombox".ToUpper()))
                 {
 
-                    ((Alritec.Framework.Plugin.Core.Controls.ATComboBoxS.AlritecMultiCombox)(ctrl)).AlritecDataChange += new EventHandler(AlritecMultiCombox_AlritecDataChange);
+                    // AlritecMultiCombox is left out of the build, so its select event is found by name.
+                    ctrl.GetType().GetEvent("OnSelectValue").AddEventHandler(ctrl, new EventHandler(AlritecMultiCombox_AlritecDataChange));
                 }
             }
         }
@@ -1042,6 +1065,10 @@ namespace Alritec.Framework.Plugin.Core.Controls
 
             // 设置属性
             SetToolStripItemProperty(node.Attributes, ctrl);
+            if (ctrl.Name.Length > 0)
+            {
+                this._controls.Add(ctrl.Name, ctrl);
+            }
 
             return ctrl;
         }
@@ -1082,12 +1109,8 @@ namespace Alritec.Framework.Plugin.Core.Controls
                 return;
             }
 
-            // The value is converted using the attribute's dataType and dataValue entries before
-            // it is assigned by name.
-            object obj = GetToToolStripItemValue(ctrl,
-                          attribute.Attributes.GetNamedItem("dataType").Value,
-                          attribute.Attributes.GetNamedItem("dataValue").Value);
-            ReflectionUtil.SetPropertyValue(ctrl, attribute.Name, obj);
+            // An attribute carries no attributes of its own: its text is converted like a control's.
+            ReflectionUtil.SetPropertyValue(ctrl, attribute);
         }
 
         /// <summary>
@@ -1778,6 +1801,30 @@ namespace Alritec.Framework.Plugin.Core.Controls
             base.Dispose(disposing);
 
         }
+        /// <summary>
+        /// Menu strip made for the layout's top-level menu items.
+        /// </summary>
+        private MenuStrip MainMenuStrip { get; set; }
+
+        /// <summary>
+        /// Removes the controls of an earlier load before the layout is built again.
+        /// </summary>
+        private void ClearControl()
+        {
+            _controls.Clear();
+            MainMenuStrip = null;
+            this.Controls.Clear();
+        }
+
+        /// <summary>
+        /// Hook of the forwarded control events, keyed like "_click". Layout handlers are bound
+        /// directly by DynamicCallMethod, so no handler is kept under these keys and none runs.
+        /// </summary>
+        private object Call(string eventKey, EventArgs e, object sender)
+        {
+            return null;
+        }
+
         #region Component Designer generated code
 
         /// <summary> 

@@ -1,4 +1,3 @@
-using Alritec.Framework.Plugin.Core.TaxUI;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -7,11 +6,19 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 namespace Alritec.Framework.Plugin.Core.Controls
 {
+    // Core.Control (ExceptionBox) is a namespace too, so the WinForms type is named here.
+    using Control = System.Windows.Forms.Control;
+
 	internal enum CtlState
 	{
 		up,
 		hover,
-		down
+		down,
+		Enter,
+		Leave,
+		MouseIn,
+		MouseOut,
+		Click
 	}
 	public class tpButton : Control
 	{

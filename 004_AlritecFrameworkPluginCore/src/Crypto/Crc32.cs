@@ -8,6 +8,21 @@ namespace Alritec.Framework.Plugin.Core.Crypto
         private static readonly uint CrcSeed = 0xedb88320;
         private static readonly uint[] CrcTable = new uint[256];
         private uint crc;
+
+        static Crc32()
+        {
+            // Builds the lookup table of the reflected polynomial CrcSeed.
+            for (uint n = 0; n < 256; n++)
+            {
+                uint c = n;
+                for (int k = 0; k < 8; k++)
+                {
+                    c = (c & 1) != 0 ? CrcSeed ^ (c >> 1) : c >> 1;
+                }
+                CrcTable[n] = c;
+            }
+        }
+
         public Crc32()
         {
             Reset();

@@ -1,3 +1,4 @@
+using Alritec.Framework.Plugin.Core.Util;
 using System.Runtime.InteropServices;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;

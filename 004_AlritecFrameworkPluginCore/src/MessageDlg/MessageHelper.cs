@@ -41,6 +41,9 @@ namespace Alritec.Framework.Plugin.Core.MessageDlg
                 }));
             }
         }
+        /// <summary>
+        /// Closes the wait box (hides it; the next MsgWait(text) shows it again).
+        /// </summary>
         public static void MsgWait()
         {
             if (msg != null && msg.IsHandleCreated)
@@ -48,6 +51,7 @@ namespace Alritec.Framework.Plugin.Core.MessageDlg
                 msg.BeginInvoke(new EventHandler(delegate
                 {
                     msg.Message = string.Empty;
+                    msg.Hide();
                 }));
             }
         }
@@ -60,6 +64,7 @@ namespace Alritec.Framework.Plugin.Core.MessageDlg
             }
             msg.Message = strMessage.ToString();
             msg.Title = "";
+            msg.Show();
             // Width is text width plus 100, capped at 646; e.g. 300 px text gives 400.
             int _width = TextRenderer.MeasureText(msg.Message, msg.Font).Width + 100 > 646 ? 646 : TextRenderer.MeasureText(msg.Message, msg.Font).Width + 100;
             msg.Width = _width;

@@ -11,11 +11,11 @@ namespace Alritec.Framework.Plugin.Core.MessageDlg
     public class ProcessBarForm : Form
     {
         private IContainer components = null;
-        private Label lblMsg;
-        private Label lblTitle;
-        private Panel panel1;
+        internal Label lblMsg;
+        internal Label lblTitle;
+        internal Panel panel1;
         private Panel panel2;
-        private ProgressBar progressBar1;
+        internal ProgressBar progressBar1;
 
         /// <summary>
         /// Setting Count also resets the bar to zero, so a new run always starts empty.

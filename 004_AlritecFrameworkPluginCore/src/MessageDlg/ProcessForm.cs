@@ -34,9 +34,6 @@ namespace Alritec.Framework.Plugin.Core.MessageDlg
             }
         }
 
-        /// <summary>
-        /// lblMsg starts hidden, so setting Message alone does not make the text appear.
-        /// </summary>
         public string Message
         {
             set
@@ -70,6 +67,10 @@ namespace Alritec.Framework.Plugin.Core.MessageDlg
             this.lblMsg = new Label();
             this.panel2 = new Panel();
             this.panel2.BackColor = Color.FromArgb(41, 41, 40);
+            this.panel2.Dock = DockStyle.Fill;
+            this.panel2.Controls.Add(this.lblMsg);
+            this.panel2.Controls.Add(this.lblTitle);
+            this.panel2.Controls.Add(this.pictureBox1);
 
             this.panel1.BorderStyle = BorderStyle.FixedSingle;
             this.panel1.Dock = DockStyle.Fill;
@@ -91,13 +92,14 @@ namespace Alritec.Framework.Plugin.Core.MessageDlg
             this.lblTitle.TextAlign = ContentAlignment.MiddleCenter;
             this.lblTitle.Text = "正在处理，请稍等....";
 
-            this.lblMsg.AutoSize = true;
+            this.lblMsg.AutoSize = false;
+            this.lblMsg.Dock = DockStyle.Fill;
+            this.lblMsg.ForeColor = SystemColors.ButtonHighlight;
             this.lblMsg.Font = new Font("SimHei", 10F);
             this.lblMsg.Location = new Point(5, 2);
             this.lblMsg.Size = new Size(89, 14);
             this.lblMsg.Anchor = AnchorStyles.None;
             this.lblMsg.TextAlign = ContentAlignment.MiddleCenter;
-            this.lblMsg.Visible = false;
 
             AutoScaleDimensions = new SizeF(7F, 17F);
             AutoScaleMode = AutoScaleMode.Font;

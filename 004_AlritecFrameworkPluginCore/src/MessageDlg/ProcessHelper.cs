@@ -28,17 +28,17 @@ namespace Alritec.Framework.Plugin.Core.MessageDlg
                     Thread.Sleep(10);
                 }
                 // Set from the calling thread, once only, so a later maxCount is ignored.
-                msg.prbCount.Minimum = 0;
-                msg.prbCount.Maximum = maxCount;
+                msg.progressBar1.Minimum = 0;
+                msg.progressBar1.Maximum = maxCount;
                 msg.BeginInvoke(new EventHandler(delegate
                 {
                     // Stepping to percent+1 and then back forces the bar to redraw immediately
                     // instead of animating.
-                    if (percent < msg.prbCount.Maximum)
+                    if (percent < msg.progressBar1.Maximum)
                     {
-                        msg.prbCount.Value = percent + 1;
+                        msg.progressBar1.Value = percent + 1;
                     }
-                    msg.prbCount.Value = percent;
+                    msg.progressBar1.Value = percent;
                 }));
                 // Waits up to one second; the thread keeps running, so this only delays the first
                 // caller.
@@ -48,13 +48,13 @@ namespace Alritec.Framework.Plugin.Core.MessageDlg
             {
                 // Later calls update only the bar; the message text is left unchanged.
                 if(msg!=null)
-                msg.prbCount.BeginInvoke(new EventHandler(delegate
+                msg.progressBar1.BeginInvoke(new EventHandler(delegate
                 {
-                    if (percent < msg.prbCount.Maximum)
+                    if (percent < msg.progressBar1.Maximum)
                     {
-                        msg.prbCount.Value = percent + 1;
+                        msg.progressBar1.Value = percent + 1;
                     }
-                    msg.prbCount.Value = percent;
+                    msg.progressBar1.Value = percent;
                 }));
             }
            
@@ -89,13 +89,13 @@ namespace Alritec.Framework.Plugin.Core.MessageDlg
             msg.Width = _width;
             // Offsets relative to panel1's width, not the screen.
             msg.Left = (msg.panel1.Width - _width) / 2;
-            msg.prbCount.BeginInvoke(new EventHandler(delegate
+            msg.progressBar1.BeginInvoke(new EventHandler(delegate
             {
-                if (percent < msg.prbCount.Maximum)
+                if (percent < msg.progressBar1.Maximum)
                 {
-                    msg.prbCount.Value = percent + 1;
+                    msg.progressBar1.Value = percent + 1;
                 }
-                msg.prbCount.Value = percent;
+                msg.progressBar1.Value = percent;
             }));
         }
         private static void ThreadMethod(object Msg)
@@ -107,9 +107,9 @@ namespace Alritec.Framework.Plugin.Core.MessageDlg
             msg.DialogResult = DialogResult.OK;
             // Posted before Close, so it may run after the form starts closing; the 100 ms sleep
             // gives it time.
-            msg.prbCount.BeginInvoke(new EventHandler(delegate
+            msg.progressBar1.BeginInvoke(new EventHandler(delegate
             {
-                msg.prbCount.Value = percent;
+                msg.progressBar1.Value = percent;
             }));
             System.Threading.Thread.Sleep(100);
             msg.Close();

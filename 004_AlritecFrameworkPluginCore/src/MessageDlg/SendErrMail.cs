@@ -15,7 +15,6 @@ namespace Alritec.Framework.Plugin.Core.MessageDlg
     {
         private Alritec.Framework.Plugin.Core.MessageDlg.Model.Fwsk_ErrInfo _Fwsk_ErrInfo = null;
         private string _strUrl = string.Empty;
-        private Alritec.Framework.Plugin.Core.MessageDlg.Common.XMLOperator _Oper = null;
         private string _strAnnex = string.Empty;
 
         /// <summary>

@@ -2,6 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
+using Alritec.Framework.Plugin.Core.Command;
 using Alritec.Framework.Plugin.Core.Proxy;
 
 namespace Alritec.Framework.Plugin.Core.Plugin
@@ -26,12 +27,12 @@ namespace Alritec.Framework.Plugin.Core.Plugin
 
         public override string ToString()
         {
-            return null;
+            return _name;
         }
 
         public bool HasPermit
         {
-            get { return true; }
+            get { return hasPermit; }
         }
 
         /// <summary>
@@ -44,32 +45,49 @@ namespace Alritec.Framework.Plugin.Core.Plugin
         /// </summary>
         internal event UpdateCheckableEventHandler updateCheckableEvent;
 
+        /// <summary>
+        /// The function's name; its sub-functions sit in the tree under its path plus "/" + Id.
+        /// </summary>
         internal string Id
         {
-            get { return null; }
+            get { return _name; }
         }
 
         internal bool IsChecked
         {
-            get { return true; }
-            set { }
+            get { return isChecked; }
+            set
+            {
+                isChecked = value;
+                if (updateCheckableEvent != null)
+                {
+                    updateCheckableEvent(value);
+                }
+            }
         }
 
         internal bool Enable
         {
-            get { return true; }
-            set { }
+            get { return enable; }
+            set
+            {
+                enable = value;
+                if (updateStatusEvent != null)
+                {
+                    updateStatusEvent(value);
+                }
+            }
         }
 
         internal Dictionary<string, string> Properties
         {
-            get { return null; }
-            set { }
+            get { return properties; }
+            set { properties = value; }
         }
 
         internal PlugIn PlugIn
         {
-            get { return null; }
+            get { return plugIn; }
         }
 
         /// <summary>
@@ -78,14 +96,14 @@ namespace Alritec.Framework.Plugin.Core.Plugin
         /// </summary>
         internal string InsertAfter
         {
-            get { return null; }
-            set { }
+            get { return properties.ContainsKey("insertafter") ? properties["insertafter"] : null; }
+            set { properties["insertafter"] = value; }
         }
 
         internal string InsertBefore
         {
-            get { return null; }
-            set { }
+            get { return properties.ContainsKey("insertbefore") ? properties["insertbefore"] : null; }
+            set { properties["insertbefore"] = value; }
         }
 
         /// <summary>
@@ -93,16 +111,39 @@ namespace Alritec.Framework.Plugin.Core.Plugin
         /// </summary>
         internal Function(PlugIn plugIn, string name, Dictionary<string, string> properties, bool hasPermit)
         {
+            this.plugIn = plugIn;
+            this._name = name;
+            this.properties = properties;
+            this.hasPermit = hasPermit;
+            this.enable = true;
         }
 
+        /// <summary>
+        /// Builds the UI object of this function through the proxy its "type" attribute names.
+        /// </summary>
         internal object BuildFunction(object owner, ArrayList subItems)
         {
-            return null;
+            return PlugInTree.Proxys[properties["type"]].BuildFunction(owner, this, subItems);
         }
 
         internal object BuildFunction_All(object owner, ArrayList subItems)
         {
-            return null;
+            return PlugInTree.Proxys["treeNode_All"].BuildFunction(owner, this, subItems);
+        }
+
+        /// <summary>
+        /// The command named by the "class" attribute, with the caller as its owner; null when the
+        /// function names no class.
+        /// </summary>
+        internal IBaseCommand GetCommand(object caller)
+        {
+            if (!properties.ContainsKey("class"))
+            {
+                return null;
+            }
+            IBaseCommand command = (IBaseCommand)plugIn.CreateFunctionObject(properties["class"]);
+            command.Owner = caller;
+            return command;
         }
     }
 }

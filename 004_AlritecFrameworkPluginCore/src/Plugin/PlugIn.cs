@@ -3,11 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Xml;
 using System.Windows.Forms;
-using Alritec.Framework.Plugin.Core.Addin;
-using Alritec.Framework.Plugin.Core.Extensibility;
-using Alritec.Framework.Plugin.Core.Commands;
-using Alritec.Framework.Plugin.Core.BalloonHelp;
-using Alritec.Framework.Plugin.Core.Gui;
 using Alritec.Framework.Plugin.Core.Util;
 using log4net;
 
@@ -167,14 +162,14 @@ namespace Alritec.Framework.Plugin.Core.Plugin
         /// <param name="hintpath">按此路径查找</param>
         internal void LoadSQLLIB(string filename, string hintpath)
         {
-            // Nothing in the shown code assigns sqlLib, so this loop runs only if it is filled
-            // elsewhere; a null list is a silent no-op.
+            // sqlLib is filled by the SQLLIB elements of the plug-in file; a null list is a silent
+            // no-op.
             if (sqlLib != null)
             {
-                foreach (string id in sqlLib)
+                foreach (string file in sqlLib)
                 {
-                    // Each entry is used as a file path as it stands, so a relative entry resolves
-                    // against the process working directory.
+                    // A relative entry resolves against the folder of the plug-in file.
+                    string id = Path.Combine(Path.GetDirectoryName(plugInFileName), file);
                     if (File.Exists(id))
                     {
                         // A bad SQL file is logged and skipped, so one broken file never stops the
@@ -251,7 +246,7 @@ namespace Alritec.Framework.Plugin.Core.Plugin
                     path = pathType[pathName];
                 }
 
-                inPath = new PlugInPath(path);
+                inPath = new PlugInPath(path, this);
                 paths.Add(pathName, inPath);
             }
 
@@ -273,10 +268,21 @@ namespace Alritec.Framework.Plugin.Core.Plugin
             }
             else
             {
-                // Type.GetType returns null for a name it cannot resolve, and a type without a
-                // public parameterless constructor makes CreateInstance throw; either way nothing
-                // is cached.
-                object _obj = Activator.CreateInstance(Type.GetType(className));
+                // The class is looked up in the plug-in's own assemblies first, then by Type.GetType,
+                // which returns null for a name it cannot resolve; a type without a public
+                // parameterless constructor makes CreateInstance throw; either way nothing is cached.
+                object _obj = null;
+                foreach (Runtime runtime in runtimes)
+                {
+                    if (_obj == null && runtime.LoadedAssembly != null && runtime.LoadedAssembly.GetType(className) != null)
+                    {
+                        _obj = runtime.CreateInstance(className);
+                    }
+                }
+                if (_obj == null)
+                {
+                    _obj = Activator.CreateInstance(Type.GetType(className));
+                }
                 function_obj_catch.Add(className, _obj);
                 return _obj;
             }
@@ -314,9 +320,29 @@ namespace Alritec.Framework.Plugin.Core.Plugin
         /// <summary>
         /// 初始化插件
         /// </summary>
-        /// <param name="reader"></param>
-        /// <param name="plugIn"></param>
-        /// <param name="hintPath"></param>
+        /// <remarks>
+        /// Plug-in file (*.addin beside the program):
+        /// <code>
+        /// &lt;AddIn&gt;
+        ///   &lt;Runtime&gt;&lt;Import assembly="Alritec.Fwkp.Rzgl.dll"/&gt;&lt;/Runtime&gt;
+        ///   &lt;SQLLIB file="Alritec.Fwkp.Rzgl.sql.xml"/&gt;
+        ///   &lt;Properties name="Rzgl"/&gt;
+        ///   &lt;Path path="menu"&gt;
+        ///     &lt;Function name="Rzgl" type="menuItem" label="日志管理" class="Alritec.Fwkp.Rzgl.ENTRY.RzglMain"&gt;
+        ///       &lt;Function name="Rzcx" type="menuItem" label="日志查询" class="Alritec.Fwkp.Rzgl.ENTRY.RzcxEntry"/&gt;
+        ///     &lt;/Function&gt;
+        ///   &lt;/Path&gt;
+        /// &lt;/AddIn&gt;
+        /// </code>
+        /// Path: path "menu"/"menustrip" is the main menu (/MainForm/MenuBar), "toolstrip"/"toolbutton"
+        /// the tool bar (/MainForm/Toolbar), any other name goes under /UserNodes/ (see GetPlugInPath).
+        /// Each element inside it (any element name) is a Function: name (its id, also what
+        /// insertafter/insertbefore name, comma separated), type (proxy: menuItem, toolbarItem,
+        /// treeNode, treeNode_All, class), label (text shown), class (the command, an IBaseCommand,
+        /// found in the Runtime assemblies); child elements are its sub-items. Runtime/Import assembly
+        /// and SQLLIB file are relative to the .addin's folder; a SQLLIB file is
+        /// &lt;SQLLIB&gt;&lt;SQL id=".."&gt;sql text&lt;/SQL&gt;&lt;/SQLLIB&gt;, read by PlugInTree.GetSql(id).
+        /// </remarks>
         private static void InitPlugIn(object reader, object plugIn, object hintPath)
         {
             string hint = hintPath as string;
@@ -345,23 +371,12 @@ namespace Alritec.Framework.Plugin.Core.Plugin
                     {
                         case "Path":
                             {
-                                // Children of a Path element attach under the tree node for its
-                                // path attribute, and that node is created if it does not exist.
-                                string _path = textReader.GetAttribute("path");
-                                while (textReader.Read())
+                                // Children of a Path element become Functions under the tree node
+                                // of its path, and that node is created if it does not exist.
+                                PlugInPath _path = _plugIn.GetPlugInPath(textReader.GetAttribute("path"));
+                                if (!textReader.IsEmptyElement)
                                 {
-                                    if (textReader.NodeType == XmlNodeType.Whitespace)
-                                        continue;
-                                    if (textReader.NodeType == XmlNodeType.EndElement)
-                                        break;
-
-
-                                    // XmlTreeNode takes over the reader for the child element; the
-                                    // Read below expects to land on that element's end tag.
-                                    TreeNode _xmlnode = new XmlTreeNode(textReader, hint);
-                                    PlugInTree.GetTreeNode(_path).AddChild(_xmlnode);
-                                    textReader.Read();
-                                    System.Diagnostics.Debug.Assert(textReader.NodeType == XmlNodeType.EndElement);
+                                    PlugInPath.LoadPath(_path, textReader, "Path");
                                 }
                             }
                             break;
@@ -384,8 +399,11 @@ namespace Alritec.Framework.Plugin.Core.Plugin
                                         _plugIn.Runtimes[_plugIn.Runtimes.Count - 1].FileName = textReader.GetAttribute("assembly");
                                         break;
                                 }
-                                textReader.Read();
-                                System.Diagnostics.Debug.Assert(textReader.NodeType == XmlNodeType.EndElement);
+                                if (!textReader.IsEmptyElement)
+                                {
+                                    textReader.Read();
+                                    System.Diagnostics.Debug.Assert(textReader.NodeType == XmlNodeType.EndElement);
+                                }
                             }
                             break;
                         case "Extension":
@@ -397,11 +415,17 @@ namespace Alritec.Framework.Plugin.Core.Plugin
                                     break;
                                 TreeNode _xmlnode = new XmlTreeNode(textReader, hint);
                                 // Extension children always go under the fixed user node path,
-                                // unlike Path children.
+                                // unlike Path children. XmlTreeNode leaves the reader on the child's
+                                // end tag.
                                 PlugInTree.GetTreeNode(PlugInPath.UserNodesPath).AddChild(_xmlnode);
-                                textReader.Read();
-                                System.Diagnostics.Debug.Assert(textReader.NodeType == XmlNodeType.EndElement);
                             }
+                            break;
+                        case "SQLLIB":
+                            if (_plugIn.sqlLib == null)
+                            {
+                                _plugIn.sqlLib = new List<string>();
+                            }
+                            _plugIn.sqlLib.Add(textReader.GetAttribute("file"));
                             break;
                         case "Properties":
                             // Every attribute becomes a property; a repeated name overwrites the
@@ -428,12 +452,15 @@ namespace Alritec.Framework.Plugin.Core.Plugin
                             }
                             break;
                         default:
+                            // This Read steps onto the end tag of an unknown element, so the outer
+                            // loop resumes at the next sibling.
+                            if (textReader.NodeType == XmlNodeType.Element && !textReader.IsEmptyElement)
+                            {
+                                textReader.Read();
+                                System.Diagnostics.Debug.Assert(textReader.NodeType == XmlNodeType.EndElement);
+                            }
                             break;
                     }
-                    // This Read steps past the end tag of the element just handled, so the outer
-                    // loop resumes at the next sibling.
-                    textReader.Read();
-                    System.Diagnostics.Debug.Assert(textReader.NodeType == XmlNodeType.EndElement);
                 }
             }
         }
@@ -447,9 +474,8 @@ namespace Alritec.Framework.Plugin.Core.Plugin
                 if (reader.NodeType == XmlNodeType.EndElement)
                     break;
                 // An element with an empty or missing id is logged and its node is not added.
+                // SqlNode leaves the reader on the element's end tag.
                 LoadSQLInfo(reader, reader.GetAttribute("id"));
-                reader.Read();
-                System.Diagnostics.Debug.Assert(reader.NodeType == XmlNodeType.EndElement);
             }
         }
 

@@ -41,11 +41,12 @@ namespace Alritec.Framework.Plugin.Core.Plugin
         /// </summary>
         static PlugInTree()
         {
-            proxys.Add("proxy_key_1", new ClassProxy());
-            proxys.Add("proxy_key_2", new ToolbarItemProxy());
-            proxys.Add("proxy_key_3", new MenuItemProxy());
-            proxys.Add("proxy_key_4", new TreeNodeProxy());
-            proxys.Add("proxy_key_5", new TreeNodeProxy_All());
+            // Keys are the values of a function's "type" attribute in the .addin files.
+            proxys.Add("class", new ClassProxy());
+            proxys.Add("toolbarItem", new ToolbarItemProxy());
+            proxys.Add("menuItem", new MenuItemProxy());
+            proxys.Add("treeNode", new TreeNodeProxy());
+            proxys.Add("treeNode_All", new TreeNodeProxy_All());
         }
 
         /// <summary>
@@ -94,10 +95,10 @@ namespace Alritec.Framework.Plugin.Core.Plugin
         /// <summary>
         /// 构造类型的所有子节点
         /// </summary>
-        /// <param name="path"></param>
-        /// <param name="caller"></param>
-        /// <returns></returns>
-        internal static ArrayList BuildChilds(object path, object caller)
+        /// <param name="path">e.g. "/MainForm/MenuBar", "/MainForm/Toolbar", "/UserNodes/name"</param>
+        /// <param name="caller">owner of the commands (the main window)</param>
+        /// <returns>ToolStripMenuItem, ToolStripItem or TreeNodeCommand objects, by the functions' type</returns>
+        public static ArrayList BuildChilds(object path, object caller)
         {
             string _path = path as string;
             return GetTreeNode(_path).BuildChilds(caller);
@@ -133,6 +134,22 @@ namespace Alritec.Framework.Plugin.Core.Plugin
             }
 
             return tmp;
+        }
+
+        /// <summary>
+        /// SQL text of the SqlNode with the given id (read from the plugins' SQLLIB files), or null.
+        /// </summary>
+        internal static string GetSql(string id)
+        {
+            foreach (TreeNode node in GetTreeNode(PlugInPath.UserNodesPath).TreeNodes)
+            {
+                SqlNode sqlNode = node as SqlNode;
+                if (sqlNode != null && sqlNode.Name == id)
+                {
+                    return sqlNode.Sql;
+                }
+            }
+            return null;
         }
 
         /// <summary>

@@ -48,6 +48,25 @@ namespace Alritec.Framework.Plugin.Core.Plugin
             this.hintPath = hintPath;
         }
 
+        internal Runtime()
+        {
+        }
+
+        /// <summary>Assembly file named by an Import element.</summary>
+        internal string FileName
+        {
+            get { return (string)assembly; }
+            set { assembly = value; }
+        }
+
+        /// <summary>
+        /// Loads the assembly file named by FileName, relative to the given folder.
+        /// </summary>
+        internal void Load(string directory)
+        {
+            loadedAssembly = System.Reflection.Assembly.LoadFrom(System.IO.Path.Combine(directory, FileName));
+        }
+
         internal Assembly LoadedAssembly
         {
             get

@@ -1,11 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using Alritec.Framework.Plugin.Core.AllGrid;
-using Alritec.Framework.Plugin.Core.AllGrid.GridOption;
-using Alritec.Framework.Plugin.Core.ClassEntity;
-using Alritec.Framework.Plugin.Core.EventCollection;
-using Alritec.Framework.Plugin.Core.ToolForm;
 using Alritec.Framework.Plugin.Core.Util;
 using log4net;
 

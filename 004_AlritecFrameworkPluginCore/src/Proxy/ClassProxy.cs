@@ -5,7 +5,7 @@ using Alritec.Framework.Plugin.Core.Plugin;
 namespace Alritec.Framework.Plugin.Core.Proxy
 {
     /// <summary>
-    /// Builds the menu item for a function. The interface is implemented explicitly, so it can only
+    /// Builds the object of the function's class. The interface is implemented explicitly, so it can only
     /// be called through an IProxy reference.
     /// </summary>
     internal sealed class ClassProxy : IProxy
@@ -16,7 +16,7 @@ namespace Alritec.Framework.Plugin.Core.Proxy
 
         object IProxy.BuildFunction(object caller, Function function, ArrayList subItems)
         {
-            return null;
+            return function.PlugIn.CreateFunctionObject(function.Properties["class"]);
         }
     }
 }

@@ -1,4 +1,6 @@
 using System.Collections;
+using System.Windows.Forms;
+using Alritec.Framework.Plugin.Core.Tree;
 using Alritec.Framework.Plugin.Core.Plugin;
 using Alritec.Framework.Plugin.Core.Util;
 using log4net;
@@ -8,11 +10,19 @@ namespace Alritec.Framework.Plugin.Core.Proxy
     internal sealed class TreeNodeProxy_All : IProxy
     {
         /// <summary>
-        /// Implements IProxy; returns null for any caller, function and subItems.
+        /// A TreeNodeCommand_All with the function's label and its sub-items as child nodes.
         /// </summary>
         public object BuildFunction(object caller, Function function, ArrayList subItems)
         {
-            return null;
+            string label;
+            function.Properties.TryGetValue("label", out label);
+            TreeNodeCommand_All node = new TreeNodeCommand_All(function, caller, subItems);
+            node.Text = label;
+            if (subItems != null)
+            {
+                node.Nodes.AddRange((TreeNode[])subItems.ToArray(typeof(TreeNode)));
+            }
+            return node;
         }
     }
 }

@@ -36,11 +36,19 @@ namespace Alritec.Framework.Plugin.Core.Tree
 		#region eventHandler
 		
 		/// <summary>
-		/// Empty handler, so clicking this node runs nothing.
+		/// Runs the node's command; the tree view calls it when the node is clicked.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void onClick()
 		{
+			if (nodeCommand == null)
+			{
+				nodeCommand = function.GetCommand(caller) as ICommand;
+			}
+			if (nodeCommand != null)
+			{
+				nodeCommand.Run();
+			}
 		}
 
 

@@ -1,12 +1,10 @@
 using System.Collections.Generic;
+using System.IO;
 using Alritec.Framework.Plugin.Core;
 using Alritec.Framework.Plugin.Core.Util;
 
 namespace Alritec.Framework.Plugin.Core.Util
 {
-	/// <summary>
-	/// Callers must cope with null from both members.
-	/// </summary>
 	public static class FileUtil
 	{
 		private static string applicationRootPath;
@@ -15,16 +13,17 @@ namespace Alritec.Framework.Plugin.Core.Util
 		{
 			get
 			{
-				return null;
+				return applicationRootPath;
 			}
 			set
 			{
+				applicationRootPath = value;
 			}
 		}
 
 		public static List<string> SearchDirectory(string directory, string fileExt)
 		{
-			return null;
+			return new List<string>(Directory.GetFiles(directory, "*" + fileExt));
 		}
 	}
 }

@@ -1,10 +1,7 @@
 using System.Windows.Forms;
 using Microsoft.Win32;
-using Alritec.Framework.Plugin.Core.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
-using Fwkt.HttpPost;
-using Alritec.Framework.Plugin.Core.FWMenu;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Security.Cryptography;
 using System.Runtime.CompilerServices;

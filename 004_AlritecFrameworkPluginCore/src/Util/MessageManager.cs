@@ -83,14 +83,14 @@ namespace Alritec.Framework.Plugin.Core.Util
         private static void GetMsgFileName()
         {
             string aisinodir = System.Windows.Forms.Application.StartupPath;
-            string strValue = Application.StartupPath + "\\" + ALRITEC_MESSAGE_FILENAME;
+            string strValue;
 
             // A missing UserType setting converts to 0 and selects GwmxSH.xml. Text that is not a
             // number in Int16 range throws. Only 3 selects GwmxQD.xml.
             int usertype = Convert.ToInt16(System.Configuration.ConfigurationSettings.AppSettings["UserType"]);
             strValue = (usertype == 3) 
-                ? aisinodir + "\\GwmxQD.xml"
-                : aisinodir + "\\GwmxSH.xml";
+                ? Path.Combine(aisinodir, "GwmxQD.xml")
+                : Path.Combine(aisinodir, "GwmxSH.xml");
             // The path is stored only when the file exists. Otherwise strMsgFileName keeps the
             // value from an earlier call, which is null until one succeeds.
             if (File.Exists(strValue))

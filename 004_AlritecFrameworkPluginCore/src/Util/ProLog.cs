@@ -1,11 +1,9 @@
 using Alritec.FTaxBase;
-using Alritec.Framework.Plugin.Core.Security;
 using Alritec.Framework.Plugin.Core.Util;
 using log4net;
 using ms = Alritec.Framework.Plugin.Core.Util.LoadFileUtil;
 using NPOI.SS.Formula.Functions;
 using Newtonsoft.Json;
-using Alritec.Framework.PDF417Code;
 using NPOI.HSSF.Record.Chart;
 
 namespace Alritec.Framework.Plugin.Core.Util

@@ -4,7 +4,6 @@ using log4net;
 using System.Drawing;
 using System.Xml;
 using System.IO;
-using MutationPipe;
 
 namespace Alritec.Framework.Plugin.Core.Util
 {
@@ -187,7 +186,7 @@ namespace Alritec.Framework.Plugin.Core.Util
 
             doc.AppendChild(root);
             // A null encoding makes XmlTextWriter write UTF-8, matching the declaration above.
-            XmlTextWriter xmlstreamwriter = new XmlTextWriter(configDirectory + "\\" + propertyFileName, null);
+            XmlTextWriter xmlstreamwriter = new XmlTextWriter(Path.Combine(configDirectory, propertyFileName), null);
             xmlstreamwriter.Formatting = System.Xml.Formatting.Indented;
 
             doc.Save(xmlstreamwriter);
@@ -196,17 +195,27 @@ namespace Alritec.Framework.Plugin.Core.Util
         }
 
         /// <summary>
-        /// Both arguments must be non-null because ToString is called on them directly.
+        /// Both arguments must be non-null because ToString is called on them directly. Reads the
+        /// file at once.
         /// </summary>
-        internal static void Initialize(object configFileDirectory, object propertiesName)
+        internal static void Initialize(object configFileDirectory, object propertiesName, string rootNodeName)
         {
             configDirectory = configFileDirectory.ToString();
             propertyFileName = propertiesName.ToString();
+            propertyRootNodeName = rootNodeName;
+            Load();
         }
 
         internal static Dictionary<string, string> ReadAttribute(object reader)
         {
+            XmlTextReader xmlReader = (XmlTextReader)reader;
             Dictionary<string, string> attributes = new Dictionary<string, string>();
+            for (int i = 0; i < xmlReader.AttributeCount; i++)
+            {
+                xmlReader.MoveToAttribute(i);
+                attributes.Add(xmlReader.Name, xmlReader.Value);
+            }
+            xmlReader.MoveToElement();
             return attributes;
         }
 
@@ -218,9 +227,8 @@ namespace Alritec.Framework.Plugin.Core.Util
             // The dictionary is replaced before reading, so any unsaved in-memory values are
             // discarded.
             properties = new Dictionary<string, string>();
-            // The path is built as directory plus a backslash plus file name, the same path Save
-            // writes to.
-            if (!LoadPropertiesFromFile(configDirectory + "\\" + propertyFileName))
+            // The same path Save writes to.
+            if (!LoadPropertiesFromFile(Path.Combine(configDirectory, propertyFileName)))
             {
                 LogUtil.Warn("加载配置文件出错或者不存在,已生成缺省配置文件");
             }
@@ -233,17 +241,60 @@ namespace Alritec.Framework.Plugin.Core.Util
          * *************************************/
         private static bool LoadPropertiesFromFile(object fileName)
         {
-            // Only a null file name reports failure; any other value counts as loaded.
-            if (fileName == null)
+            bool flag = false;
+            if (!File.Exists((string)fileName))
+            {
                 return false;
-            return true;
+            }
+            XmlTextReader xmlTextReader = null;
+            try
+            {
+                xmlTextReader = new XmlTextReader((string)fileName);
+                xmlTextReader.XmlResolver = null;
+                xmlTextReader.WhitespaceHandling = WhitespaceHandling.None;
+                while (xmlTextReader.Read())
+                {
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == propertyRootNodeName)
+                    {
+                        flag = true;
+                        break;
+                    }
+                }
+                if (flag)
+                {
+                    ReadProperties(xmlTextReader, propertyRootNodeName);
+                }
+            }
+            catch (Exception ex)
+            {
+                log.Error(ex);
+                flag = false;
+            }
+            finally
+            {
+                if (xmlTextReader != null)
+                {
+                    xmlTextReader.Close();
+                }
+            }
+            return flag;
         }
 
         private static void ReadProperties(object reader, object endElement)
         {
-            if (reader == null) return;
-            if (endElement == null) return;
-            return;
+            XmlTextReader xmlReader = (XmlTextReader)reader;
+            while (xmlReader.Read())
+            {
+                if (xmlReader.NodeType == XmlNodeType.EndElement && xmlReader.Name == (string)endElement)
+                {
+                    break;
+                }
+                if (xmlReader.NodeType == XmlNodeType.Element)
+                {
+                    string text = xmlReader.Name;
+                    properties[text] = xmlReader.ReadString();
+                }
+            }
         }
 
         private static byte[] getEncrptByteData(object data)

@@ -1,5 +1,4 @@
 using System.Management;
-using MutationPipe;
 
 namespace Alritec.Framework.Plugin.Core.Util
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Resources;
 using log4net;
-using MutationPipe;
 
 namespace Alritec.Framework.Plugin.Core.Util
 {

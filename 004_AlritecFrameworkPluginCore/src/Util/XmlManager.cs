@@ -358,8 +358,30 @@ namespace Alritec.Framework.Plugin.Core.Util
                 attributes=new Hashtable();			
         }
 
+        /// <summary>
+        /// Stores the text of the node and of each element below it under its path from the
+        /// document root, e.g. &lt;Root&gt;&lt;SLH&gt;1&lt;/SLH&gt;&lt;/Root&gt; gives "Root" and "Root/SLH".
+        /// </summary>
         private static void LoadNodes(object keyValuePairs, object node, object parentPath)
         {
+            XmlNode xmlNode = (XmlNode)node;
+            string path = (string)parentPath;
+            if (path.Length == 0)
+            {
+                for (XmlNode parent = xmlNode.ParentNode; parent is XmlElement; parent = parent.ParentNode)
+                {
+                    path = parent.Name + "/" + path;
+                }
+            }
+            path += xmlNode.Name;
+            ((Hashtable)keyValuePairs)[path] = xmlNode.InnerText;
+            foreach (XmlNode child in xmlNode.ChildNodes)
+            {
+                if (child is XmlElement)
+                {
+                    LoadNodes(keyValuePairs, child, path + "/");
+                }
+            }
         }
         #endregion
     }

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace Alritec.Framework.Plugin.Core.Controls
+{
+    /// <summary>
+    /// Branded CheckBox that adds no members and behaves exactly like its base.
+    /// </summary>
+    public class AlritecCHK : CheckBox
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Alritec.Framework.Plugin.Core.Service
+{
+    public interface IService
+    {
+        object[] doIService(object[] param);
+    }
+}
