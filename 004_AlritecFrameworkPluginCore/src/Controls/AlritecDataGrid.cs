@@ -94,6 +94,21 @@ namespace Alritec.Framework.Plugin.Core.Controls
             {
                 DataSet ds = value as DataSet;
                 base.DataSource = ds != null ? (ds.Tables.Count > 0 ? ds.Tables[0] : null) : value;
+                // Data columns that ColumeHead does not show stay in the rows, hidden (e.g. the key ID).
+                DataTable table = base.DataSource as DataTable;
+                if (table != null && columeHead != null)
+                {
+                    foreach (DataColumn dataColumn in table.Columns)
+                    {
+                        if (!Columns.Contains(dataColumn.ColumnName))
+                        {
+                            DataGridViewColumn column = new DataGridViewTextBoxColumn();
+                            column.Name = column.DataPropertyName = dataColumn.ColumnName;
+                            column.Visible = false;
+                            Columns.Add(column);
+                        }
+                    }
+                }
             }
         }
 

@@ -82,7 +82,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
             treeViewSelect.getListNodes += treeViewSelect_getListNodes;
             treeViewSelect.onTreeNodeDoubleClick -= treeViewSelect_onTreeNodeDoubleClick;
             treeViewSelect.onTreeNodeDoubleClick += treeViewSelect_onTreeNodeDoubleClick;
-            treeViewSelect.TreeViewLoad();
+            treeViewSelect.TreeLoad();
         }
         /// <summary>
         /// 单击加载树形数据
@@ -104,12 +104,12 @@ namespace Alritec.Framework.Plugin.Core.Controls
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void treeViewSelect_onTreeNodeDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
+        private void treeViewSelect_onTreeNodeDoubleClick(string code, string name, object item)
         {
             SelectChanged selectchanged = er;
             GetTextEventArgs ee;
             string text = null;
-            selectBM = (string)e.Node.Tag;
+            selectBM = code;
             ee = new GetTextEventArgs(selectBM);
             if (selectchanged != null)
             {
@@ -127,7 +127,8 @@ namespace Alritec.Framework.Plugin.Core.Controls
             if (this.ImageRect.Contains(e.X, e.Y) && e.Button == MouseButtons.Left)
             {
                 TreeLoad();
-                treeViewSelect.Show(this, 0, this.Height);
+                host = host ?? new PopupHost(treeViewSelect);
+                host.Show(this, 0, this.Height);
             }
             base.OnMouseClick(e);
         }
