@@ -17,7 +17,8 @@ namespace Alritec.FTaxBase
         private static DateTime openTime;
 
         internal static int RetCode;
-        internal static CTaxCardMode Mode;
+        // The stand-in answers in-process for the whole machine, as a tax-control server does.
+        internal static CTaxCardMode Mode = CTaxCardMode.ENUM_SERVER_MODE;
         internal static readonly TaxStateInfo StateInfo = new TaxStateInfo();
         internal static readonly SQXXLIST QYLX = new SQXXLIST();
         internal static readonly InvSQInfo SQInfo = new InvSQInfo();

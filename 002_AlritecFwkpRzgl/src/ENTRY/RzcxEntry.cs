@@ -30,6 +30,7 @@ namespace Alritec.Fwkp.Rzgl.ENTRY
                     return;
 
                 DockForm dockfrom = ShowForm<Alritec.Fwkp.Rzgl.Form.RZCX>();
+                rzcx = (Alritec.Fwkp.Rzgl.Form.RZCX)dockfrom;
                 // The tab caption is set here. The form itself only sets its window Text.
                 dockfrom.TabText = "日志查询";
             }

@@ -1,0 +1,186 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using Alritec.Framework.Plugin.Core;
+using Alritec.Framework.Plugin.Core.Command;
+using Alritec.Framework.Plugin.Core.Controls;
+using Alritec.Framework.Plugin.Core.MessageDlg;
+using Alritec.Framework.Plugin.Core.Plugin;
+using Alritec.Framework.Plugin.Core.Tree;
+using Alritec.Framework.Plugin.Core.Util;
+using Xunit;
+
+namespace PluginCore.Tests
+{
+    /// <summary>Command named by the test .addin.</summary>
+    public class RuntimeTestCommand : AbstractCommand
+    {
+        public static int Runs;
+        public static bool Valid = true;
+        public static DockForm LastForm;
+
+        protected override bool SetValid() { return Valid; }
+
+        protected override void RunCommand()
+        {
+            Runs++;
+            LastForm = ShowForm<DockForm>();
+        }
+    }
+
+    // One class, so the tests that share static state (settings, plugin tree) never run in parallel.
+    public class RuntimeTests
+    {
+        private const string Cmd = "PluginCore.Tests.RuntimeTestCommand";
+
+        private static readonly Lazy<bool> plugins = new Lazy<bool>(() =>
+        {
+            string dir = Path.GetDirectoryName(typeof(RuntimeTests).Assembly.Location);
+            string addin = Path.Combine(dir, "RuntimeTest.addin");
+            File.WriteAllText(addin, "<AddIn><Runtime><Import assembly='" + Path.GetFileName(typeof(RuntimeTests).Assembly.Location) + "'/></Runtime>"
+                + "<Path path='RuntimeTest'>"
+                + "<Function name='open' type='menuItem' label='Open' class='" + Cmd + "'><Function name='sub' type='menuItem' label='Sub'/></Function>"
+                + "<Function name='tool' type='toolbarItem' label='Tool' class='" + Cmd + "'/>"
+                + "<Function name='node' type='treeNode' label='Node' class='" + Cmd + "' insertbefore='open'/>"
+                + "</Path><Path path='RuntimeCycle'>"
+                + "<Function name='a' type='menuItem' insertafter='b'/><Function name='b' type='menuItem' insertafter='a'/>"
+                + "</Path></AddIn>");
+            try
+            {
+                CoreStartup.LoadPlugins(typeof(RuntimeTests).Assembly);
+            }
+            finally
+            {
+                File.Delete(addin);
+            }
+            return true;
+        });
+
+        [Fact]
+        public void LoadProperty_Save_KeepsTheFolderSettingsAcrossARestart()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+
+            // No settings.xml yet: nothing is loaded, and nothing breaks.
+            CoreStartup.LoadProperty(dir);
+            Assert.Null(PropertyUtil.GetValue("_KPQH"));
+            Assert.Equal("d", PropertyUtil.GetValue("_KPQH", "d"));
+
+            PropertyUtil.SetValue("_KPQH", "11");
+            PropertyUtil.Save();
+            PropertyUtil.SetValue("_KPQH", "unsaved");
+
+            CoreStartup.LoadProperty(dir);
+            Assert.Equal("11", PropertyUtil.GetValue("_KPQH"));
+            Assert.True(File.Exists(Path.Combine(dir, "settings.xml")));
+        }
+
+        [Fact]
+        public void LoadPlugins_BuildChilds_MakesSortedItemsWhoseClickRunsTheCommand()
+        {
+            Assert.True(plugins.Value);
+            using (Form owner = new Form { IsMdiContainer = true })
+            {
+                ArrayList items = PlugInTree.BuildChilds("/UserNodes/RuntimeTest", owner);
+
+                Assert.Equal(3, items.Count);
+                TreeNodeCommand node = Assert.IsType<TreeNodeCommand>(items[0]);   // insertbefore='open'
+                ToolStripMenuItem menu = Assert.IsType<ToolStripMenuItem>(items[1]);
+                Assert.IsType<ToolStripButton>(items[2]);
+                Assert.Equal("Open", menu.Text);
+                Assert.Equal("Sub", menu.DropDownItems[0].Text);
+
+                RuntimeTestCommand.Valid = true;
+                int runs = RuntimeTestCommand.Runs;
+                menu.PerformClick();
+                Assert.Equal(runs + 1, RuntimeTestCommand.Runs);
+                Assert.Same(owner, RuntimeTestCommand.LastForm.MdiParent);
+
+                node.onClick();
+                Assert.Equal(runs + 2, RuntimeTestCommand.Runs);
+
+                // SetValid says no: the command does not run.
+                RuntimeTestCommand.Valid = false;
+                node.onClick();
+                Assert.Equal(runs + 2, RuntimeTestCommand.Runs);
+                RuntimeTestCommand.Valid = true;
+            }
+        }
+
+        [Fact]
+        public void BuildChilds_RefusesCyclicInsertAfter()
+        {
+            Assert.True(plugins.Value);
+            // SortFunctions shows modal message boxes before it throws: close each as it opens.
+            using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                closer.Tick += delegate
+                {
+                    foreach (Form form in new ArrayList(Application.OpenForms))
+                    {
+                        form.Close();
+                    }
+                };
+                closer.Start();
+                Assert.Throws<CyclicDependException>(() => PlugInTree.BuildChilds("/UserNodes/RuntimeCycle", null));
+            }
+        }
+
+        [Fact]
+        public void MessageManager_ReadsTheMessageFromTheCatalogue()
+        {
+            // The program looks beside Application.StartupPath, which under the test host is the
+            // host's folder; point the lookup at the catalogue the build copied beside the tests.
+            string catalogue = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GwmxSH.xml");
+            typeof(MessageManager).GetField("strMsgFileName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, catalogue);
+
+            Assert.Equal("请选择要删除的记录。", MessageManager.GetMessageInfo("FPZF-000001"));
+            Assert.Equal("提示", MessageManager.GetMessageTitle("FPZF-000001"));
+        }
+
+        [Fact]
+        public void MsgWait_ShowsTheTextAndMsgWaitWithoutTextClosesTheBox()
+        {
+            MessageHelper.MsgWait("正在初始化...");
+            ProcessForm box = null;
+            Until(() => (box = FindBox()) != null && box.Visible && box.Message == "正在初始化...");
+
+            MessageHelper.MsgWait();
+            Until(() => !box.Visible);
+        }
+
+        [Fact]
+        public void XmlManager_GetValueReadsTheNodeText()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+            File.WriteAllText(file, "<Root><SLH>1</SLH></Root>");
+
+            Assert.Equal("1", XmlManager.GetValue(file, "Root/SLH"));
+            Assert.Equal("Invalid", XmlManager.GetValue(file, "Root/NONE"));
+        }
+
+        private static ProcessForm FindBox()
+        {
+            foreach (Form form in new ArrayList(Application.OpenForms))
+            {
+                if (form is ProcessForm)
+                {
+                    return (ProcessForm)form;
+                }
+            }
+            return null;
+        }
+
+        private static void Until(Func<bool> condition)
+        {
+            for (int i = 0; i < 100 && !condition(); i++)
+            {
+                Thread.Sleep(50);
+            }
+            Assert.True(condition());
+        }
+    }
+}
