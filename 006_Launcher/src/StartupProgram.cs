@@ -105,6 +105,7 @@ namespace Launcher
                     {
                         // This copies only when the file is absent, so an existing per-taxpayer
                         // copy is never replaced by a newer base file.
+                        Directory.CreateDirectory(kdqhDir + @"\" + kdqh + "www" + nsrsbh);
                         File.Copy(baseDir + @"\Alritec.DJGL.Plugin.App.dll", kdqhAppFile);
                     }
                     //多期指向
@@ -116,9 +117,10 @@ namespace Launcher
                     //设置路径参数
                     string propPath = Path.Combine(kdqhDir, "settings.xml");
                     string cnfg = Path.Combine(kdqhDir, "logconfig.xml");
+                    if (!File.Exists(cnfg)) File.Copy(baseDir + @"\logconfig.xml", cnfg);
                     // The appender path must be rewritten before Configure below, because log4net
                     // reads the file only when Configure runs.
-                    Alritec.Framework.Plugin.Core.Util.XmlManager.SetNodeAttribute(cnfg, "configuration/log4net/appender[@name='RollingLogFileAppender']/file[@type='log4net.Util.PatternString']", "value", propPath);
+                    Alritec.Framework.Plugin.Core.Util.XmlManager.SetNodeAttribute(cnfg, "configuration/log4net/appender[@name='RollingLogFileAppender']/file[@type='log4net.Util.PatternString']", "value", Path.Combine(kdqhDir, "log.txt"));
                     //重启日志，防止日志为空
                     log4net.Config.XmlConfigurator.Configure(new FileInfo(cnfg));
 
@@ -219,7 +221,7 @@ namespace Launcher
                     //退出的时候将文件移除,去掉临时缓存数据
                     try
                     {
-                        string dir = Path.GetDirectoryName(Alritec.Framework.Plugin.Core.Util.PropertyUtil.GetValue("_DEFAULT_PATH"));
+                        string dir = Alritec.Framework.Plugin.Core.Util.PropertyUtil.GetValue("_DEFAULT_PATH");
                         string filePath = Path.Combine(dir, Alritec.Framework.Plugin.Core.Util.PropertyUtil.GetValue("_KPQH") + "www" + Alritec.Framework.Plugin.Core.Util.PropertyUtil.GetValue("_NSRSBH"), "temp.xml");
                         if (File.Exists(filePath))
                         {

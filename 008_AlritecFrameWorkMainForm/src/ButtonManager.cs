@@ -11,7 +11,7 @@ namespace Alritec.Framework.MainForm
     /// Dialog that shows the menu from default.xml as a checkbox tree and writes the checked
     /// entries back.
     /// </summary>
-    public class ButtonManager : SkinForm
+    public class ButtonManager : SkinFormT
     {
         public event EventHandler SaveChange;
 

@@ -3,6 +3,7 @@ namespace Alritec.Framework.MainForm
     using Alritec.Framework.Plugin.Core;
     using Alritec.Framework.Plugin.Core.Controls;
     using Alritec.Framework.Plugin.Core.ExtensionCategory;
+    using Alritec.Framework.Plugin.Core.Util;
     using Alritec.Fwkp.BusinessObject;
     using log4net;
     using Newtonsoft.Json;

@@ -7,6 +7,7 @@ using log4net;
 using Alritec.Framework.Plugin.Core;
 using Alritec.Framework.Plugin.Core.CollaborativeEdition;
 using Alritec.Framework.Plugin.Core.PluginService;
+using Alritec.Framework.Plugin.Core.Util;
 
 namespace Alritec.Framework.MainForm
 {

@@ -1,16 +1,10 @@
-using Alritec.CA2.Common;
 using Alritec.Fwkp.BusinessObject;
-using Alritec.FWKP.Common.Business;
-using Alritec.Fwkp.Wbll;
 using Newtonsoft.Json.Linq;
-using Alritec.Fwkp.Wbll.DaoClass.KPService;
 using Newtonsoft.Json;
-using Alritec.Fwkp.Common.Utils;
 using log4net;
 using log4net.Config;
 using log4net.Appender;
 using Alritec.Framework.Plugin.Core.Util;
-using Alritec.FWKP.Wbll;
 
 namespace TaxChange
 {

@@ -40,7 +40,7 @@ namespace TaxChange
         }
         public static TCCertInfo GetCertDetail(string userPin, string ClientId, string ClientSecret)
         {
-            return null;
+            return default(TCCertInfo);
         }
 
         public static string UrlEncode(string str)

@@ -3,6 +3,7 @@
 using System;
 using System.IO;
 using Alritec.FTaxBase;
+using Alritec.Framework.Plugin.Core;
 
 #endregion
 

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.Xml;
-using Alritec.Framework.Plugin.Core.ExtressInterface;
 using Alritec.Framework.Plugin.Core;
-using Alritec.Framework.Plugin.Core.PlugIn;
-using Alritec.FTaxBase.Base64;
 using Alritec.Fwkp.BusinessObject;
 using log4net;
 using log4net.Config;

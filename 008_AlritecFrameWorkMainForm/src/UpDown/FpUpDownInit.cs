@@ -1,9 +1,7 @@
 using Alritec.FTaxBase;
-using Alritec.Framework.Plugin.Core.Option;
 using Alritec.Framework.Plugin.Core;
 using System.Windows.Forms;
 using System.Security.Cryptography;
-using Alritec.Framework.MainForm.BLL;
 
 namespace Alritec.Framework.MainForm.UpDown
 {

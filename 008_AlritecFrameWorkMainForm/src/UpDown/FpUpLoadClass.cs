@@ -137,10 +137,9 @@ namespace Alritec.Framework.MainForm.UpDown
 
                 LoggerClass.WriteLog("start count invoice..." + bszt.ToString());
             
-                // The cast to int assumes SQLite's scalar comes back as an int; a different boxed
-                // type throws and lands in the catch.
-                nCount = (int)SqliteHelper.Instance.ExecuteScalar(SqliteHelper.ConnectionType.PriFapiao, "select count(code) from ptdz_fpxx where bszt = @bszt"
-                     , new System.Data.SQLite.SQLiteParameter("@bszt", (int)bszt));
+                // SQLite's count comes back as a long, so it is converted rather than cast.
+                nCount = Convert.ToInt32(SqliteHelper.Instance.ExecuteScalar(SqliteHelper.ConnectionType.PriFapiao, "select count(code) from ptdz_fpxx where bszt = @bszt"
+                     , new System.Data.SQLite.SQLiteParameter("@bszt", (int)bszt)));
 
 
                 LoggerClass.WriteLog("end count invoice, bszt = " + (int)bszt + ", count = " + nCount);
@@ -154,28 +153,28 @@ namespace Alritec.Framework.MainForm.UpDown
 
             // These six counts sit outside the try, so a failure in any of them propagates to the
             // caller; only the ptdz_fpxx count is caught, and it then adds zero.
-            nCount += (int)SqliteHelper.Instance.ExecuteScalar(SqliteHelper.ConnectionType.PriFapiao, "select count(code) from zzs_fpxx where bszt = @bszt",
-               new System.Data.SQLite.SQLiteParameter("@bszt", (int)bszt));
+            nCount += Convert.ToInt32(SqliteHelper.Instance.ExecuteScalar(SqliteHelper.ConnectionType.PriFapiao, "select count(code) from zzs_fpxx where bszt = @bszt",
+               new System.Data.SQLite.SQLiteParameter("@bszt", (int)bszt)));
 
 
-            nCount += (int)SqliteHelper.Instance.ExecuteScalar(SqliteHelper.ConnectionType.PriFapiao, "select count(code) from hy_fpxx where bszt = @bszt",
-               new System.Data.SQLite.SQLiteParameter("@bszt", (int)bszt));
+            nCount += Convert.ToInt32(SqliteHelper.Instance.ExecuteScalar(SqliteHelper.ConnectionType.PriFapiao, "select count(code) from hy_fpxx where bszt = @bszt",
+               new System.Data.SQLite.SQLiteParameter("@bszt", (int)bszt)));
 
-            nCount += (int)SqliteHelper.Instance.ExecuteScalar(SqliteHelper.ConnectionType.PriFapiao, "select count(code) from ch_fpxx where bszt = @bszt",
-                new System.Data.SQLite.SQLiteParameter("@bszt", (int)bszt));
+            nCount += Convert.ToInt32(SqliteHelper.Instance.ExecuteScalar(SqliteHelper.ConnectionType.PriFapiao, "select count(code) from ch_fpxx where bszt = @bszt",
+                new System.Data.SQLite.SQLiteParameter("@bszt", (int)bszt)));
 
 
             //新加地方卷票上传
-            nCount += (int)SqliteHelper.Instance.ExecuteScalar(SqliteHelper.ConnectionType.PriFapiao, "select count(code) from dfjp_fpxx where bszt = @bszt",
-                new System.Data.SQLite.SQLiteParameter("@bszt", (int)bszt));
+            nCount += Convert.ToInt32(SqliteHelper.Instance.ExecuteScalar(SqliteHelper.ConnectionType.PriFapiao, "select count(code) from dfjp_fpxx where bszt = @bszt",
+                new System.Data.SQLite.SQLiteParameter("@bszt", (int)bszt)));
 
-            nCount += (int)SqliteHelper.Instance.ExecuteScalar(SqliteHelper.ConnectionType.PriFapiao, "select count(code) from dzzy_fpxx where bszt = @bszt",
-                new System.Data.SQLite.SQLiteParameter("@bszt", (int)bszt));
+            nCount += Convert.ToInt32(SqliteHelper.Instance.ExecuteScalar(SqliteHelper.ConnectionType.PriFapiao, "select count(code) from dzzy_fpxx where bszt = @bszt",
+                new System.Data.SQLite.SQLiteParameter("@bszt", (int)bszt)));
 
             // Total is the sum over all seven invoice tables for the same bszt, so one invoice
             // counts once only if each lives in a single table.
-            nCount += (int)SqliteHelper.Instance.ExecuteScalar(SqliteHelper.ConnectionType.PriFapiao, "select count(code) from fpjs_fpxx where bszt = @bszt",
-                new System.Data.SQLite.SQLiteParameter("@bszt", (int)bszt));
+            nCount += Convert.ToInt32(SqliteHelper.Instance.ExecuteScalar(SqliteHelper.ConnectionType.PriFapiao, "select count(code) from fpjs_fpxx where bszt = @bszt",
+                new System.Data.SQLite.SQLiteParameter("@bszt", (int)bszt)));
           
 
             return nCount;

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using Alritec.FTaxBase;
+using Alritec.Framework.Plugin.Core;
 
 namespace Alritec.Framework.MainForm.UpDown
 {

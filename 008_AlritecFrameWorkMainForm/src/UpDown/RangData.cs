@@ -1,4 +1,3 @@
-using Alritec.Framework.Plugin.Core.FPLX;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;

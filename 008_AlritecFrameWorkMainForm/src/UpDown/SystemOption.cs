@@ -1,6 +1,5 @@
 using System;
 using Alritec.FTaxBase;
-using Alritec.Framework.MainForm.MainForm;
 using Newtonsoft.Json.Linq;
 
 namespace Alritec.Framework.MainForm.UpDown

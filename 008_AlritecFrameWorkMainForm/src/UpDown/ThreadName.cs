@@ -1,4 +1,3 @@
-using Alritec.Framework.MainForm.Common;
 
 namespace Alritec.Framework.MainForm.UpDown
 {

@@ -1,14 +1,7 @@
-using Alritec.Framework.MainForm.FpUpDown;
 using Alritec.Framework.MainForm.UpDown;
-using Alritec.Framework.MainForm.Common;
 using System.Windows.Forms;
-using Alritec.Framework.MainForm.FpUpDown.Helper;
 
-using Alritec.CA2.Common;
-using Alritec.CA2.AseBll;
 using Newtonsoft.Json.Linq;
-using AseBll;
-using Alritec.CA2.Common.FpUpDown;
 
 
 namespace Alritec.Framework.MainForm.UpDown

@@ -6,15 +6,8 @@ using Alritec.Fwkp.BusinessObject;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Threading;
-using Alritec.Framework.Main;
-using Alritec.Framework.Plugin.WinForm;
-using Alritec.Framework.Plugin.Core.Object;
-using Alritec.FWDataBase.BaseInfo;
 using Newtonsoft.Json;
-using Alritec.Fwkp.Cinterface;
-using Alritec.Framework.MainForm.UpDown.BLL;
 using Alritec.Framework.MainForm;
-using Jiangsu;
 
 
 namespace Alritec.Framework.MainForm.UpDown

@@ -1,22 +1,14 @@
-using Alritec.Fwkp.Xfyd.Utils;
 using Alritec.Framework.Plugin.Core.Util;
 using Alritec.FTaxBase;
-using Alritec.FTaxReport;
 using log4net;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml;
 using TaxChange;
 using Alritec.Framework.MainForm.Wsbg;
-using Alritec.Framework.MainForm.Wsbg.WebHelper;
 using Alritec.Framework.Plugin.Core;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using Alritec.Framework.MainForm.Wsbg.Yzt;
-using Crypto.NET.Sdk;
-using Alritec.IServices.IInvoiceUpLoad;
-using Alritec.Framework.MainForm.Wsbg.ForTest;
-using Alritec.Framework.Plugin.Core.IService;
 using System.Security.Cryptography.X509Certificates;
 using System.IO.Compression;
 

@@ -545,7 +545,6 @@ namespace Alritec.Framework.MainForm
 
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Alritec.Framework.MainForm.TaxReportTips));
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
@@ -591,7 +590,6 @@ namespace Alritec.Framework.MainForm
 			this.alritecPNL1.TabIndex = 2;
 			this.alritecLBL2.AutoSize = true;
 			this.alritecLBL2.Font = new System.Drawing.Font("楷体", 12.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
-			this.alritecLBL2.Image = (System.Drawing.Image)resources.GetObject("alritecLBL2.Image");
 			this.alritecLBL2.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.alritecLBL2.Location = new System.Drawing.Point(3, 4);
 			this.alritecLBL2.Name = "alritecLBL2";
@@ -696,7 +694,6 @@ namespace Alritec.Framework.MainForm
 			base.Controls.Add(this.alritecPNL2);
 			base.Controls.Add(this.alritecPNL1);
 			base.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-			base.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
 			base.MaximizeBox = false;
 			base.MinimizeBox = false;
 			base.Name = "TaxReportTips";
