@@ -203,9 +203,8 @@ namespace com
                     {
                         this.AddButton(toolStripMenu, insertIndex);
 
-                        // GetIndex sets toolLabel only when the menu holds a label; with none,
-                        // this throws and is logged.
-                        toolLabel.Width = 100;
+                        // GetIndex sets toolLabel only when the menu holds a label.
+                        if (toolLabel != null) toolLabel.Width = 100;
                     }
                 }
             }
@@ -356,7 +355,7 @@ namespace com
             encoderButton.TextImageRelation = TextImageRelation.ImageAboveText;
 
             // insertIndex is one-based from GetIndex, so subtracting one puts the button just
-            // before the label, or at position 7 when there is no label.
+            // before the label, or at position 7 (or the end of a shorter menu) when there is no label.
             toolStripMenu.Items.Insert(insertIndex - 1, encoderButton);
             encoderButton.Click += IntelligentEncoder_Click;
             WriteLog("开始添加智能编码");
@@ -465,8 +464,8 @@ namespace com
 
 
         /// <summary>
-        /// Returns the one-based position of the last label in the menu, or 8 when there is none,
-        /// and sets isExist if any of our three buttons are already there.
+        /// Returns the one-based position of the last label in the menu, or 8 (the end of a shorter
+        /// menu) when there is none, and sets isExist if any of our three buttons are already there.
         /// </summary>
         private int GetIndex(ToolStrip toolStripMenu, ref bool isExist)
         {
@@ -493,7 +492,7 @@ namespace com
             }
             if (index == 0)
             {
-                return 8;
+                return Math.Min(8, toolStripMenu.Items.Count + 1);
             }
             return index;
         }

@@ -13,3 +13,10 @@ int SetForegroundWindow(int hWnd) { (void)hWnd; return 1; }
 
 /* AnimateWindow(HWND, DWORD dwTime, DWORD dwFlags): the form is shown by WinForms itself. */
 int AnimateWindow(intptr_t hWnd, int dwTime, int dwFlags) { (void)hWnd; (void)dwTime; (void)dwFlags; return 1; }
+
+/* FindWindow(LPCSTR lpClassName, LPCSTR lpWindowName): no Windows window (such as another program's
+   main window) exists here to be found by its title, so it reports none (0), as user32 does. */
+intptr_t FindWindow(const char *lpClassName, const char *lpWindowName) { (void)lpClassName; (void)lpWindowName; return 0; }
+
+/* SendMessage(HWND, UINT, WPARAM, LPARAM): there is no window to deliver to; user32 returns 0 then. */
+intptr_t SendMessage(intptr_t hWnd, unsigned int Msg, intptr_t wParam, intptr_t lParam) { (void)hWnd; (void)Msg; (void)wParam; (void)lParam; return 0; }

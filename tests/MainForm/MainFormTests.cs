@@ -49,7 +49,11 @@ namespace Tests.MainForm
             {
                 EventHandler idle = (s, e) =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(closed.Add).ToList())
+                    List<Form> open;
+                    // the wait box's own thread may change OpenForms meanwhile: look again on the next idle
+                    try { open = Application.OpenForms.Cast<Form>().Where(closed.Add).ToList(); }
+                    catch (InvalidOperationException) { return; }
+                    foreach (Form f in open)
                     {
                         if (f.GetType().Name == "MessageBoxForm")
                         {
@@ -94,7 +98,13 @@ namespace Tests.MainForm
             Assert.Empty(texts);
             Assert.True(mainShown);
             Assert.True(File.Exists(Path.Combine(kdqhDir, "bbbs.xml")));
-            Assert.True(File.Exists(Path.Combine(kdqhDir, "11www91110000TEST00001X", "Alritec.DJGL.Plugin.App.dll")));
+            string db = Path.Combine(kdqhDir, "11www91110000TEST00001X", "Alritec.DJGL.Plugin.App.dll");
+            // the base-data sync ran on the taxpayer's database, whose tables it made on first use
+            using (var conn = new System.Data.SQLite.SQLiteConnection("Data Source=" + db))
+            {
+                conn.Open();
+                Assert.Equal(0L, new System.Data.SQLite.SQLiteCommand("select count(*) from TABLE_JYXFS_VERSION", conn).ExecuteScalar());
+            }
             Assert.False(File.Exists(Path.Combine(kdqhDir, "temp.xml")));
             // the settings the start set were saved into the taxpayer folder
             Assert.Contains(Directory.GetFiles(kdqhDir, "*.xml"), f => File.ReadAllText(f).Contains("<_NSRSBH>91110000TEST00001X</_NSRSBH>"));

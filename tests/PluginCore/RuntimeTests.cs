@@ -119,9 +119,12 @@ namespace PluginCore.Tests
             {
                 closer.Tick += delegate
                 {
-                    foreach (Form form in new ArrayList(Application.OpenForms))
+                    ArrayList open;
+                    try { open = new ArrayList(Application.OpenForms); }
+                    catch (InvalidOperationException) { return; } // changed by another UI thread: next tick
+                    foreach (Form form in open)
                     {
-                        form.Close();
+                        if (form.Modal) form.Close();
                     }
                 };
                 closer.Start();
@@ -164,7 +167,10 @@ namespace PluginCore.Tests
 
         private static ProcessForm FindBox()
         {
-            foreach (Form form in new ArrayList(Application.OpenForms))
+            ArrayList open;
+            try { open = new ArrayList(Application.OpenForms); }
+            catch (InvalidOperationException) { return null; } // changed by the box's thread: look again
+            foreach (Form form in open)
             {
                 if (form is ProcessForm)
                 {

@@ -63,7 +63,10 @@ namespace Tests.Rzgl
             var timer = new Timer { Interval = 200 };
             timer.Tick += delegate
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                List<Form> modal;
+                try { modal = Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList(); }
+                catch (InvalidOperationException) { return; } // changed by another UI thread: next tick
+                foreach (Form f in modal)
                 {
                     shown = f.Text + ": " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text));
                     f.Close();

@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests.UpDown
 {
     /// <summary>
-    /// The upload part's SQL over a SQLite database the test fills (BaseDAOFactory.ConnectionString).
+    /// The upload part's SQL over a SQLite database the test fills (DbAccess.ConnectionString).
     /// </summary>
     public class UpDownCountTests : IDisposable
     {
@@ -20,16 +20,16 @@ namespace Tests.UpDown
         private static readonly Type UpLoad = typeof(SPFLService).Assembly.GetType("Alritec.Framework.MainForm.UpDown.FpUpLoadClass");
 
         private readonly string db = Path.Combine(Path.GetTempPath(), "updown-" + Guid.NewGuid().ToString("N") + ".db");
-        private readonly string saved = BaseDAOFactory.ConnectionString;
+        private readonly string saved = DbAccess.ConnectionString;
 
         public UpDownCountTests()
         {
-            BaseDAOFactory.ConnectionString = "Data Source=" + db;
+            DbAccess.ConnectionString = "Data Source=" + db;
         }
 
         public void Dispose()
         {
-            BaseDAOFactory.ConnectionString = saved;
+            DbAccess.ConnectionString = saved;
             FormMain.TaxCardState = null;
             SQLiteConnection.ClearAllPools();
             File.Delete(db);

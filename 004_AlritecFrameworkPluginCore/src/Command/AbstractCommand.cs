@@ -38,13 +38,14 @@ namespace Alritec.Framework.Plugin.Core.Command
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected Alritec.Framework.Plugin.Core.Controls.DockForm ShowForm<T>()
         {
-            // The form opens as a child of the owner window: an MDI child when the owner is an
-            // MDI container.
+            // The form opens as a child of the owner window: an MDI child filling the document
+            // area, as a tab does, when the owner is an MDI container.
             Alritec.Framework.Plugin.Core.Controls.DockForm form = (Alritec.Framework.Plugin.Core.Controls.DockForm)System.Activator.CreateInstance(typeof(T));
             Form ownerForm = owner as Form;
             if (ownerForm != null && ownerForm.IsMdiContainer)
             {
                 form.MdiParent = ownerForm;
+                form.WindowState = FormWindowState.Maximized;
             }
             else
             {

@@ -19,6 +19,11 @@ namespace Alritec.Framework.Plugin.Core.MessageDlg
             // form.
             if (msgBoxThread == null)
             {
+                if (msg.IsHandleCreated || msg.IsDisposed)
+                {
+                    // the box that MsgWait() closed
+                    msg = new ProcessForm();
+                }
                 msgBoxThread = new Thread(new ParameterizedThreadStart(ThreadMethod));
                 msgBoxThread.IsBackground = true;
                 // Windows Forms requires an STA thread for the form's message loop.
@@ -35,24 +40,29 @@ namespace Alritec.Framework.Plugin.Core.MessageDlg
             {
                 // The update is posted to the form's thread because controls may only be changed
                 // there.
+                ProcessForm box = msg;
                 msg.BeginInvoke(new EventHandler(delegate
                 {
-                    ChangeMeassage(strMessage);
+                    // skipped when MsgWait() closed this box meanwhile
+                    if (box == msg) ChangeMeassage(strMessage);
                 }));
             }
         }
         /// <summary>
-        /// Closes the wait box (hides it; the next MsgWait(text) shows it again).
+        /// Closes the wait box: closing the form ends Application.Run, so its thread ends too, and the
+        /// next MsgWait(text) starts a new box and thread.
         /// </summary>
         public static void MsgWait()
         {
             if (msg != null && msg.IsHandleCreated)
             {
-                msg.BeginInvoke(new EventHandler(delegate
+                ProcessForm box = msg;
+                box.BeginInvoke(new EventHandler(delegate
                 {
-                    msg.Message = string.Empty;
-                    msg.Hide();
+                    box.Message = string.Empty;
+                    box.Close();
                 }));
+                msgBoxThread = null;
             }
         }
         private static void ChangeMeassage(object strMessage)

@@ -4,7 +4,7 @@ using Alritec.Framework.Dao;
 namespace Alritec.Framework.MainForm.UpDown
 {
     /// <summary>
-    /// SQLite access of the upload/download part; the invoice tables live in the program's database.
+    /// SQLite access of the upload/download part; the invoice tables live in the taxpayer's database.
     /// </summary>
     internal sealed class SqliteHelper
     {
@@ -21,7 +21,7 @@ namespace Alritec.Framework.MainForm.UpDown
 
         private static SQLiteConnection Open(ConnectionType type)
         {
-            SQLiteConnection conn = new SQLiteConnection(BaseDAOFactory.ConnectionString);
+            SQLiteConnection conn = new SQLiteConnection(DbAccess.GetConnectionString());
             conn.Open();
             return conn;
         }
