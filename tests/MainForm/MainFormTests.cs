@@ -47,8 +47,11 @@ namespace Tests.MainForm
             Exception error = null;
             var thread = new Thread(() =>
             {
+                Thread start = Thread.CurrentThread;
                 EventHandler idle = (s, e) =>
                 {
+                    // Mono raises Idle on every thread with a message loop (the wait box has one)
+                    if (Thread.CurrentThread != start) return;
                     List<Form> open;
                     // the wait box's own thread may change OpenForms meanwhile: look again on the next idle
                     try { open = Application.OpenForms.Cast<Form>().Where(closed.Add).ToList(); }
