@@ -28,6 +28,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
         private List<Dictionary<string, string>> columeHead;
         private int pageNO = 1;
         private Label pageLabel = new Label();
+        private FlowLayoutPanel pager = new FlowLayoutPanel();
 
         public event EventHandler<DataGridRowEventArgs> DataGridRowClickEvent;
         public event EventHandler<DataGridRowEventArgs> DataGridRowDbClickEvent;
@@ -38,8 +39,6 @@ namespace Alritec.Framework.Plugin.Core.Controls
         {
             AllowUserToAddRows = false;
             PageSize = 10;
-            FlowLayoutPanel pager = new FlowLayoutPanel();
-            pager.Dock = DockStyle.Bottom;
             pager.Height = 26;
             Button prev = new Button();
             prev.Text = "上一页";
@@ -54,6 +53,13 @@ namespace Alritec.Framework.Plugin.Core.Controls
             pager.Controls.Add(pageLabel);
             Controls.Add(pager);
             ShowPage();
+        }
+
+        /// <summary>Keeps the pager strip along the bottom edge (a grid does not lay out docked children).</summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            pager.SetBounds(0, ClientSize.Height - pager.Height, ClientSize.Width, pager.Height);
         }
 
         public string TaxInvoiceType { get; set; }
