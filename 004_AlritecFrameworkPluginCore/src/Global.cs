@@ -9,6 +9,9 @@ namespace Alritec.Framework.Plugin.Core
     {
         /// <summary>Name of the system log, handed to the handler classes of layout files.</summary>
         public static string SysLogName = "SysLog";
+
+        /// <summary>Version number of the program; "-2" selects the second PDF417 encoder in print.</summary>
+        public static string ver_no;
     }
 }
 

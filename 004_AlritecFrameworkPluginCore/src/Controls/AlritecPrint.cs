@@ -9,6 +9,7 @@ using ZXing.QrCode;
 using ZXing.PDF417.Internal;
 using Alritec.Framework.Plugin.Core.Controls.AlritecControls;
 using log4net;
+using Alritec.Framework.Plugin.Core.Util;
 using System.Xml;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;

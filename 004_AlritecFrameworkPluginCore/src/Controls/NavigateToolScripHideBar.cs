@@ -5,9 +5,12 @@ using System.Drawing.Drawing2D;
 using System.Resources;
 using System.Windows.Forms;
 using Alritec.Framework.Plugin.Core.Properties;
+using HideClickEventHandler = System.EventHandler<Alritec.Framework.Plugin.Core.Controls.HideClickEventArgs>;
 
 namespace Alritec.Framework.Plugin.Core.Controls
 {
+	using Control = System.Windows.Forms.Control;
+
 	/// <summary>
 	/// Thin clickable bar that paints a themed hide/show image over its whole client area and
 	/// raises HideClick when a left click both starts and ends inside it.
@@ -32,6 +35,10 @@ namespace Alritec.Framework.Plugin.Core.Controls
 
 		internal event HideClickEventHandler HideClick;
 
+		public bool IsShowAddButton { get; set; }
+
+		public int MaxToolItemCount { get; set; }
+
 		public NavigateToolScripHideBar()
 		{
 			InitializeComponent();
@@ -40,6 +47,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
 
 		private void InitStyle()
 		{
+			SetStyle(ControlStyles.SupportsTransparentBackColor, true);
 			base.MouseEnter += delegate
 			{
 				Cursor = Cursors.Hand;

@@ -6,6 +6,8 @@ using System.Windows.Forms;
 
 namespace Alritec.Framework.Plugin.Core.Controls.AlritecControls
 {
+    using Control = System.Windows.Forms.Control;
+
     /// <summary>
     /// Print preview whose built-in toolbar gains a save button first and a print-settings button.
     /// </summary>

@@ -142,7 +142,7 @@ namespace Alritec.Framework.Plugin.Core.Controls.PrintControl
 			// system locale.
 			this.startPoint = new PointF(Convert.ToSingle(xmlNode.Attributes["StartLocationXMM"].Value, CultureInfo.InvariantCulture), Convert.ToSingle(xmlNode.Attributes["StartLocationYMM"].Value, CultureInfo.InvariantCulture));
 			// The root control is built from the same Canvas element, with this canvas as owner.
-			this._canvas = AlritecPrintControl.CreateControl(Temp["Canvas"], this);
+			this._canvas = (AlritecPrintPanel)AlritecPrintControl.CreateControl(Temp["Canvas"], this);
 		}
 
 		public void AddNode(AlritecPrintControl ChildControl)
