@@ -642,8 +642,8 @@ namespace Alritec.Framework.Plugin.Core.Controls
             mbutton.Height = DefaultsTpye.buttonHeight;
             mbutton.BackgroundImageLayout = ImageLayout.Zoom;
             mbutton.ImageLocation = 
-                AlritecPlugIn.Util.Base.PathUtilHelper.GetAssemblyDirectory(
-                System.Reflection.Assembly.GetExecutingAssembly()) + @"\Images\pic1.gif";
+                System.IO.Path.Combine(AlritecPlugIn.Util.Base.PathUtilHelper.GetAssemblyDirectory(
+                System.Reflection.Assembly.GetExecutingAssembly()), "Images", "pic1.gif");
             mbutton.WaitOnLoad = true;// 是否启用后台线程装载映像，TRUE 启用。  
             mbutton.Cursor = Cursors.Hand;
             mbutton.Click += new EventHandler(mbutton_Click);
@@ -651,7 +651,8 @@ namespace Alritec.Framework.Plugin.Core.Controls
             mbutton.MouseLeave += new EventHandler(mbutton_MouseLeave);
 
             mtextbox = new UtextBox(this);
-            mtextbox.BorderStyle = BorderStyle.None;
+            // BorderStyle alone names this control's own border property; the text box takes WinForms' one.
+            mtextbox.BorderStyle = System.Windows.Forms.BorderStyle.None;
             // The text field sits 2 pixels above the title height and 2 pixels in from the left,
             // so it lines up inside the border.
             mtextbox.Top = DefaultsTpye.titleHeight - 2;
@@ -1021,13 +1022,13 @@ namespace Alritec.Framework.Plugin.Core.Controls
                 _buttonStyle = value;
                 if (value == ButtonStyle.Style_Button)
                     mbutton.ImageLocation =
-                        AlritecPlugIn.Util.Base.PathUtilHelper.GetAssemblyDirectory(
-                    System.Reflection.Assembly.GetExecutingAssembly()) + @"\Images\pic1.gif";
+                        System.IO.Path.Combine(AlritecPlugIn.Util.Base.PathUtilHelper.GetAssemblyDirectory(
+                    System.Reflection.Assembly.GetExecutingAssembly()), "Images", "pic1.gif");
 
                 if (value == ButtonStyle.Style_Select)
                     mbutton.ImageLocation =
-                        AlritecPlugIn.Util.Base.PathUtilHelper.GetAssemblyDirectory(
-                    System.Reflection.Assembly.GetExecutingAssembly()) + @"\Images\pic2.gif";
+                        System.IO.Path.Combine(AlritecPlugIn.Util.Base.PathUtilHelper.GetAssemblyDirectory(
+                    System.Reflection.Assembly.GetExecutingAssembly()), "Images", "pic2.gif");
             }
         }
 

@@ -1016,8 +1016,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
                     ((string)set1["type"]).ToUpper().Contains("Alritec.Framework.Plugin.Core.Controls.AlritecMultiCombox".ToUpper()))
                 {
 
-                    // AlritecMultiCombox is left out of the build, so its select event is found by name.
-                    ctrl.GetType().GetEvent("OnSelectValue").AddEventHandler(ctrl, new EventHandler(AlritecMultiCombox_AlritecDataChange));
+                    ((Alritec.Framework.Plugin.Core.Controls.AlritecMultiCombox)(ctrl)).OnSelectValue += new EventHandler(AlritecMultiCombox_AlritecDataChange);
                 }
             }
         }
