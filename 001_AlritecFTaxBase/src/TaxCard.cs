@@ -2062,9 +2062,7 @@ namespace Alritec.FTaxBase
         /// <param name="endTime"></param>
         public void GetReportTimes(int flag, ref DateTime startTime, ref DateTime endTime)
         {
-            // No report has been made, so both times are DateTime.MinValue for every flag.
-            startTime = new DateTime();
-            endTime = new DateTime();
+            TaxDevice.GetReportTimes(ref startTime, ref endTime);
         }
 
         /// <summary>

@@ -35,7 +35,8 @@ namespace Tests.MainForm
 
         // Runs the program's Main from a copy placed in dir, so dir is its base folder. Message boxes
         // are closed as they show (their texts are returned); the main window is closed once shown.
-        internal static List<string> RunMain(string dir, string[] args, out bool mainShown)
+        // look, if given, sees each window as it shows, before any is closed.
+        internal static List<string> RunMain(string dir, string[] args, out bool mainShown, Action<Form> look = null)
         {
             string from = Path.GetDirectoryName(typeof(MDIMainForm).Assembly.Location);
             foreach (string f in new[] { Exe, Exe + ".config", "bbbs.xml", "logconfig.xml", "Alritec.DJGL.Plugin.App.dll", "libuser32stub.so" })
@@ -56,6 +57,7 @@ namespace Tests.MainForm
                     // the wait box's own thread may change OpenForms meanwhile: look again on the next idle
                     try { open = Application.OpenForms.Cast<Form>().Where(closed.Add).ToList(); }
                     catch (InvalidOperationException) { return; }
+                    if (look != null) open.ForEach(look);
                     foreach (Form f in open)
                     {
                         if (f.GetType().Name == "MessageBoxForm")
@@ -128,6 +130,27 @@ namespace Tests.MainForm
             Assert.False(mainShown);
             Assert.Single(texts);
             Assert.StartsWith(message, texts[0]);
+        }
+
+        [Fact]
+        public void StartShowsReportTipWhenDeviceStateSaysReportIsDue()
+        {
+            string state = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TaxDevice.json");
+            string shipped = File.ReadAllText(state);
+            var rows = new List<string>();
+            bool mainShown;
+            try
+            {
+                File.WriteAllText(state, "{\"StateInfo\":{\"IsRepReached\":1},\"LockedDate\":\"9999-12-31 23:59:59\",\"QYLX\":{\"IsGeneralInvoice\":true}}");
+                RunMain(NewDir(), new[] { Login("91110000TEST00001X") }, out mainShown, f =>
+                {
+                    if (f is TaxReportTips)
+                        rows.AddRange(((DataGridView)f.Controls.Find("customStyleDataGrid1", true)[0]).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + r.Cells[1].Value));
+                });
+            }
+            finally { File.WriteAllText(state, shipped); }
+            Assert.True(mainShown);
+            Assert.StartsWith("增值税普通发票 因征期未汇总上传", Assert.Single(rows));
         }
     }
 
