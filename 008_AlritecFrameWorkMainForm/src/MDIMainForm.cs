@@ -38,6 +38,7 @@ namespace Alritec.Framework.MainForm
         {
             this.parentHwnd = parentHwnd;
             InitializeComponent();
+            AddItems(toolStripMenu.Items, PlugInTree.BuildChilds(PlugInPath.ToolonairiBarPath, this));
             LoadMenus();
             ShowDockForm(dockOutLookBar, DockStyle.Fill);
             ShowDockForm(dockToolForm, DockStyle.Bottom);
@@ -46,15 +47,15 @@ namespace Alritec.Framework.MainForm
         }
 
         /// <summary>
-        /// Builds the menu bar and the toolbar from the plug-in tree; the menu shows the entries
-        /// that default.xml lists (all while it lists none).
+        /// Builds the menu bar and the menu tree from the plug-in tree; the menu shows the entries
+        /// that default.xml lists (all while it lists none), except those it marks fixed="false".
+        /// The file is then written back with the whole menu, each entry marked fixed as it shows,
+        /// so the editor checks the entries shown and can bring back the hidden ones.
         /// </summary>
         private void LoadMenus()
         {
             menuStrip.Items.Clear();
-            toolStripMenu.Items.Clear();
             AddItems(menuStrip.Items, PlugInTree.BuildChilds(PlugInPath.MenuBarPath, this));
-            AddItems(toolStripMenu.Items, PlugInTree.BuildChilds(PlugInPath.ToolonairiBarPath, this));
             menuTree.Nodes.Clear();
             foreach (object node in PlugInTree.GetTreeNode(PlugInPath.MenuBarPath).BuildChilds(this, true))
             {
@@ -71,13 +72,9 @@ namespace Alritec.Framework.MainForm
             {
                 ShowChosen(menuStrip.Items, doc.DocumentElement);
             }
-            else
-            {
-                // No entries chosen yet: the file gets the whole menu, as the editor's starting point.
-                doc = new XmlDocument();
-                doc.AppendChild(WriteMenu(doc, menuStrip.Items, doc.CreateElement("menu")));
-                doc.Save(MenuFile);
-            }
+            doc = new XmlDocument();
+            doc.AppendChild(WriteMenu(doc, menuStrip.Items, doc.CreateElement("menu")));
+            doc.Save(MenuFile);
         }
 
         private static void AddItems(ToolStripItemCollection items, ArrayList built)
@@ -100,7 +97,7 @@ namespace Alritec.Framework.MainForm
             foreach (ToolStripItem item in items)
             {
                 XmlNode node = chosen == null ? null : chosen.SelectSingleNode("menu[@text='" + item.Text.Replace("'", "") + "']");
-                item.Visible = node != null;
+                item.Visible = node != null && ((XmlElement)node).GetAttribute("fixed") != "false";
                 if (item is ToolStripMenuItem)
                 {
                     ShowChosen(((ToolStripMenuItem)item).DropDownItems, node);
@@ -114,6 +111,7 @@ namespace Alritec.Framework.MainForm
             {
                 XmlElement element = doc.CreateElement("menu");
                 element.SetAttribute("text", item.Text);
+                element.SetAttribute("fixed", item.Available ? "true" : "false");
                 parent.AppendChild(element);
                 if (item is ToolStripMenuItem)
                 {
@@ -133,7 +131,7 @@ namespace Alritec.Framework.MainForm
 
         private void menuTree_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
-            TreeNodeCommand command = e.Node as TreeNodeCommand;
+            TreeNodeCommand_All command = e.Node as TreeNodeCommand_All;
             if (command != null)
             {
                 command.onClick();

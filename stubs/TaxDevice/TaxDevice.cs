@@ -86,7 +86,7 @@ namespace Alritec.FTaxBase
                     RetCode = -1;
                     return false;
                 }
-                string text = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TaxDevice.json"));
+                string text = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(TaxDevice).Assembly.Location), "TaxDevice.json"));
                 if (text != memoryText)
                 {
                     memory = JsonConvert.DeserializeObject<Memory>(text);

@@ -64,6 +64,8 @@ namespace Tests.MainForm
                         {
                             FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                             texts.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                            // the wait box is closed before a message shows
+                            if (closed.Any(w => w is Alritec.Framework.Plugin.Core.MessageDlg.ProcessForm && !w.IsDisposed)) texts.Add("wait box open");
                             f.Close();
                         }
                         else if (f is MDIMainForm)
@@ -157,6 +159,103 @@ namespace Tests.MainForm
     [Collection("MainForm")]
     public class MainWindowPartsTests
     {
+        // The main window with the plugins' menu (RzglTests loads them, and makes the log table of the log
+        // query), made in a new working folder (its default.xml is there).
+        static MDIMainForm NewMain()
+        {
+            Tests.Rzgl.RzglTests.FillLog(0, "INFO");
+            Environment.CurrentDirectory = StartTests.NewDir();
+            return new MDIMainForm(IntPtr.Zero);
+        }
+
+        [Fact]
+        public void MenuTreeNodeClickRunsItsCommand()
+        {
+            string cwd = Environment.CurrentDirectory;
+            using (MDIMainForm main = NewMain())
+            {
+                Environment.CurrentDirectory = cwd;
+                main.Show();
+                TreeView tree = (TreeView)main.Controls.Find("menuTree", true)[0];
+                TreeNode node = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "日志管理").Nodes.Cast<TreeNode>().Single(n => n.Text == "日志查询");
+                typeof(TreeView).GetMethod("OnNodeMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0) });
+                Assert.Equal("日志查询", main.MdiChildren.OfType<Alritec.Fwkp.Rzgl.Form.RZCX>().Single().TabText);
+            }
+        }
+
+        // Opens the menu editor from the menu bar's context menu, lets change act on its tree and presses 保存
+        // (its message box is closed); returns once the editor is closed.
+        static void EditMenu(MDIMainForm main, Action<TreeNode> change)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f is ButtonManager && f.Visible && f.Tag == null)
+                    {
+                        f.Tag = f;
+                        change(f.Controls.OfType<TreeView>().Single().Nodes[0].Nodes[0]);
+                        // clicked after this tick: a timer does not tick within its own tick (the message box's loop)
+                        f.BeginInvoke((Action)f.Controls.OfType<Button>().Single(b => b.Text == "保存").PerformClick);
+                    }
+                    else if (f.GetType().Name == "MessageBoxForm") f.Close();
+                }
+            };
+            timer.Start();
+            try { ((MenuStrip)main.Controls.Find("menuStrip", true)[0]).ContextMenuStrip.Items[0].PerformClick(); }
+            finally { timer.Stop(); }
+        }
+
+        static ToolStripItem LogQueryEntry(MDIMainForm main)
+        {
+            var menu = (MenuStrip)main.Controls.Find("menuStrip", true)[0];
+            return ((ToolStripMenuItem)menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "日志管理")).DropDownItems[0];
+        }
+
+        [Fact]
+        public void MenuEditorRoundTripsWithMenuBarAndKeepsToolbar()
+        {
+            string cwd = Environment.CurrentDirectory;
+            try
+            {
+                using (MDIMainForm main = NewMain())
+                {
+                    main.Show();
+                    ToolStrip toolbar = (ToolStrip)main.Controls.Find("toolStripMenu", true)[0];
+                    toolbar.Items.Add("add-in");
+                    bool? wasChecked = null;
+                    EditMenu(main, node => { wasChecked = node.Checked; node.Checked = false; });
+                    Assert.True(wasChecked);
+                    Assert.False(LogQueryEntry(main).Available);
+                    using (MDIMainForm restarted = new MDIMainForm(IntPtr.Zero))
+                    {
+                        Assert.False(LogQueryEntry(restarted).Available);
+                    }
+
+                    EditMenu(main, node => { wasChecked = node.Checked; node.Checked = true; });
+                    Assert.False(wasChecked);
+                    Assert.True(LogQueryEntry(main).Available);
+                    Assert.Contains("add-in", toolbar.Items.Cast<ToolStripItem>().Select(i => i.Text));
+                }
+            }
+            finally { Environment.CurrentDirectory = cwd; }
+        }
+
+        [Fact]
+        public void ScreensOpenWithTheirResources()
+        {
+            using (var nav = new SysModifyNavForm())
+            using (var evaluation = new ServiceEvaluationMain())
+            {
+                nav.Show();
+                evaluation.Show();
+                Assert.NotNull(((Button)nav.Controls.Find("btnSJBF", true)[0]).Image);
+                Assert.NotNull(evaluation.BackgroundImage);
+            }
+        }
+
         [Fact]
         public void MenuEditorSavesDefaultXmlAndReloadsIt()
         {

@@ -25,7 +25,7 @@ namespace Tests.Rzgl
         }
 
         // A fresh database for the DAO (|DataDirectory|/Alritec.db): rows (days before today, level).
-        static void FillLog(params object[] rows)
+        internal static void FillLog(params object[] rows)
         {
             string dir = Path.Combine(Path.GetTempPath(), "rzgl" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);

@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Alritec.Framework.Plugin.Core.Controls
@@ -7,6 +8,21 @@ namespace Alritec.Framework.Plugin.Core.Controls
     /// </summary>
     public class LastTree : TreeView
     {
+        /// <summary>
+        /// Draws a node's text (DrawMode OwnerDrawText), the selected node highlighted.
+        /// </summary>
+        protected override void OnDrawNode(DrawTreeNodeEventArgs e)
+        {
+            base.OnDrawNode(e);
+            bool selected = (e.State & TreeNodeStates.Selected) != 0;
+            using (Brush back = new SolidBrush(selected ? SystemColors.Highlight : BackColor))
+            {
+                e.Graphics.FillRectangle(back, e.Bounds);
+            }
+            TextRenderer.DrawText(e.Graphics, e.Node.Text, e.Node.NodeFont ?? Font, e.Bounds,
+                selected ? SystemColors.HighlightText : ForeColor, TextFormatFlags.VerticalCenter);
+        }
+
         /// <summary>
         /// Makes the tree from node on consistent: every parent of a checked node is checked.
         /// </summary>

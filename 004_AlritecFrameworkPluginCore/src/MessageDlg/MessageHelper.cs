@@ -49,8 +49,8 @@ namespace Alritec.Framework.Plugin.Core.MessageDlg
             }
         }
         /// <summary>
-        /// Closes the wait box: closing the form ends Application.Run, so its thread ends too, and the
-        /// next MsgWait(text) starts a new box and thread.
+        /// Closes the wait box, on its thread, before returning: closing the form ends Application.Run,
+        /// so its thread ends too, and the next MsgWait(text) starts a new box and thread.
         /// </summary>
         public static void MsgWait()
         {
@@ -62,6 +62,11 @@ namespace Alritec.Framework.Plugin.Core.MessageDlg
                     box.Message = string.Empty;
                     box.Close();
                 }));
+                // the box is closed once its thread has ended (unless this is that thread)
+                if (msgBoxThread != null && msgBoxThread != Thread.CurrentThread)
+                {
+                    msgBoxThread.Join();
+                }
                 msgBoxThread = null;
             }
         }

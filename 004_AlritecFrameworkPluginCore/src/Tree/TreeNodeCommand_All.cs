@@ -12,8 +12,7 @@ namespace Alritec.Framework.Plugin.Core.Tree
 	public sealed class TreeNodeCommand_All : TreeNode
 	{
 		/// <summary>
-		/// Carries the same three values as TreeNodeCommand but keeps them all private and has no
-		/// click handler.
+		/// Carries the same three values as TreeNodeCommand and keeps them all private.
 		/// </summary>
 		private Function function;
 		private object caller;
@@ -25,6 +24,14 @@ namespace Alritec.Framework.Plugin.Core.Tree
 			this.function = function;
 			this.caller = caller;
 			this.subItems = subItems;
+		}
+
+		/// <summary>
+		/// Runs the node's command, as a TreeNodeCommand of the same function does when clicked.
+		/// </summary>
+		public void onClick()
+		{
+			new TreeNodeCommand(function, caller, subItems).onClick();
 		}
 	}
 }
