@@ -4,7 +4,7 @@ namespace Alritec.FTaxBase
 {
 	/// <summary>
 	/// Holds one stock entry slot per position of OilTools.CodeList; a slot holds an item only when
-	/// its position is also a key of OilTools.F2CList.
+	/// the code at that position is also a key of OilTools.C2FList.
 	/// </summary>
 	public class OilInventory
 	{
@@ -75,10 +75,9 @@ namespace Alritec.FTaxBase
 		{
 			 get
 			{
-				// The position is turned into a product code, then into its number, and that
-				// number indexes mList. An empty slot yields a fresh zero item that is not stored
-				// in the list.
-				return (this.mList[OilTools.C2FList[OilTools.CodeList[index]]] != null) ? this.mList[OilTools.C2FList[OilTools.CodeList[index]]] : new OilInventoryItem(index, OilTools.CodeList[index]);
+				// The position indexes mList directly. An empty slot yields a fresh zero item that
+				// is not stored in the list.
+				return (this.mList[index] != null) ? this.mList[index] : new OilInventoryItem(index, OilTools.CodeList[index]);
 			}
 		}
 
@@ -88,7 +87,9 @@ namespace Alritec.FTaxBase
 			{
 				// An unknown code throws KeyNotFoundException from C2FList before any fallback is
 				// reached.
-				return (this.mList[OilTools.C2FList[code]] != null) ? this.mList[OilTools.C2FList[code]] : new OilInventoryItem(OilTools.C2FList[code], code);
+				int number = OilTools.C2FList[code];
+				int pos = OilTools.CodeList.IndexOf(code);
+				return (this.mList[pos] != null) ? this.mList[pos] : new OilInventoryItem(number, code);
 			}
 		}
 
@@ -113,9 +114,9 @@ namespace Alritec.FTaxBase
 			this.mList = new List<OilInventoryItem>();
 			for (int i = 0; i < OilTools.CodeList.Count; i++)
 			{
-				if (OilTools.F2CList.ContainsKey(i))
+				if (OilTools.C2FList.ContainsKey(OilTools.CodeList[i]))
 				{
-					this.mList.Add(new OilInventoryItem(OilTools.C2FList[OilTools.F2CList[i]], OilTools.F2CList[i]));
+					this.mList.Add(new OilInventoryItem(OilTools.C2FList[OilTools.CodeList[i]], OilTools.CodeList[i]));
 				}
 				else
 				{
