@@ -92,7 +92,7 @@ namespace Alritec.FTaxBase
                     else if (Char5 == 10)
                         Char5 = 10;
                     m = (Char1 << 4) + Char2;
-                    n = (Char3 << 3 + Char4) >> 4;
+                    n = ((Char3 << 3) + Char4) >> 4;
                     bytes = ArrayUtil.Add(bytes, Convert.ToByte(m));
                     if (j != ((taxCode.Length / 5) * 4) + 1)
                     {
