@@ -60,7 +60,7 @@ namespace AutoUpdate.Utils
             {
                 using (var md5 = MD5.Create())
                 {
-                    using (var file = File.Open(fileName, FileMode.Open))
+                    using (var file = File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                     {
                         var result = BitConverter.ToString(md5.ComputeHash(file)).Replace("-", "").ToUpper();
                         Trace.TraceInformation("FileMd5Hash: {0}", result);
