@@ -62,7 +62,8 @@ namespace AutoUpdate.Utils
             var process = Process.Start(processStartInfo);
             if (!waitForExit)
                 return -1;
-            process.WaitForExit(timeout);
+            if (!process.WaitForExit(timeout))
+                return -1;
             return process.ExitCode;
         }
     }
