@@ -262,18 +262,17 @@ namespace Alritec.Framework.Plugin.Core.Controls
                     case ContentAlignment.TopCenter:
                     case ContentAlignment.MiddleCenter:
                     case ContentAlignment.BottomCenter:
-                        // string.Format with no arguments still parses braces, so text with an
-                        // unmatched "{" or "}" throws here.
-                        graph.DrawString(string.Format(this.Text), Tfont, new SolidBrush(ForeColor), new RectangleF(0, 0, Width, Height), format);
+                        // The text is drawn as is, so braces in it are shown literally.
+                        graph.DrawString(this.Text, Tfont, new SolidBrush(ForeColor), new RectangleF(0, 0, Width, Height), format);
                         break;
                     case ContentAlignment.TopLeft:
                     case ContentAlignment.MiddleLeft:
                     case ContentAlignment.BottomLeft:
                         {
                             // Left and right text is placed at the rotated position of the
-                            // control's Left/Top bounds by Angle, then drawn at full Width and
+                            // control's client bounds by Angle, then drawn at full Width and
                             // Height.
-                            RectangleF r = new RectangleF(RectRotationAngle(new Rectangle(Left, Top, Width, Height), the_center_x, the_center_y, this.Angle).X, RectRotationAngle(new Rectangle(Left, Top, Width, Height), the_center_x, the_center_y, this.Angle).Y, Width, Height);
+                            RectangleF r = new RectangleF(RectRotationAngle(new Rectangle(0, 0, Width, Height), the_center_x, the_center_y, this.Angle).X, RectRotationAngle(new Rectangle(0, 0, Width, Height), the_center_x, the_center_y, this.Angle).Y, Width, Height);
                             graph.DrawString(Text, Tfont, new SolidBrush(ForeColor), r, format);
                         }
                         break;
@@ -281,7 +280,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
                     case ContentAlignment.MiddleRight:
                     case ContentAlignment.BottomRight:
                         {
-                            RectangleF r = new RectangleF(RectRotationAngle(new Rectangle(Left, Top, Width, Height), the_center_x, the_center_y, this.Angle).X, RectRotationAngle(new Rectangle(Left, Top, Width, Height), the_center_x, the_center_y, this.Angle).Y, Width, Height);
+                            RectangleF r = new RectangleF(RectRotationAngle(new Rectangle(0, 0, Width, Height), the_center_x, the_center_y, this.Angle).X, RectRotationAngle(new Rectangle(0, 0, Width, Height), the_center_x, the_center_y, this.Angle).Y, Width, Height);
                             graph.DrawString(Text, Tfont, new SolidBrush(ForeColor), r, format);
                         }
                         break;
@@ -303,7 +302,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
                     case ContentAlignment.MiddleLeft:
                     case ContentAlignment.BottomLeft:
                         {
-                            RectangleF r = new RectangleF(RectRotationAngle(new Rectangle(Left, Top, Width, Height), the_center_x, the_center_y, this.Angle).X, RectRotationAngle(new Rectangle(Left, Top, Width, Height), the_center_x, the_center_y, this.Angle).Y, Width, Height);
+                            RectangleF r = new RectangleF(RectRotationAngle(new Rectangle(0, 0, Width, Height), the_center_x, the_center_y, this.Angle).X, RectRotationAngle(new Rectangle(0, 0, Width, Height), the_center_x, the_center_y, this.Angle).Y, Width, Height);
                             graph.DrawString(Text, Tfont, new SolidBrush(ForeColor), r, format);
                         }
                         break;
@@ -311,7 +310,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
                     case ContentAlignment.MiddleRight:
                     case ContentAlignment.BottomRight:
                         {
-                            RectangleF r = new RectangleF(RectRotationAngle(new Rectangle(Left, Top, Width, Height), the_center_x, the_center_y, this.Angle).X, RectRotationAngle(new Rectangle(Left, Top, Width, Height), the_center_x, the_center_y, this.Angle).Y, Width, Height);
+                            RectangleF r = new RectangleF(RectRotationAngle(new Rectangle(0, 0, Width, Height), the_center_x, the_center_y, this.Angle).X, RectRotationAngle(new Rectangle(0, 0, Width, Height), the_center_x, the_center_y, this.Angle).Y, Width, Height);
                             graph.DrawString(Text, Tfont, new SolidBrush(ForeColor), r, format);
                         }
                         break;
