@@ -42,6 +42,7 @@ namespace Alritec.Framework.Plugin.Core.Controls.AlritecControls
             SaveStripBT = new ToolStripButton();
             // Index 0 puts save ahead of all the stock toolbar items.
             tstriplist.Items.Insert(0, SaveStripBT);
+            int fullItemCount = tstriplist.Items.Count;
 
             tstriplist.ResumeLayout();
             tstriplist.PerformLayout();
@@ -53,8 +54,8 @@ namespace Alritec.Framework.Plugin.Core.Controls.AlritecControls
                 ToolStrip ts = sender as ToolStrip;
                 ToolStripItemCollection csi = ts.Items;
 
-                // Save is enabled only when the toolbar holds 25 or more items.
-                if (csi.Count >= 25)
+                // Save is enabled only when the toolbar holds all the items it was built with.
+                if (csi.Count >= fullItemCount)
                     SaveStripBT.Enabled = true;
                 else
                     SaveStripBT.Enabled = false;
