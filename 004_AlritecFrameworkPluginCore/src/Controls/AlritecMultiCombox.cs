@@ -52,6 +52,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
             {
                 // Typed characters are dropped here, so the text field changes only through list
                 // selection and the Delete and Back handling in OnKeyUp.
+                e.Handled = true;
                 return;//限制编辑框中输入字符，解决回格键等效删除键等问题
             }
             /// <summary>
@@ -131,7 +132,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
                             int SelectCount = ((AlritecMultiCombox)owner).SelectionLength;
                             // Backspace moves the start back one character and widens the
                             // selection by one; Delete widens it forward only.
-                            if (e.KeyCode == Keys.Back) ((AlritecMultiCombox)owner).SelectionStart -= 1;
+                            if (e.KeyCode == Keys.Back && ((AlritecMultiCombox)owner).SelectionStart > 0) ((AlritecMultiCombox)owner).SelectionStart -= 1;
                             ((AlritecMultiCombox)owner).SelectionLength = SelectCount + 1;
                             // Editing while the first row is selected clears the selection, and
                             // the SelectedIndex setter also empties the text.
@@ -341,8 +342,8 @@ namespace Alritec.Framework.Plugin.Core.Controls
                         if (index - ((VScrollBar)vScrollBar).Value < DefaultsTpye.Count)
                         {
                             e.Graphics.FillRectangle(sb,
-                                new Rectangle(new Point(((2 + (ItemHeight) * (index))) -
-                                ((VScrollBar)vScrollBar).Value * ItemHeight, ((((AlritecMultiCombox)owner).Height - Top) == 0 ? 1 : 0)),
+                                new Rectangle(new Point(((((AlritecMultiCombox)owner).Height - Top) == 0 ? 1 : 0), ((2 + (ItemHeight) * (index))) -
+                                ((VScrollBar)vScrollBar).Value * ItemHeight),
                                 new Size(this.Width - DefaultsTpye.scrollWidth, ItemHeight - 1)));
 
                             e.Graphics.DrawString(((AlritecMultiCombox)owner).Columns[SelectedIndexMx].HeaderText + ":",
@@ -411,7 +412,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
                         // Without a scroll bar every row is drawn, and the scroll value is still
                         // subtracted from the text position.
                         e.Graphics.FillRectangle(sb,
-                            new Rectangle(new Point((2 + ItemHeight * (index)), 0),
+                            new Rectangle(new Point(0, (2 + ItemHeight * (index))),
                             new Size(this.Width, ItemHeight - 1)));
                         e.Graphics.DrawString(((AlritecMultiCombox)owner).DSView.Rows[index][SelectedIndexMx].ToString(),
                             ((AlritecMultiCombox)owner).Font,
