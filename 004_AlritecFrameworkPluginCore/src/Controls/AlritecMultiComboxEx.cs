@@ -600,6 +600,11 @@ namespace Alritec.Framework.Plugin.Core.Controls
 		/// <param name="disposing">是否释放</param>
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
 		}
 
 		#region Winform Event
@@ -845,6 +850,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
 
 			protected override void WndProc(ref System.Windows.Forms.Message m)
 			{
+				base.WndProc(ref m);
 			}
 
 			protected override void OnPaint(PaintEventArgs e)
@@ -859,7 +865,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
 			{
 				get
 				{
-					return null;
+					return base.CreateParams;
 				}
 			}
 
