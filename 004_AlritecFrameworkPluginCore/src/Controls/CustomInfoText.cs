@@ -10,7 +10,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
 
 	/// <summary>
 	/// Banner control that paints a rule, a vertical gradient, an optional icon and a caption, all
-	/// placed relative to the area being repainted.
+	/// placed relative to the control's client area.
 	/// </summary>
 	public class CustomInfoText : Control
 	{
@@ -58,7 +58,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
 			graphics.SmoothingMode = SmoothingMode.HighQuality;
 			graphics.InterpolationMode = InterpolationMode.HighQualityBilinear;
 			graphics.PixelOffsetMode = PixelOffsetMode.HighQuality;
-			Rectangle clipRectangle = pe.ClipRectangle;
+			Rectangle clipRectangle = base.ClientRectangle;
 			Pen pen = new Pen(this._borderLineColor);
 			// The gradient fades from opaque cyan at the top edge to transparent at the bottom
 			// edge.
