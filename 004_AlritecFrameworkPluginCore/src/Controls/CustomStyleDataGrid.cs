@@ -160,6 +160,11 @@ namespace Alritec.Framework.Plugin.Core.Controls
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
