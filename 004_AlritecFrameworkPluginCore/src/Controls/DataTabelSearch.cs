@@ -115,8 +115,11 @@ namespace Alritec.Framework.Plugin.Core.Controls
             }
             // Clone copies only the schema, so rows are added one at a time below.
             DataTable table = _dt.Clone();
+            HashSet<int> addedRows = new HashSet<int>();
             foreach (var p in rownodelist)
             {
+                if (!addedRows.Add(p.RowIndex))
+                    continue;
                 DataRow dr = _dt.Rows[p.RowIndex];
                 DataRow dr1 = table.NewRow();
                 for (int j = 0; j < dr.ItemArray.Length; j++)
