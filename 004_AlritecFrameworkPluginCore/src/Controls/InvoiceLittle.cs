@@ -235,8 +235,8 @@ namespace Alritec.Framework.Plugin.Core.Controls
 
         /// <summary>
         /// Formats numbers to 14 decimals with group separators, then trims trailing zeros and the
-        /// point. For example 2.5 gives "2.5" and 1234 gives "1,234". Amount and tax trim only
-        /// zeros, so 100 gives "100." with the point kept.
+        /// point. For example 2.5 gives "2.5" and 1234 gives "1,234". Amount and tax trim the
+        /// same way, so 100 gives "100".
         /// </summary>
         public void AddWare(string SPMC, string GGXH, string DW, double SL, double DJ, double JE, double SLV, double SE)
         {
@@ -244,7 +244,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
             // as a double, but the decimal conversion keeps 15 significant digits, so it prints
             // "13%".
             this.WareList.Add(new string[] { 
-                SPMC, GGXH, DW, Convert.ToDecimal(SL).ToString("n14").TrimEnd(new char[] { '0' }).TrimEnd(new char[] { '.' }), Convert.ToDecimal(DJ).ToString("n14").TrimEnd(new char[] { '0' }).TrimEnd(new char[] { '.' }), Convert.ToDecimal(JE).ToString("n14").TrimEnd(new char[] { '0' }), Convert.ToDecimal(SE).ToString("n14").TrimEnd(new char[] { '0' }), Convert.ToDecimal(SLV * 100.0).ToString("n14").TrimEnd(new char[] { '0' }).TrimEnd(new char[] { '.' }) + "%"
+                SPMC, GGXH, DW, Convert.ToDecimal(SL).ToString("n14").TrimEnd(new char[] { '0' }).TrimEnd(new char[] { '.' }), Convert.ToDecimal(DJ).ToString("n14").TrimEnd(new char[] { '0' }).TrimEnd(new char[] { '.' }), Convert.ToDecimal(JE).ToString("n14").TrimEnd(new char[] { '0' }).TrimEnd(new char[] { '.' }), Convert.ToDecimal(SE).ToString("n14").TrimEnd(new char[] { '0' }).TrimEnd(new char[] { '.' }), Convert.ToDecimal(SLV * 100.0).ToString("n14").TrimEnd(new char[] { '0' }).TrimEnd(new char[] { '.' }) + "%"
              });
         }
 
