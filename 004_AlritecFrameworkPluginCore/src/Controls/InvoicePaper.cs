@@ -130,11 +130,12 @@ namespace Alritec.Framework.Plugin.Core.Controls
             this.lab_Tax.Text = Convert.ToDecimal(SEHJ).ToString("F2");
             this._HJJE = Convert.ToDouble(JEHJ);
             this._HJSE = Convert.ToDouble(SEHJ);
+            this._HJJeSe = this._HJJE + this._HJSE;
         }
         #region  绘图
         protected override void OnPaint(PaintEventArgs e)
         {
-            Graphics g = CreateGraphics();
+            Graphics g = e.Graphics;
 
             // Paints white inset from the control edges, starting 1 pixel from the left and 2 from
             // the top.
