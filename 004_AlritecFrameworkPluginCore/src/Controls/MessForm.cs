@@ -24,6 +24,11 @@ namespace Alritec.Framework.Plugin.Core.Controls
 		internal MessForm(string mess)
 		{
 			InitializeComponent();
+			System.Windows.Forms.Control messControl = MESS_TXT as System.Windows.Forms.Control;
+			if (messControl != null)
+			{
+				messControl.Text = mess;
+			}
 		}
 		private void OK_BT_Click(object sender, System.EventArgs e)
 		{
