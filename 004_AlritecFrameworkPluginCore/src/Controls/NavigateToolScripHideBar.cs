@@ -72,6 +72,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
 				// crops a fixed margin from the mirrored bitmap.
 				Bitmap toolImage = GetToolImage(NavigateToolScripImageType.HideToolBar, 5);
 				graphics.DrawImage(toolImage, _btnRect, new Rectangle(41, 20, toolImage.Width - 9, toolImage.Height - 18), GraphicsUnit.Pixel);
+				toolImage.Dispose();
 			}
 			// The transform is applied after drawing has finished, so it has no effect on what
 			// this paint pass shows.
@@ -288,6 +289,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
 			// The colour of the top-left pixel of the transformed image is treated as background
 			// and made transparent.
 			val2.MakeTransparent(val.GetPixel(0, 0));
+			val.Dispose();
 			return val2;
 		}
 
