@@ -60,11 +60,11 @@ namespace Alritec.Framework.Plugin.Core.Controls.OutlookBar
 			}
 			foreach (OutlookBarNode node in _nodes)
 			{
-				// The loop stops at the first node that is not _nodes[0], so only the first node
-				// is placed at the top and resized.
+				// Each node after the first is placed 3 pixels below the previous one, and every
+				// node is resized.
 				if (node != _nodes[0])
 				{
-					break;
+					num2 += 3;
 				}
 				node.Top = num2;
 				if (node.Checked)
@@ -75,6 +75,7 @@ namespace Alritec.Framework.Plugin.Core.Controls.OutlookBar
 				{
 					node.Height = 26;
 				}
+				num2 += node.Height;
 			}
 		}
 
