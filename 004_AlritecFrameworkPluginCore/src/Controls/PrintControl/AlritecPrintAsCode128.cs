@@ -87,9 +87,10 @@ namespace Alritec.Framework.Plugin.Core.Controls.PrintControl
         {
             base.Load(dict);
             // The dictionary indexer throws KeyNotFoundException when a key is absent, so the
-            // template data must contain both "Text" and "DataBind".
+            // template data must contain "Text"; "DataBind" may be absent and then stays null.
             _text = dict["Text"];
-            _DataBind = dict["DataBind"];
+            object dataBind;
+            _DataBind = dict.TryGetValue("DataBind", out dataBind) ? dataBind : null;
         }
         #endregion
 
