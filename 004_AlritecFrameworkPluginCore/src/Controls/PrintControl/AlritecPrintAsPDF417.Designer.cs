@@ -27,6 +27,7 @@ namespace Alritec.Framework.Plugin.Core.Controls.PrintControl
 
         protected string _text;
         protected string _PrintText;
+        private readonly List<GCHandle> _pinnedHandles = new List<GCHandle>();
         /// <summary>
         /// 要打印的字符 绑定到 _text 属性;
         /// 便于可以使用表达式进行绑定;
@@ -110,6 +111,7 @@ namespace Alritec.Framework.Plugin.Core.Controls.PrintControl
         protected override void Draw(PointF Location, Graphics graphics, bool isSix)
         {
             GenericLib cOutLib = new GenericLib();
+            int pinnedStart = this._pinnedHandles.Count;
 
             // 条形码字符串, 一般使用发票数据;
             string vODPdf417CodeString = this.PrintText;
@@ -225,6 +227,16 @@ namespace Alritec.Framework.Plugin.Core.Controls.PrintControl
                 }
                 #endregion
             }
+            this.FreePinnedHandles(pinnedStart);
+        }
+
+        private void FreePinnedHandles(int start)
+        {
+            for (int i = this._pinnedHandles.Count - 1; i >= start; i--)
+            {
+                this._pinnedHandles[i].Free();
+                this._pinnedHandles.RemoveAt(i);
+            }
         }
 
         /// <summary>创建对于Ptr的非托管地址接口</summary>
@@ -233,6 +245,7 @@ namespace Alritec.Framework.Plugin.Core.Controls.PrintControl
         public IntPtr GetStrPtr(byte[] str)
         {
             GCHandle gch = GCHandle.Alloc(str, GCHandleType.Pinned);
+            this._pinnedHandles.Add(gch);
             IntPtr ptr = gch.AddrOfPinnedObject();
             return ptr;
 
