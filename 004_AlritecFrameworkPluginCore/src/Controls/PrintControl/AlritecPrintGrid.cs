@@ -208,12 +208,14 @@ namespace Alritec.Framework.Plugin.Core.Controls.PrintControl
                     // _height ends as the tallest measured cell across all rows and columns.
                     if (_height < printOrientation.GridHeadics.getWidth(row[column].ToString())) _height = printOrientation.GridHeadics.getWidth(row[column].ToString());
                 }
-                // _width is replaced on each row, so only the last row's last-column value counts.
-                _width = printOrientation.GridColumnWidths.getWidth(row[dt.Columns.Count - 1].ToString());
+                // _width ends as the widest row, summing the widths of its cells.
+                int rowWidth = 0;
+                foreach (DataColumn column in dt.Columns) rowWidth += printOrientation.GridColumnWidths.getWidth(row[column].ToString());
+                if (_width < rowWidth) _width = rowWidth;
             }
             #endregion
-            // Example with no title, 3 rows, _width 50 and padding 5: 0 + 150 + 10 = 160.
-            Width = width = (IsTitle ? Width : 0) + dt.Rows.Count * _width + printOrientation.GridLeftPadding * 2;
+            // Example with _width 150 and padding 5: 150 + 10 = 160.
+            Width = width = _width + printOrientation.GridLeftPadding * 2;
             // Example with 3 rows of height 20: 60 without a title, or 100 with LineHeight 40.
             Height = height = (IsTitle ? LineHeight : 0) + dt.Rows.Count * _height;
         }
@@ -231,6 +233,7 @@ namespace Alritec.Framework.Plugin.Core.Controls.PrintControl
             {
 
                 ((AlritecPrintGridLabel)this.getChildControl(0)).PrintHead(Location, graphics);
+                local.Y += getChildControl(0).Height;
 
             }
             else
@@ -244,9 +247,10 @@ namespace Alritec.Framework.Plugin.Core.Controls.PrintControl
                 foreach (DataColumn column in dt.Columns)
                 {
                     float _height = printOrientation.GridHeadics.getWidth(row[column].ToString());
-                    // A cell that measures zero height is skipped and does not move X on.
+                    // A cell that measures zero height is not drawn, but X still moves on.
                     if (_height == 0)
                     {
+                        local.X += printOrientation.GridColumnWidths.getWidth(row[column].ToString());
                         continue;
                     }
                     int width = printOrientation.GridColumnWidths.getWidth(row[column].ToString());
