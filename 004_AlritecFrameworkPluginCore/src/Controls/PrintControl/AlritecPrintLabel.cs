@@ -234,24 +234,24 @@ namespace Alritec.Framework.Plugin.Core.Controls.PrintControl
             float y = Location.Y+this._backgauge;
             float x=0;
             // Right and Left anchor x at the inner edge of the margin; any other alignment uses
-            // half of Location.X plus half the width.
+            // Location.X plus half the width.
             if (_HorizontalAlign == HorizontalType.Right)
                 x = Location.X + Size.Width-this._backgauge;
             else if(_HorizontalAlign==HorizontalType.Left)
                 x = Location.X + this._backgauge;
             else
-                x = Location.X / 2 + Size.Width / 2;
+                x = Location.X + Size.Width / 2;
             // When every wrapped line fits inside the height minus both margins, all lines are
             // drawn; otherwise only as many whole rows as fit are drawn.
             if (aa.Length* zh.Height+_backgauge*2 < Size.Height)
             {
                 float f = 1;
-                // For Buttom, y starts at the bottom edge and f = -1 makes each later line step
-                // upward, so the first wrapped line is lowest.
+                // For Buttom, y starts so that the last wrapped line ends at the bottom edge and
+                // each later line steps downward, keeping the lines in order.
                 if (_VerticalAlign == VerticalType.Buttom)
                 {
-                    y = Location.Y + this.Size.Height;
-                    f = -1.0f;
+                    y = Location.Y + this.Size.Height - aa.Length * zh.Height;
+                    f = 1.0f;
                 }
                 else if (_VerticalAlign == VerticalType.Middle)
                 {
@@ -269,10 +269,10 @@ namespace Alritec.Framework.Plugin.Core.Controls.PrintControl
                 float f = 1;
                 if (_VerticalAlign == VerticalType.Buttom)
                 {
-                    // In the overflow branch Buttom starts one margin above the bottom edge
-                    // instead of at the edge.
-                    y = Location.Y + this.Size.Height - this._backgauge;
-                    f = -1.0f;
+                    // In the overflow branch the rows that fit end one margin above the bottom
+                    // edge, in order.
+                    y = Location.Y + this.Size.Height - this._backgauge - Math.Min(aa.Length, (int)Math.Floor((Size.Height - _backgauge * 2) / (zh.Height))) * zh.Height;
+                    f = 1.0f;
                 }
                 else if (_VerticalAlign == VerticalType.Middle)
                 {
