@@ -228,13 +228,17 @@ namespace Alritec.Framework.Plugin.Core.Controls.PrintControl
 			using (MemoryStream stream2 = new MemoryStream(array))
 			{
 				Graphics graphics2 = g;
-				Bitmap bitmap2 = (Bitmap)Image.FromStream(stream2);
-				Bitmap image = new Bitmap(bitmap2.Width, bitmap2.Height);
-				Graphics graphics3 = Graphics.FromImage(image);
-				graphics3.DrawImage(bitmap2, 0, 0, bitmap2.Width, bitmap2.Height);
+				using (Bitmap bitmap2 = (Bitmap)Image.FromStream(stream2))
+				using (Bitmap image = new Bitmap(bitmap2.Width, bitmap2.Height))
+				{
+				using (Graphics graphics3 = Graphics.FromImage(image))
+				{
+					graphics3.DrawImage(bitmap2, 0, 0, bitmap2.Width, bitmap2.Height);
+				}
 				// Drawn at the origin of g at page size: a 1260-pixel-wide render for a 210-unit
 				// page gives 1260 / 6 = 210.
 				graphics2.DrawImage(image, 0, 0, (int)(image.Width / 6f), (int)(image.Height / 6f));
+				}
 			}
 		}
 
