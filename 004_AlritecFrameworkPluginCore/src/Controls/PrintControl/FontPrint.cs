@@ -72,10 +72,10 @@ namespace Alritec.Framework.Plugin.Core.Controls.PrintControl
                 {
                     DateTime t=new DateTime(1970,1,1);
                     int n;
-                    // An all-digit value of at most 8 characters is read as yyyyMMdd, e.g.
-                    // "20240105" becomes "2024/01/05"; shorter digit strings under 7 characters
-                    // make Insert throw.
-                    if (int.TryParse(str, out n) && str.Length <= 8)
+                    // An all-digit value of 7 or 8 characters is read as yyyyMMdd, e.g.
+                    // "20240105" becomes "2024/01/05"; shorter digit strings are tried as dates
+                    // below.
+                    if (int.TryParse(str, out n) && str.Length >= 7 && str.Length <= 8)
                     {
                         str = str.Insert(4, "/");
                         str = str.Insert(6 + 1, "/");
@@ -94,20 +94,21 @@ namespace Alritec.Framework.Plugin.Core.Controls.PrintControl
                     if (int.TryParse(str, out f))
                         str = String.Format("{0:D"+i.ToString()+"}", f);
                 }
-                // Each character of the value replaces every "u" in the format in turn, followed
+                // Each character of the value replaces the next "u" in the format in turn, followed
                 // by a word naming its class, so the format decides where the characters go.
                 String Zstr=_farmat;
+                int pos = 0;
                 foreach (var ch in str)
                 { 
                     
                     if(ch==13)
-                        Zstr = Zstr.Replace("u", ch + @"换行");
+                        Zstr = ReplaceNext(Zstr, ch + @"换行", ref pos);
                     else if(Regex.IsMatch(ch.ToString(), @"^[+-]?\d*[.]?\d*$"))
-                        Zstr = Zstr.Replace("u", ch + @"数字");
+                        Zstr = ReplaceNext(Zstr, ch + @"数字", ref pos);
                     else if (Regex.IsMatch(ch.ToString(), @"^[0-9A-Za-z]*$"))
-                        Zstr = Zstr.Replace("u", ch + @"字符");
+                        Zstr = ReplaceNext(Zstr, ch + @"字符", ref pos);
                     else
-                        Zstr = Zstr.Replace("u", ch + @"汉字");
+                        Zstr = ReplaceNext(Zstr, ch + @"汉字", ref pos);
                 }
                 // Expands each marker of the form 离X离 into a repeated character through RegTo.
                 str = Regex.Replace(Zstr, @"离(.{1}?)离", new MatchEvaluator(RegTo));
@@ -115,19 +116,20 @@ namespace Alritec.Framework.Plugin.Core.Controls.PrintControl
 
                 List<CharPrintEvent> list = new List<CharPrintEvent>();
                 String s = "";
-                foreach (var a in str)
+                for (int i = 0; i < str.Length; i++)
                 {
-                   
+                    char a = str[i];
                     CharPrintEnum cc;
-                    // Any single character that does not parse as a CharPrintEnum name is left as
-                    // None and collected into a plain run.
-                    Enum.TryParse(a.ToString(), true, out cc);
+                    // A character followed by one of the class words takes that word's style;
+                    // any other character is left as None and collected into a plain run.
+                    cc = i + 2 < str.Length ? ClassOf(str.Substring(i + 1, 2)) : CharPrintEnum.None;
                     if (cc != CharPrintEnum.None)
                     {
                         if(s!="")
                             list.Add(new CharPrintEvent(s, CharPrintEnum.None));
                         list.Add(new CharPrintEvent(a.ToString(), cc));
                         s="";
+                        i += 2;
                     }
                     else
                         s += a;
@@ -147,6 +149,26 @@ namespace Alritec.Framework.Plugin.Core.Controls.PrintControl
                    // without its first and last character as the count; a non-numeric count makes
                    // int.Parse throw.
                    return new string(m.Groups[1].ToString()[0], int.Parse(m.Groups[0].ToString().Substring(1, m.Groups[0].ToString().Length - 2)));
+            }
+
+            private static string ReplaceNext(string s, string v, ref int pos)
+            {
+                int i = s.IndexOf('u', pos);
+                if (i < 0) return s;
+                pos = i + v.Length;
+                return s.Remove(i, 1).Insert(i, v);
+            }
+
+            private static CharPrintEnum ClassOf(string w)
+            {
+                switch (w)
+                {
+                    case "换行": return CharPrintEnum.Enter;
+                    case "数字": return CharPrintEnum.Number;
+                    case "字符": return CharPrintEnum.Char;
+                    case "汉字": return CharPrintEnum.Chinese;
+                    default: return CharPrintEnum.None;
+                }
             }
 
 
@@ -217,9 +239,8 @@ namespace Alritec.Framework.Plugin.Core.Controls.PrintControl
                         s.Width = s.Height;
                         break;
                     case CharPrintEnum.Char:
-                        // For Char the padding w becomes the current x, so the advance grows with
-                        // the horizontal position.
-                        w = x;
+                        // For Char no padding is added, so the advance is the measured width.
+                        w = 0;
                         break;
                     default:
                         break;
