@@ -94,8 +94,8 @@ namespace Alritec.Framework.Plugin.Core.Controls
         static Rectangle GetCloseRect(Rectangle rect)
         {
             return new Rectangle(
-                rect.Width - 5 - 15,
-                7,
+                rect.Right - 5 - 15,
+                rect.Top + 7,
                 15, 15);
         }
 
