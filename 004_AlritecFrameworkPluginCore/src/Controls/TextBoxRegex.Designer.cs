@@ -132,8 +132,10 @@ namespace Alritec.Framework.Plugin.Core.Controls
         {
             if (!isInputRight(_text) && _text.Length > 0)
             {
-                this.Text = _text.Substring(0, _text.Length - 1);
-                this.SelectionStart = Math.Max(0, _selectionStart - 1);
+                int removeAt = _selectionStart > 0 ? _selectionStart - 1 : _text.Length - 1;
+                this.Text = _text.Remove(removeAt, 1);
+                _selectionStart = removeAt;
+                this.SelectionStart = removeAt;
             }
             if ((this.SelectionStart > _selectionStart) && (this.SelectionLength == 0))
             {
