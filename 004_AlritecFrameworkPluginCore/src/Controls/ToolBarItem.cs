@@ -222,8 +222,10 @@ namespace Alritec.Framework.Plugin.Core.Controls
                 g.CompositingQuality = CompositingQuality.HighQuality;
                 g.InterpolationMode = InterpolationMode.HighQualityBicubic;
                 // ScaleZoom makes a new Bitmap on every paint, even when the icon already fits.
-                Bitmap bmp1 = ScaleZoom(_bmp);
-                g.DrawImage(bmp1, new Rectangle((Width - bmp1.Width) / 2, (Height - bmp1.Height) / 2, bmp1.Width, bmp1.Height), 0, 0, bmp1.Width, bmp1.Height, GraphicsUnit.Pixel);
+                using (Bitmap bmp1 = ScaleZoom(_bmp))
+                {
+                    g.DrawImage(bmp1, new Rectangle((Width - bmp1.Width) / 2, (Height - bmp1.Height) / 2, bmp1.Width, bmp1.Height), 0, 0, bmp1.Width, bmp1.Height, GraphicsUnit.Pixel);
+                }
             }
         }
 
