@@ -43,37 +43,37 @@ namespace Alritec.Framework.Plugin.Core.Controls
             // The order of these Add calls fixes each image's index, so it must not change.
             using (Bitmap userImage = Properties.Resources.SqlIco)
             {
-                list.Images.Add(userImage);
+                list.Images.Add((Image)userImage.Clone());
             }
 
             using (Bitmap chkUnchecked = Properties.Resources.chkUnchecked)
             {
-                list.Images.Add(chkUnchecked);
+                list.Images.Add((Image)chkUnchecked.Clone());
             }
 
             using (Bitmap chkChecked = Properties.Resources.chkChecked)
             {
-                list.Images.Add(chkChecked);
+                list.Images.Add((Image)chkChecked.Clone());
             }
 
             using (Bitmap chkCheckedDisabled = Properties.Resources.chkCheckedDisabled)
             {
-                list.Images.Add(chkCheckedDisabled);
+                list.Images.Add((Image)chkCheckedDisabled.Clone());
             }
 
             using (Bitmap chkUncheckedDisabled = Properties.Resources.chkUncheckedDisabled)
             {
-                list.Images.Add(chkUncheckedDisabled);
+                list.Images.Add((Image)chkUncheckedDisabled.Clone());
             }
 
             using (Bitmap chkIndeterminate = Properties.Resources.chkIndeterminate)
             {
-                list.Images.Add(chkIndeterminate);
+                list.Images.Add((Image)chkIndeterminate.Clone());
             }
 
             using (Bitmap chkIndeterminateDisabled = Properties.Resources.chkIndeterminateDisabled)
             {
-                list.Images.Add(chkIndeterminateDisabled);
+                list.Images.Add((Image)chkIndeterminateDisabled.Clone());
             }
 
             this.StateImageList = list;
@@ -117,7 +117,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
             }
         }
 
-        [Category("Appearance"), Description("Sets tree view to use tri-state checkboxes or not."), DefaultValue(true)]
+        [Category("Appearance"), Description("Sets tree view to use tri-state checkboxes or not."), DefaultValue(false)]
         public bool CheckBoxesTriState
         {
             get
