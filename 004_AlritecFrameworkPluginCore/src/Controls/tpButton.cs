@@ -58,7 +58,8 @@ namespace Alritec.Framework.Plugin.Core.Controls
 			{
 				// The caption starts 3 pixels after the icon, using bmp_Left set by DrawImage just
 				// above, so drawing the image must come first.
-				Buttons.DrawText(e, this.ForeColor, 15, this.Text, this.Font, new Rectangle(this.bmp_Left + this._bmp.Width + 3, 0, base.Width - (this.bmp_Left + this._bmp.Width) - 3, base.Height), ContentAlignment.MiddleLeft, false);
+				int bmpWidth = (this._bmp == null) ? 0 : this._bmp.Width;
+				Buttons.DrawText(e, this.ForeColor, 15, this.Text, this.Font, new Rectangle(this.bmp_Left + bmpWidth + 3, 0, base.Width - (this.bmp_Left + bmpWidth) - 3, base.Height), ContentAlignment.MiddleLeft, false);
 			}
 		}
 		protected override void OnMouseEnter(EventArgs e)
@@ -88,7 +89,12 @@ namespace Alritec.Framework.Plugin.Core.Controls
 		private void DrawImage(Graphics g)
 		{
 			// Works on a copy so the top-left pixel can be made transparent without altering the
-			// caller's Bitmap; _bmp must be non-null here, and OnPaint calls this on every paint.
+			// caller's Bitmap; nothing is drawn when _bmp is null, and OnPaint calls this on every paint.
+			if (this._bmp == null)
+			{
+				this.bmp_Left = 0;
+				return;
+			}
 			Bitmap bitmap = new Bitmap(this._bmp.Width, this._bmp.Height);
 			Graphics graphics = Graphics.FromImage(bitmap);
 			graphics.SmoothingMode = SmoothingMode.HighQuality;
