@@ -33,7 +33,7 @@ namespace Alritec.Framework.Plugin.Core.Crypto
             }
 
             int i, j;
-            byte blockNum = (byte)(length / blockSize);
+            int blockNum = length / blockSize;
             byte[] dst = new byte[length];
             byte[] block = new byte[blockSize];
 
