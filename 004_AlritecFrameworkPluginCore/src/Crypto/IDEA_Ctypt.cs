@@ -30,14 +30,15 @@ namespace Alritec.Framework.Plugin.Core.Crypto
         public static string DataToCryp(byte[] key, byte[] data, bool isHex)
         {
             SetCryptoKey(key);
-            string cryString = Encoding.Default.GetString(Crypto(data));
+            byte[] cryData = Crypto(data);
+            string cryString = Encoding.Default.GetString(cryData);
             if (!isHex)
             {
                 return cryString;
             }
 
             string hexString = string.Empty;
-            foreach (byte b in cryString)
+            foreach (byte b in cryData)
             {
                 hexString = string.Concat(hexString, b.ToString("X"));
             }
