@@ -162,7 +162,7 @@ namespace Alritec.Framework.Plugin.Core.ExcelXml
 
                         if (_dataGridViewControl.Rows[iRow].Cells[iCol].Value == null)
                         {
-                            break;
+                            continue;
                         }
                         else if (_dataGridViewControl.Rows[iRow].Cells[iCol].EditedFormattedValue.GetType() == typeof(string))
                             strText = _dataGridViewControl.Rows[iRow].Cells[iCol].EditedFormattedValue + "";
