@@ -57,11 +57,12 @@ public static DateSpan DateDifference(this DateTime date, DateTime dateToCompare
             // the current year.
             if (rightNow.Year < DateTime.Now.Year)
             {
-                int num = rightNow.Month - time2.Month;
-                int days = rightNow.Day - time2.Day;
-                int hours = rightNow.Hour - time2.Hour;
-                int minutes = rightNow.Minute - time2.Minute;
-                int seconds = rightNow.Second - time2.Second;
+                int years = time2.Year - rightNow.Year;
+                int num = time2.Month - rightNow.Month;
+                int days = time2.Day - rightNow.Day;
+                int hours = time2.Hour - rightNow.Hour;
+                int minutes = time2.Minute - rightNow.Minute;
+                int seconds = time2.Second - rightNow.Second;
                 // Each negative field borrows from the next larger unit: 60 seconds, 60 minutes,
                 // 24 hours.
                 if (seconds < 0)
@@ -79,24 +80,27 @@ public static DateSpan DateDifference(this DateTime date, DateTime dateToCompare
                     hours += 0x18;
                     days--;
                 }
-                // Days borrow the length of the month before rightNow's month, looked up in the
-                // previous year. January wraps to December. For a rightNow in March 2020 that is
-                // DaysInMonth(2019, 2), which is 28.
+                // Days borrow the length of the month before time2's month, looked up in that
+                // month's own year. January wraps to December of the previous year. For a time2 in
+                // March 2020 that is DaysInMonth(2020, 2), which is 29.
                 if (days < 0)
                 {
                     num--;
-                    int num6 = rightNow.Month - 1;
+                    int num6 = time2.Month - 1;
+                    int year6 = time2.Year;
                     if (num6 < 1)
                     {
                         num6 = 12;
+                        year6--;
                     }
-                    days += DateTime.DaysInMonth(rightNow.Year - 1, num6);
+                    days += DateTime.DaysInMonth(year6, num6);
                 }
                 if (num < 0)
                 {
                     num += 12;
+                    years--;
                 }
-                span2.Years = (rightNow.Year - time2.Year) - 1;
+                span2.Years = years;
                 span2.Months = num;
                 span2.Days = days;
                 span2.Hours = hours;
@@ -117,7 +121,7 @@ public static DateSpan DateDifference(this DateTime date, DateTime dateToCompare
             {
                 num7++;
             }
-            TimeSpan span5 = new TimeSpan(0, 0, (int) Math.Round(((double) (((TimeSpan) (span4 - span3)).TotalSeconds - ((double) ((int) ((TimeSpan) (span4 - span3)).TotalSeconds)))) * 60.0, 0));
+            TimeSpan span5 = span4 - span3;
             span2.Days = num7;
             span2.Hours = span5.Hours;
             span2.Minutes = span5.Minutes;
