@@ -28,6 +28,9 @@ namespace Alritec.Framework.Plugin.Core
             lblMsg.Height = 10;
             lblMsg.TextAlign = ContentAlignment.MiddleCenter;
             lblMsg.Dock = DockStyle.Bottom;
+            // The label's panel is the same strip along the bottom edge.
+            panel1.Dock = DockStyle.Bottom;
+            panel1.Height = lblMsg.Height;
             
         }
 
@@ -103,6 +106,7 @@ namespace Alritec.Framework.Plugin.Core
             this.ClientSize = new System.Drawing.Size(523, 212);
             this.pictureBox1.Size = this.ClientSize;
             this.panel1.Controls.Add(this.lblMsg);
+            this.Controls.Add(this.panel1);
             this.Controls.Add(this.pictureBox1);
 
             this.MaximizeBox = false;
