@@ -61,6 +61,11 @@ namespace Alritec.Framework.Plugin.Core.MessageDlg
 
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing && this.components != null)
+			{
+				this.components.Dispose();
+			}
+			base.Dispose(disposing);
 		}
 
 		private void InitializeComponent()
