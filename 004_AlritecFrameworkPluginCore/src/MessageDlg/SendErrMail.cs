@@ -145,12 +145,16 @@ namespace Alritec.Framework.Plugin.Core.MessageDlg
         }
 
         /// <summary>
-        /// Does not dispose components or call base.Dispose, so owned controls are released only
-        /// through other paths.
+        /// Disposes components and the base form, releasing the owned controls.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         /// <summary>
