@@ -165,6 +165,29 @@ namespace PluginCore.Tests
             Assert.Equal("Invalid", XmlManager.GetValue(file, "Root/NONE"));
         }
 
+        [Fact]
+        public void PreShowInfo_ReturnsTheButtonClicked()
+        {
+            // Clicks 否 once the box shows; a box still open after that is closed, so a dead button fails.
+            using (System.Windows.Forms.Timer clicker = new System.Windows.Forms.Timer { Interval = 300 })
+            {
+                int ticks = 0;
+                clicker.Tick += delegate
+                {
+                    ArrayList open;
+                    try { open = new ArrayList(Application.OpenForms); }
+                    catch (InvalidOperationException) { return; }
+                    foreach (Form form in open)
+                    {
+                        if (form is SysMessageBox && ticks++ == 0) ((Button)form.Controls.Find("btnNo", true)[0]).PerformClick();
+                        else if (form is SysMessageBox) form.Close();
+                    }
+                };
+                clicker.Start();
+                Assert.Equal(DialogResult.No, BasePreint.PreShowInfo("继续?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1));
+            }
+        }
+
         private static ProcessForm FindBox()
         {
             ArrayList open;

@@ -58,6 +58,7 @@ namespace Alritec.Framework.Plugin.Core.MessageDlg
             {
                 title = "税局应用软件";
             }
+            this.Text = title;
             // Message area height in pixels: 240 for three or more rows, 130 for one row and 170
             // for two.
             int len = 240;
@@ -258,15 +259,15 @@ namespace Alritec.Framework.Plugin.Core.MessageDlg
         /// </summary>
         private void SetFocuse(MessageBoxDefaultButton defaultButton)
         {
-            // Button1 to Button3 map to Yes, No and Cancel by position, regardless of which
-            // buttons are visible.
+            // Button1 to Button3 map to Yes, No and Cancel by position; when Cancel is the
+            // Esc button (OK and Cancel shown), Button2 maps to Cancel.
             if (defaultButton == MessageBoxDefaultButton.Button1)
             {
                 AcceptButton = btnYes;
             }
             else if (defaultButton == MessageBoxDefaultButton.Button2)
             {
-                AcceptButton = btnNo;
+                AcceptButton = (CancelButton == btnCancel) ? btnCancel : btnNo;
             }
             else if (defaultButton == MessageBoxDefaultButton.Button3)
             {
@@ -282,8 +283,26 @@ namespace Alritec.Framework.Plugin.Core.MessageDlg
         /// </summary>
         private void btnYes_Click(object sender, System.EventArgs e)
         {
-            // Yes is reported for every button set that shows btnYes, including OK and OKCancel.
-            ResultCode = DialogResult.Yes;
+            // Yes is reported when No is shown; otherwise the button acts as OK.
+            ResultCode = btnNo.Visible ? DialogResult.Yes : DialogResult.OK;
+            this.Close();
+        }
+
+        /// <summary>
+        /// 否
+        /// </summary>
+        private void btnNo_Click(object sender, System.EventArgs e)
+        {
+            ResultCode = DialogResult.No;
+            this.Close();
+        }
+
+        /// <summary>
+        /// 取消
+        /// </summary>
+        private void btnCancel_Click(object sender, System.EventArgs e)
+        {
+            ResultCode = DialogResult.Cancel;
             this.Close();
         }
  
@@ -394,6 +413,8 @@ namespace Alritec.Framework.Plugin.Core.MessageDlg
             this.btnYes.Text = "是(&Y)";
             this.btnYes.UseVisualStyleBackColor = true;
             this.btnYes.Click += new System.EventHandler(this.btnYes_Click);
+            this.btnNo.Click += new System.EventHandler(this.btnNo_Click);
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // pnlMid
             // 
