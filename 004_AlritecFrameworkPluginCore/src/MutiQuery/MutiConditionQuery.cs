@@ -386,9 +386,9 @@ namespace Alritec.Framework.Plugin.Core.MutiQuery
             }
             cmbOperator.Items.AddRange(items);
 
-            // Enum.Parse throws ArgumentException if the value tag text is not a LogicOperator
+            // Enum.Parse throws ArgumentException if the row tag text is not a LogicOperator
             // name.
-            var logicOp = (LogicOperator)Enum.Parse(typeof(LogicOperator), curRow.Cells["clnValue"].Tag.ToString());
+            var logicOp = curRow.Tag == null ? LogicOperator.nope : (LogicOperator)Enum.Parse(typeof(LogicOperator), curRow.Tag.ToString());
             if (logicOp != LogicOperator.nope)
             {
                 cmbStringValue.Text = logicOp.ToString();
@@ -803,7 +803,7 @@ namespace Alritec.Framework.Plugin.Core.MutiQuery
 
                     //清空绑定值
                     dgvCellCollection["clnValue"].Value = "条件...";
-                    var data = (dgvCellCollection["clnField"] as DataGridViewComboBoxCell).DisplayMember;
+                    var data = dgvCellCollection["clnField"] is DataGridViewComboBoxCell ? ((DataGridViewComboBoxCell)dgvCellCollection["clnField"]).DisplayMember : string.Empty;
                     if (string.Empty != data && condition.Value1 is string)
                     {
                         //更新字段绑定的值
@@ -882,10 +882,10 @@ namespace Alritec.Framework.Plugin.Core.MutiQuery
             }
 
             //持久化条件配置
+            SaveToFile();
             int exceptionIndex = SaveConditions();
             if (exceptionIndex == -1)
             {
-                SaveToFile();
                 // Once filePath is set, later queries overwrite the same file without asking
                 // again.
                 if (filePath == null)
@@ -930,7 +930,7 @@ namespace Alritec.Framework.Plugin.Core.MutiQuery
         private void tsbExit_Click(object sender, EventArgs e)
         {
             // A Cancel result tells the caller that no new expression was produced.
-            this.DialogResult = DialogResult.Cancel;
+            this.DialogResult = mExpression == null ? DialogResult.Cancel : DialogResult.OK;
             this.Close();
         }
 
@@ -941,11 +941,11 @@ namespace Alritec.Framework.Plugin.Core.MutiQuery
         /// <param name="e"></param>
         private void tsbDelete_Click(object sender, EventArgs e)
         {
-            if (dgvBase.SelectedRows.Count >= 1)
+            if (dgvBase.CurrentRow != null)
             {
                 Condition condition;
 
-                DataGridViewRow selRow = dgvBase.SelectedRows[0];
+                DataGridViewRow selRow = dgvBase.CurrentRow;
 
                 // This repeats the rule from EnableDeleteBtn, so the last row cannot be removed
                 // even if the button state is stale.
@@ -958,12 +958,12 @@ namespace Alritec.Framework.Plugin.Core.MutiQuery
 
                 // Deleting a row that has a condition removes that condition and returns its field
                 // to the selectable list, so the field can be chosen again.
-                if (selRow.Cells[2].Value != null)
+                if (selRow.Cells[1].Value != null)
                 {
-                    if (dictCondition.TryGetValue(dictField[(string)selRow.Cells[2].Value].Name, out condition))
+                    if (dictCondition.TryGetValue(dictField[(string)selRow.Cells[1].Value].Name, out condition))
                     {
-                        dictCondition.Remove(dictField[(string)selRow.Cells[2].Value].Name);
-                        mFieldList.Add((DataField) selRow.Cells[2].Tag);
+                        dictCondition.Remove(dictField[(string)selRow.Cells[1].Value].Name);
+                        mFieldList.Add(dictField[(string)selRow.Cells[1].Value]);
                     }
                 }
                 dgvBase.Rows.Remove(selRow);
