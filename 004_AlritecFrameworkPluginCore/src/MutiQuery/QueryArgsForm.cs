@@ -14,7 +14,7 @@ namespace Alritec.Framework.Plugin.Core.MutiQuery
     {
         private ComboBox cmbStringValue;
         private readonly Dictionary<string, List<string>> dictTypeValues;
-        private readonly List<BaseCondition> mArgsList;
+        private readonly List<BaseCondition> mArgsList = new List<BaseCondition>();
 
         /// <summary>
         /// Hands out the form's own list instance rather than a copy, so changes the caller makes
@@ -73,6 +73,11 @@ namespace Alritec.Framework.Plugin.Core.MutiQuery
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
