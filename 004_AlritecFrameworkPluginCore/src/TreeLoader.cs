@@ -31,9 +31,9 @@ namespace Alritec.Framework.Plugin.Core
 				// file name, so they must have been stored there first or the cast yields null.
 				ArrayList nodes = (ArrayList)ObjectSharing.Get("compositeMenu.xml");
 				factory.CreateTreeNodes(treeView.Nodes, nodes, owner, plugInTreePath, isAll);//nodeFactory是tree结构工具类
-				// TopNode is read without a null check here, so an empty tree after
-				// CreateTreeNodes throws.
-				treeView.SelectedNode = treeView.TopNode.FirstNode;
+				// Guarded because the tree may be empty after CreateTreeNodes.
+				if (treeView.TopNode != null)
+					treeView.SelectedNode = treeView.TopNode.FirstNode;
 			}
 			else//只有当没有找到compositeMenu.xml的路径的时候才会用这个。
 			{
