@@ -99,7 +99,7 @@ namespace Alritec.Framework.Plugin.Core
 			// Leaves are shifted 21 px more than parents; at level 0 with Indent 16 and Pad 0 a
 			// leaf label starts at 16 + 21 = 37 px.
 			int offset = (e.Node.Nodes.Count != 0) ? 0 : 21; //叶子节点的偏移
-			e.Graphics.DrawString(e.Node.Text, this.nodeFont, new SolidBrush(Color.FromArgb(52, 94, 151)), this.Bounds.X + (e.Node.Level + 1) * this.Indent + suojin + offset, (float)(bounds.Top + this.ItemHeight / 3));
+			e.Graphics.DrawString(e.Node.Text, this.nodeFont, new SolidBrush(Color.FromArgb(52, 94, 151)), bounds.X + (e.Node.Level + 1) * this.Indent + suojin + offset, (float)(bounds.Top + this.ItemHeight / 3));
 
 			// Levels 1 and 2 get an extra Wingdings marker near Pad; deeper levels get none.
 			if (e.Node.Level == 1)
