@@ -337,11 +337,13 @@ namespace Alritec.Framework.Plugin.Core.Util
 
         /// <summary>
         /// Deletes every subfolder of the log folder and the files in it, and creates the folder
-        /// first if it does not exist. GetDirectories throws if the folder is missing.
+        /// first if it does not exist, before its subfolders are read.
         /// </summary>
         public static void End()
         {
             DirectoryInfo di = new DirectoryInfo(Environment.CurrentDirectory + @"\log");
+
+            di.Create();
 
             DirectoryInfo[] directories = di.GetDirectories();
 
