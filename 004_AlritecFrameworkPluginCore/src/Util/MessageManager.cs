@@ -323,7 +323,7 @@ namespace Alritec.Framework.Plugin.Core.Util
         /// <returns>显示对话框的结果</returns>
         public static DialogResult ShowMsgBox(string strMsgID, string strTitle, params string[] para)
         {
-            if (strMsgID == null && IBLLException.NO_FIND_EXCEPTION_MSG_MAPPING.ContainsValue(strMsgID))
+            if (strMsgID == null || IBLLException.NO_FIND_EXCEPTION_MSG_MAPPING.ContainsValue(strMsgID))
             {
 
                 return MessageBox.Show(strMsgID);
@@ -387,7 +387,7 @@ namespace Alritec.Framework.Plugin.Core.Util
         /// <returns>显示对话框的结果</returns>
         public static DialogResult ShowMsgBox(string strMsgID, string strTitle, string strOperate, params string[] msgParams)
         {
-            if (strMsgID == null && IBLLException.NO_FIND_EXCEPTION_MSG_MAPPING.ContainsValue(strMsgID))
+            if (strMsgID == null || IBLLException.NO_FIND_EXCEPTION_MSG_MAPPING.ContainsValue(strMsgID))
             {
                 return MessageBox.Show(strMsgID);
             }
@@ -430,7 +430,7 @@ namespace Alritec.Framework.Plugin.Core.Util
         public static DialogResult ShowMsgBox(string strMsgID, List<KeyValuePair<string, string>> attrsCollection,
                                         string[] msgParam, string[] solutionParam)
         {
-            if (strMsgID == null && IBLLException.NO_FIND_EXCEPTION_MSG_MAPPING.ContainsValue(strMsgID))
+            if (strMsgID == null || IBLLException.NO_FIND_EXCEPTION_MSG_MAPPING.ContainsValue(strMsgID))
             {
                 return MessageBox.Show(strMsgID);
             }
