@@ -163,6 +163,12 @@ namespace PluginCore.Tests
 
             Assert.Equal("1", XmlManager.GetValue(file, "Root/SLH"));
             Assert.Equal("Invalid", XmlManager.GetValue(file, "Root/NONE"));
+
+            // Each file keeps its own values once another file has been read.
+            string other = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+            File.WriteAllText(other, "<Root><SLH>2</SLH></Root>");
+            Assert.Equal("2", XmlManager.GetValue(other, "Root/SLH"));
+            Assert.Equal("1", XmlManager.GetValue(file, "Root/SLH"));
         }
 
         [Fact]

@@ -25,9 +25,9 @@ namespace Alritec.Framework.Plugin.Core.Util
         /// </summary>
         private static Hashtable EMPTY_HASH = new Hashtable();
         /// <summary>
-        /// The one document every static method reads and saves. It is only replaced when a new
-        /// manager is constructed, so a cache hit in GetXmlManager keeps whatever document was
-        /// loaded last.
+        /// The one document every static method reads and saves. It is replaced when a manager
+        /// is constructed, and a cache hit in GetXmlManager for a different file loads that file
+        /// again.
         /// </summary>
         static XmlDocument strXmlDoc;
         static string strFileName = string.Empty;
@@ -83,6 +83,10 @@ namespace Alritec.Framework.Plugin.Core.Util
                     // file can throw here.
                     managers.Add(fileName, xmlManager);
                 }
+                else if (strFileName != fileName)
+                {
+                    new XmlManager(fileName);
+                }
                 return xmlManager;
         }
         #endregion
@@ -101,6 +105,8 @@ namespace Alritec.Framework.Plugin.Core.Util
             // key.
             keyValuePairs.Clear();            
             GetXmlManager(fileName);
+            if (strXmlDoc == null)
+                return "Invalid";
             // searchKey is an XPath expression evaluated against the whole document.
             XmlNode node = strXmlDoc.SelectSingleNode(searchKey);
             if (node != null)
@@ -323,7 +329,7 @@ namespace Alritec.Framework.Plugin.Core.Util
                 // into InnerText.
                 foreach(XmlNode nd in node.ChildNodes)
                 {                
-                    if(nd.HasChildNodes)
+                    if(nd.HasChildNodes && nd.FirstChild.NodeType != XmlNodeType.Text)
                     {
                         foreach(XmlNode cnd in nd.ChildNodes)				
                             childValues.Add(cnd.Name,cnd.InnerText);					
