@@ -30,7 +30,7 @@ namespace clep
             // to the executable's directory.
             if (args.Length > 0)
             {
-                rootPath = Path.GetDirectoryName(args[0]).TrimEnd('\\');
+                rootPath = Path.GetDirectoryName(Path.GetFullPath(args[0])).TrimEnd('\\');
                 Console.WriteLine("rootPath：" + rootPath);
                 dbpath = args[0];
             }
@@ -49,6 +49,7 @@ namespace clep
                 return 2;
             }
 
+            string srcPath = dbpath;
             //复制一份temp19926.db
             try
             {
@@ -134,7 +135,7 @@ namespace clep
                 try
                 {
                     File.Delete(dbpath);
-                    File.Delete(rootPath + @"\cc3268.dll");
+                    File.Delete(srcPath);
                 }
                 catch (Exception e)
                 {//最后删除文件出错，啥都不影响

@@ -61,6 +61,28 @@ namespace Tests.Clep
         }
 
         [Fact]
+        public void ARelativePathWritesTheOutputBesideTheFile()
+        {
+            string dir = NewDir();
+            using (var conn = new SQLiteConnection("Data Source=" + Path.Combine(dir, "cc3268.dll") + ";password=" + Password))
+            {
+                conn.Open();
+                var cmd = conn.CreateCommand();
+                cmd.CommandText = "create table fp(id integer)";
+                cmd.ExecuteNonQuery();
+            }
+            SQLiteConnection.ClearAllPools();
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = dir;
+            try
+            {
+                Assert.Equal(0, RunClep("cc3268.dll"));
+            }
+            finally { Environment.CurrentDirectory = cwd; }
+            Assert.True(File.Exists(Path.Combine(dir, "skfpdb.db")));
+        }
+
+        [Fact]
         public void MissingFileGives2AndExistingOutputGives5()
         {
             string dir = NewDir();
