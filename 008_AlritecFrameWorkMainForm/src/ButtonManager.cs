@@ -235,8 +235,7 @@ namespace Alritec.Framework.MainForm
                     treeNext(node2, xe, xmlDoc);
                 }
             }
-            // Saved elements carry only text, so any fixed attribute is lost; after reloading,
-            // nothing starts checked except top-level entries.
+            // Saved child elements carry fixed="true", so they start checked again after reloading.
             xmlDoc.Save("default.xml");
         }
 
@@ -244,6 +243,7 @@ namespace Alritec.Framework.MainForm
         {
             XmlElement chxe = xmlDoc.CreateElement("menu");
             chxe.SetAttribute("text", node.Text);
+            chxe.SetAttribute("fixed", "true");
             xe.AppendChild(chxe);
             foreach (TreeNode node1 in node.Nodes)
             {

@@ -274,7 +274,7 @@ namespace Tests.MainForm
 
                 XmlDocument doc = new XmlDocument();
                 doc.Load("default.xml");
-                Assert.Equal("<menu><menu text=\"发票管理\"><menu text=\"发票填开\" /></menu><menu text=\"系统设置\" /></menu>", doc.DocumentElement.OuterXml);
+                Assert.Equal("<menu><menu text=\"发票管理\"><menu text=\"发票填开\" fixed=\"true\" /></menu><menu text=\"系统设置\" /></menu>", doc.DocumentElement.OuterXml);
 
                 var reloaded = new ButtonManager();
                 reloaded.TreeLoad();
