@@ -65,23 +65,25 @@ namespace Alritec.Framework.MainForm
             }
             // Returns the first row whose band contains the Y position, or -1 when none matches,
             // including when there are no rows.
+            float rowTop = headerHeight;
             for (int i = 0; i < rowCount; i++)
             {
                 float rowHeight = this.dataGridView1.Rows[i].Height;
                 if (i == 0)
                 {
-                    if (mouseLocation_Y > headerHeight && mouseLocation_Y < rowHeight * dpi)
+                    if (mouseLocation_Y > rowTop && mouseLocation_Y < rowTop + rowHeight * dpi)
                     {
                         return i;
                     }
                 }
                 else
                 {
-                    if (mouseLocation_Y > rowHeight * dpi && mouseLocation_Y < rowHeight * (i + 1) * dpi)
+                    if (mouseLocation_Y > rowTop && mouseLocation_Y < rowTop + rowHeight * dpi)
                     {
                         return i;
                     }
                 }
+                rowTop += rowHeight * dpi;
             }
             return -1;
         }
