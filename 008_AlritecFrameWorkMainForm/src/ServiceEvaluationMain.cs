@@ -40,6 +40,7 @@ namespace Alritec.Framework.MainForm
         private RadioButton alritecRDO5;
         private RadioButton alritecRDO6;
         private RadioButton alritecRDO7;
+        private Panel alritecPNL1;
         private RichTextBox alritecRTX1;
         private ToolTip alritecTip;
         private Button alritecBTN1;
@@ -111,15 +112,15 @@ namespace Alritec.Framework.MainForm
             SV_EvaluationManageInfo info = new SV_EvaluationManageInfo();
             //明细表信息
             SV_EvaluationDetailInfo detail = new SV_EvaluationDetailInfo();
-            // Each score is the Tag set on the button in InitializeComponent, not its position.
+            // Each score is the Tag set on the checked button in InitializeComponent, not its position.
             // For example, alritecRDO1 gives 5 and alritecRDO2 gives 1.
-            detail.Pjfw_1 = Convert.ToInt32(alritecRDO1.Tag);
-            detail.Fwyd_2 = Convert.ToInt32(alritecRDO2.Tag);
-            detail.Cpwfs_3 = Convert.ToInt32(alritecRDO3.Tag);
-            detail.Fwnr_4 = Convert.ToInt32(alritecRDO4.Tag);
-            detail.Xsfw_5 = Convert.ToInt32(alritecRDO5.Tag);
-            detail.Sfthw_6 = Convert.ToInt32(alritecRDO6.Tag);
-            detail.Sfjyth_7 = Convert.ToInt32(alritecRDO7.Tag);
+            if (alritecRDO1.Checked) detail.Pjfw_1 = Convert.ToInt32(alritecRDO1.Tag);
+            if (alritecRDO2.Checked) detail.Fwyd_2 = Convert.ToInt32(alritecRDO2.Tag);
+            if (alritecRDO3.Checked) detail.Cpwfs_3 = Convert.ToInt32(alritecRDO3.Tag);
+            if (alritecRDO4.Checked) detail.Fwnr_4 = Convert.ToInt32(alritecRDO4.Tag);
+            if (alritecRDO5.Checked) detail.Xsfw_5 = Convert.ToInt32(alritecRDO5.Tag);
+            if (alritecRDO6.Checked) detail.Sfthw_6 = Convert.ToInt32(alritecRDO6.Tag);
+            if (alritecRDO7.Checked) detail.Sfjyth_7 = Convert.ToInt32(alritecRDO7.Tag);
 
             info.Detaillist.Add(detail);
 
@@ -202,13 +203,13 @@ namespace Alritec.Framework.MainForm
         {
             SV_EvaluationManageInfo info = new SV_EvaluationManageInfo();
             SV_EvaluationDetailInfo detail = new SV_EvaluationDetailInfo();
-            detail.Pjfw_1 = Convert.ToInt32(alritecRDO1.Tag);
-            detail.Fwyd_2 = Convert.ToInt32(alritecRDO2.Tag);
-            detail.Cpwfs_3 = Convert.ToInt32(alritecRDO3.Tag);
-            detail.Fwnr_4 = Convert.ToInt32(alritecRDO4.Tag);
-            detail.Xsfw_5 = Convert.ToInt32(alritecRDO5.Tag);
-            detail.Sfthw_6 = Convert.ToInt32(alritecRDO6.Tag);
-            detail.Sfjyth_7 = Convert.ToInt32(alritecRDO7.Tag);
+            if (alritecRDO1.Checked) detail.Pjfw_1 = Convert.ToInt32(alritecRDO1.Tag);
+            if (alritecRDO2.Checked) detail.Fwyd_2 = Convert.ToInt32(alritecRDO2.Tag);
+            if (alritecRDO3.Checked) detail.Cpwfs_3 = Convert.ToInt32(alritecRDO3.Tag);
+            if (alritecRDO4.Checked) detail.Fwnr_4 = Convert.ToInt32(alritecRDO4.Tag);
+            if (alritecRDO5.Checked) detail.Xsfw_5 = Convert.ToInt32(alritecRDO5.Tag);
+            if (alritecRDO6.Checked) detail.Sfthw_6 = Convert.ToInt32(alritecRDO6.Tag);
+            if (alritecRDO7.Checked) detail.Sfjyth_7 = Convert.ToInt32(alritecRDO7.Tag);
             info.Detaillist.Add(detail);
 
 
@@ -326,6 +327,7 @@ namespace Alritec.Framework.MainForm
             this.alritecRDO5 = new System.Windows.Forms.RadioButton();
             this.alritecRDO6 = new System.Windows.Forms.RadioButton();
             this.alritecRDO7 = new System.Windows.Forms.RadioButton();
+            this.alritecPNL1 = new System.Windows.Forms.Panel();
             this.alritecRTX1 = new System.Windows.Forms.RichTextBox();
             this.alritecTip = new System.Windows.Forms.ToolTip(this.components);
             this.alritecBTN1 = new System.Windows.Forms.Button();
@@ -443,7 +445,7 @@ namespace Alritec.Framework.MainForm
             this.alritecRDO5.AutoSize = true;
             this.alritecRDO5.BackColor = Color.Transparent;
             this.alritecRDO5.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
-            this.alritecRDO5.Location = new System.Drawing.Point(48, 129);
+            this.alritecRDO5.Location = new System.Drawing.Point(48, 0);
             this.alritecRDO5.Name = "alritecRDO5";
             this.alritecRDO5.Size = new System.Drawing.Size(77, 18);
             this.alritecRDO5.TabIndex = 5;
@@ -453,7 +455,7 @@ namespace Alritec.Framework.MainForm
             this.alritecRDO6.AutoSize = true;
             this.alritecRDO6.BackColor = Color.Transparent;
             this.alritecRDO6.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
-            this.alritecRDO6.Location = new System.Drawing.Point(126, 129);
+            this.alritecRDO6.Location = new System.Drawing.Point(126, 0);
             this.alritecRDO6.Name = "alritecRDO6";
             this.alritecRDO6.Size = new System.Drawing.Size(49, 18);
             this.alritecRDO6.TabIndex = 6;
@@ -463,13 +465,17 @@ namespace Alritec.Framework.MainForm
             this.alritecRDO7.AutoSize = true;
             this.alritecRDO7.BackColor = Color.Transparent;
             this.alritecRDO7.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
-            this.alritecRDO7.Location = new System.Drawing.Point(204, 129);
+            this.alritecRDO7.Location = new System.Drawing.Point(204, 0);
             this.alritecRDO7.Name = "alritecRDO7";
             this.alritecRDO7.Size = new System.Drawing.Size(49, 18);
             this.alritecRDO7.TabIndex = 7;
             this.alritecRDO7.Tag = "2";
             this.alritecRDO7.Text = "一般";
             this.alritecRDO7.UseVisualStyleBackColor = false;
+            this.alritecPNL1.BackColor = Color.Transparent;
+            this.alritecPNL1.Location = new System.Drawing.Point(0, 129);
+            this.alritecPNL1.Name = "alritecPNL1";
+            this.alritecPNL1.Size = new System.Drawing.Size(472, 18);
             this.alritecRTX1.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.alritecRTX1.Location = new System.Drawing.Point(48, 354);
             this.alritecRTX1.MaxLength = 150;
@@ -533,13 +539,14 @@ namespace Alritec.Framework.MainForm
             base.Controls.Add(this.alritecLBL4);
             base.Controls.Add(this.alritecLBL2);
             base.Controls.Add(this.alritecLBL1);
-            base.Controls.Add(this.alritecRDO7);
+            this.alritecPNL1.Controls.Add(this.alritecRDO7);
             base.Controls.Add(this.alritecRDO3);
-            base.Controls.Add(this.alritecRDO5);
+            this.alritecPNL1.Controls.Add(this.alritecRDO5);
             base.Controls.Add(this.alritecRDO1);
-            base.Controls.Add(this.alritecRDO6);
+            this.alritecPNL1.Controls.Add(this.alritecRDO6);
             base.Controls.Add(this.alritecRDO2);
             base.Controls.Add(this.alritecRDO4);
+            base.Controls.Add(this.alritecPNL1);
             base.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             base.Name = "ServiceEvaluationMain";
             this.Text = "物业服务绩效评价";
