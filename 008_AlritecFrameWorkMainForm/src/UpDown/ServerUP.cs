@@ -185,7 +185,7 @@ namespace Alritec.Framework.MainForm.UpDown
             // TaxControlCode must be at least 14 characters long, or Substring throws.
             string arg = Alritec.FTaxBase.Invoice.GetInstance().TaxCard.TaxControlCode.Substring(2, 12);
             string sqlText = "SELECT MAX(SLXLH) AS SLXLH " + "FROM TABLE_NEWFPLYB " +
-                             "WHERE SLXLH LIKE '______________'";
+                             "WHERE SLXLH LIKE '________________________'";
             string str2 = this.dbBase.GetValueFromSQL(sqlText);
             string str3 = string.Empty;
             // The date prefix comes from SyncTime, not from the local clock.
