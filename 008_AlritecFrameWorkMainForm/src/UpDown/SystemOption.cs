@@ -436,6 +436,7 @@ namespace Alritec.Framework.MainForm.UpDown
                         settingsForm.InvokeMember("SaveSetting",
                                             System.Reflection.BindingFlags.Public
                                             | System.Reflection.BindingFlags.NonPublic
+                                            | System.Reflection.BindingFlags.Instance
                                             | System.Reflection.BindingFlags.InvokeMethod, null, o, null);
                 }
             }
