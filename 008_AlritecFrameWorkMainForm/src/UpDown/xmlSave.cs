@@ -26,7 +26,7 @@ namespace Alritec.Framework.MainForm.UpDown
             // gives C:\App, so the log path is C:\App\Data\LOG.
             sXmlSavePathLog = Path.Combine(Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory).Parent.FullName, "Data\\LOG");
             sXmlSavePathOutFile = Path.Combine(Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory).Parent.FullName,
-                "\\Data\\OutFile\\");
+                "Data\\OutFile\\");
             sXmlSavePathOutFileFWPT = Path.Combine(Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory).Parent.FullName,
                 "fapiao/Data/OutFile/");
             // canXmlSave is false on every path through this constructor.
