@@ -41,7 +41,7 @@ namespace Alritec.FTaxBase
 				this.mOPType = value;
 				// Setting the type rebuilds the whole list, so every Value entered before is
 				// dropped.
-				this.lt(this.data);
+				this.BuildList(this.data);
 			}
 		}
 
@@ -95,19 +95,19 @@ namespace Alritec.FTaxBase
 
 		public void Reset()
 		{
-			this.lt(this.data);
+			this.BuildList(this.data);
 		}
 
 		internal OilInventory(byte[] b)
 		{
-			this.data = (b as byte[]);
+			this.data = b;
 			this.Reset();
 		}
 
 		/// <summary>
 		/// The argument is never read; the list shape comes only from the OilTools tables.
 		/// </summary>
-		private void lt(byte[] b)
+		private void BuildList(byte[] b)
 		{
 			// A new list replaces the old one, so callers holding the previous OilStock keep stale
 			// items.

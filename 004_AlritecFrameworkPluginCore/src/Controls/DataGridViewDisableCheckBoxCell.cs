@@ -9,12 +9,12 @@ namespace Alritec.Framework.Plugin.Core.Controls
         /// <summary>
         /// Starts true, so a new cell paints like a normal check box until Enabled is cleared.
         /// </summary>
-        private bool dz = true;
+        private bool enabled = true;
 
         public bool Enabled
         {
-            get => dz;
-            set => dz = value;
+            get => enabled;
+            set => enabled = value;
         }
 
         /// <summary>
@@ -32,7 +32,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
         {
             // Disabled cells skip the base painting entirely, so selection highlight, focus
             // rectangle and error icon are not drawn.
-            if (!dz)
+            if (!enabled)
             {
                 if ((paintParts & DataGridViewPaintParts.Background) == DataGridViewPaintParts.Background)
                 {

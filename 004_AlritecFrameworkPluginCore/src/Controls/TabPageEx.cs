@@ -14,7 +14,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
 
         private Form _formInstance;
 
-        private FormClosedEventHandler ep;
+        private FormClosedEventHandler formCloseHandler;
 
         private IContainer components;
         #endregion
@@ -88,7 +88,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
             if (this.FormClose != null)
             {
                 this.FormClose(this, e);
-                this.FormClose -= this.ep;
+                this.FormClose -= this.formCloseHandler;
 
                 this.Dispose();
             }

@@ -14,7 +14,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
 		/// </summary>
 		private string _frmType;//form类型
 		private System.Windows.Forms.Form _formInstance;
-		private System.Windows.Forms.FormClosedEventHandler eq;
+		private System.Windows.Forms.FormClosedEventHandler formCloseHandler;
 		private System.ComponentModel.IContainer components;
 		/// <summary>
 		/// The event is stored in a private delegate field instead of a field-like event, so only
@@ -22,8 +22,8 @@ namespace Alritec.Framework.Plugin.Core.Controls
 		/// </summary>
 		public event FormClosedEventHandler FormClose
 		{
-			add { eq += value; }
-			remove { eq -= value; }
+			add { formCloseHandler += value; }
+			remove { formCloseHandler -= value; }
 		}
 		public TabPagePw()
 		{

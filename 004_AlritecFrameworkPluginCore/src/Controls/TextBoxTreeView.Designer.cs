@@ -14,7 +14,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
 
         private string selectBM;
 
-        private SelectChanged er;
+        private SelectChanged selectChangedHandler;
         /// <summary>
         /// 树形结构
         /// </summary>
@@ -22,26 +22,26 @@ namespace Alritec.Framework.Plugin.Core.Controls
         {
             add
             {
-                er += value;
+                selectChangedHandler += value;
 
             }
             remove
             {
-                er -= value;
+                selectChangedHandler -= value;
             }
         }
 
-        private GetListNodes es;
+        private GetListNodes getListNodesHandler;
         public event GetListNodes getListNodes
         {
             add
             {
-                es += value;
+                getListNodesHandler += value;
 
             }
             remove
             {
-                es -= value;
+                getListNodesHandler -= value;
             }
 
         }
@@ -91,7 +91,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
         /// <returns></returns>
         private List<TreeNodeTemp> treeViewSelect_getListNodes(string ParentBM)
         {
-            GetListNodes receive = es;
+            GetListNodes receive = getListNodesHandler;
             GetTextEventArgs e = new GetTextEventArgs(ParentBM);
             if (receive != null)
             {
@@ -106,7 +106,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
         /// <param name="e"></param>
         private void treeViewSelect_onTreeNodeDoubleClick(string code, string name, object item)
         {
-            SelectChanged selectchanged = er;
+            SelectChanged selectchanged = selectChangedHandler;
             GetTextEventArgs ee;
             string text = null;
             selectBM = code;

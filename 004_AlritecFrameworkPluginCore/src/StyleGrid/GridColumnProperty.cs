@@ -30,13 +30,13 @@ namespace Alritec.Framework.Plugin.Core.StyleGrid
         private System.Windows.Forms.DataGridViewTriState wrapmode;// 允许列中的单元格换行
 
         /// <summary>
-        /// Custom accessors keep the handlers in the private field ne so OnDataModifyEvent can
+        /// Custom accessors keep the handlers in the private field dataModifyHandler so OnDataModifyEvent can
         /// invoke them directly.
         /// </summary>
         public event EventHandler DataModifyEvent
         {
-            add { ne = (EventHandler)Delegate.Combine(ne, value); }
-            remove { ne = (EventHandler)Delegate.Remove(ne, value); }
+            add { dataModifyHandler = (EventHandler)Delegate.Combine(dataModifyHandler, value); }
+            remove { dataModifyHandler = (EventHandler)Delegate.Remove(dataModifyHandler, value); }
         }
 
         public GridColumnProperty(System.Windows.Forms.DataGridViewColumn dgvc)
@@ -83,16 +83,16 @@ namespace Alritec.Framework.Plugin.Core.StyleGrid
         /// <summary>
         /// 参照值变化后的事件处理函数
         /// </summary>
-        private EventHandler ne;
+        private EventHandler dataModifyHandler;
         /// <summary>
         /// Raised after a change reaches the column, so listeners can save the layout; nothing is
         /// raised for a value that was rejected or not applied.
         /// </summary>
         private void OnDataModifyEvent()
         {
-            if (null != ne)
+            if (null != dataModifyHandler)
             {
-                ne(this, new EventArgs());
+                dataModifyHandler(this, new EventArgs());
             }
         }
 
