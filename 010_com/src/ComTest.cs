@@ -526,12 +526,12 @@ namespace com
             {
                 // The lock object is new on each call, so the Monitor does not serialize
                 // concurrent callers.
-                object @object = new object();
-                bool flag = false;
+                object lockObject = new object();
+                bool lockTaken = false;
                 object result;
                 try
                 {
-                    Monitor.Enter(@object, ref flag);
+                    Monitor.Enter(lockObject, ref lockTaken);
                     IntPtr mainPtr = FindIntPtr("JSKP_NN_MAIN");
                     if (mainPtr == IntPtr.Zero)
                     {
@@ -541,9 +541,9 @@ namespace com
                 }
                 finally
                 {
-                    if (flag)
+                    if (lockTaken)
                     {
-                        Monitor.Exit(@object);
+                        Monitor.Exit(lockObject);
                     }
                 }
                 return (int)result;
@@ -594,13 +594,13 @@ namespace com
                 return false;
             }
             // Throws if the key has no "Path" value; RunFastInvoice's catch turns that into 0.
-            string oles7 = rkaisino.GetValue("Path", null).ToString();
+            string installPath = rkaisino.GetValue("Path", null).ToString();
             // Output is redirected but never read, and the process object is not kept.
             Process process = new Process
             {
                 StartInfo =
                 {
-                    FileName = oles7 + "\\FastInvoice.exe",
+                    FileName = installPath + "\\FastInvoice.exe",
                     Arguments = " -FindKpSoftRun",
                     UseShellExecute = false,
                     RedirectStandardInput = true,

@@ -82,7 +82,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
             return null;
         }
 
-        private void LoadComponent0(Object adg, XmlNode root)
+        private void LoadControlTree(Object adg, XmlNode root)
         {
         }
 

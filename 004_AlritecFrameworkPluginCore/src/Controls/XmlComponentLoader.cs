@@ -144,10 +144,10 @@ namespace Alritec.Framework.Plugin.Core.Controls
             ClearControl();
 
             // 解析xml文件流构建控件树
-            LoadComponent0(this, xn, _attributes);
+            LoadControlTree(this, xn, _attributes);
 
             // Binding must follow the tree build, because GetControlByName reads _controls, which
-            // LoadComponent0 fills as it creates each named control.
+            // LoadControlTree fills as it creates each named control.
             BindMethods();
 
         }
@@ -194,7 +194,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
         /// <param name="ctrl">父控件</param>
         /// <param name="root">控件节点</param>
         /// <param name="attributes">属性字典</param>
-        private void LoadComponent0(Control ctrl,
+        private void LoadControlTree(Control ctrl,
         XmlNode root, Hashtable attributes)
         {
             //////////////////////////////////////////////////////
@@ -253,7 +253,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
                 {
                     // Children of a split container are built with the split container as parent,
                     // so the Panel1 and Panel2 checks below can see it.
-                    LoadComponent0((Control)splitContainer, node, attributes);
+                    LoadControlTree((Control)splitContainer, node, attributes);
                 }
 
                 return;
@@ -342,7 +342,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
                 {
                     // Children are built depth first, so a parent is fully set up and registered
                     // before its children are added.
-                    LoadComponent0((Control)objctrl, node, attributes);
+                    LoadControlTree((Control)objctrl, node, attributes);
 
                 }
             }

@@ -60,7 +60,7 @@ namespace Alritec.Framework.MainForm.UpDown
 
         internal static bool _isServerUpLoad;
 
-        internal static object test2;
+        internal static object enterpriseContent;
 
         internal static bool _isSPBMVersion;
 
@@ -108,12 +108,12 @@ namespace Alritec.Framework.MainForm.UpDown
 
             // Reads the enterprise settings once, when the class is first touched, so later
             // changes to them are not seen here.
-            ConfigClass.test2 = new ConfigBLL().GetEnterpriseContent();
+            ConfigClass.enterpriseContent = new ConfigBLL().GetEnterpriseContent();
             // Throws during type initialization if the enterprise content lacks an SPBMBBH key,
             // holds null there, or has an empty string, since Substring(0, 1) needs at least one
             // character; any later access to ConfigClass then fails with
             // TypeInitializationException.
-            ConfigClass._isSPBMVersion = (((Dictionary<string, object>)ConfigClass.test2)["SPBMBBH"].ToString().Substring(0, 1) == "V");
+            ConfigClass._isSPBMVersion = (((Dictionary<string, object>)ConfigClass.enterpriseContent)["SPBMBBH"].ToString().Substring(0, 1) == "V");
             ConfigClass._isServerUPClosed = false;
         }
     }

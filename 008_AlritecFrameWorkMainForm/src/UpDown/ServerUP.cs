@@ -34,11 +34,11 @@ namespace Alritec.Framework.MainForm.UpDown
             }
             else
             {
-                XMLDocClass class2 = new XMLDocClass();
-                class2.LoadXml(contentFromServer);
-                if (class2 != null)
+                XMLDocClass xmlDoc = new XMLDocClass();
+                xmlDoc.LoadXml(contentFromServer);
+                if (xmlDoc != null)
                 {
-                    XmlNode node = class2.selectSingleNode("Service/ReturnCode");
+                    XmlNode node = xmlDoc.selectSingleNode("Service/ReturnCode");
                     if (node == null)
                     {
                         this.ShowErrInfo();
@@ -61,7 +61,7 @@ namespace Alritec.Framework.MainForm.UpDown
                             case 0x15:
                             {
                                 str = "";
-                                XmlNode node3 = class2.selectSingleNode("Service/Response/CurPageNum");
+                                XmlNode node3 = xmlDoc.selectSingleNode("Service/Response/CurPageNum");
                                 if (node3 != null)
                                 {
                                     // The current page number is kept in nPages for GetPageNum. If
@@ -75,7 +75,7 @@ namespace Alritec.Framework.MainForm.UpDown
                             case 99:
                             case 100:
                             {
-                                XmlNode node2 = class2.selectSingleNode("Service/ErrorMessages/ErrorMessage/Message");
+                                XmlNode node2 = xmlDoc.selectSingleNode("Service/ErrorMessages/ErrorMessage/Message");
                                 if (node2 != null)
                                 {
                                     // A reply with code 22, 99 or 100 but no Message node leaves
@@ -183,45 +183,45 @@ namespace Alritec.Framework.MainForm.UpDown
         private string GetSLXLH()
         {
             // TaxControlCode must be at least 14 characters long, or Substring throws.
-            string arg = Alritec.FTaxBase.Invoice.GetInstance().TaxCard.TaxControlCode.Substring(2, 12);
+            string taxCode = Alritec.FTaxBase.Invoice.GetInstance().TaxCard.TaxControlCode.Substring(2, 12);
             string sqlText = "SELECT MAX(SLXLH) AS SLXLH " + "FROM TABLE_NEWFPLYB " +
                              "WHERE SLXLH LIKE '________________________'";
-            string str2 = this.dbBase.GetValueFromSQL(sqlText);
-            string str3 = string.Empty;
+            string maxSerial = this.dbBase.GetValueFromSQL(sqlText);
+            string counter = string.Empty;
             // The date prefix comes from SyncTime, not from the local clock.
             DateTime time = Alritec.FTaxBase.Invoice.GetInstance().SyncTime();
-            string str5 = time.ToString("yyyyMMdd");
-            if (!((str2 == null) || string.IsNullOrEmpty(str2)))
+            string today = time.ToString("yyyyMMdd");
+            if (!((maxSerial == null) || string.IsNullOrEmpty(maxSerial)))
             {
                 // Characters 8-19 of the highest stored serial hold its tax-code part. When that
                 // part differs from the current card, the counter restarts at 0001.
-                string str4 = str2.Substring(8, 12);
-                if (str4.Equals(arg))
+                string serialTaxCode = maxSerial.Substring(8, 12);
+                if (serialTaxCode.Equals(taxCode))
                 {
                     // Only serials with today's date prefix are considered, newest first.
-                    sqlText = "SELECT SECOND FROM TABLE_NEWFPLYB WHERE SLXLH LIKE '" + str5 + "%" + "' ORDER BY SLXLH DESC ";
-                    str3 = this.dbBase.GetValueFromSQL(sqlText);
-                    if (!string.IsNullOrEmpty(str3) && !string.IsNullOrWhiteSpace(str3))
+                    sqlText = "SELECT SECOND FROM TABLE_NEWFPLYB WHERE SLXLH LIKE '" + today + "%" + "' ORDER BY SLXLH DESC ";
+                    counter = this.dbBase.GetValueFromSQL(sqlText);
+                    if (!string.IsNullOrEmpty(counter) && !string.IsNullOrWhiteSpace(counter))
                     {
                         // The counter is the previous value plus one, for example "41" becomes
                         // "0042". PadLeft never truncates, so 9999 becomes "10000".
-                        str3 = (Convert.ToInt32(str3) + 1).ToString().PadLeft(4, '0');
+                        counter = (Convert.ToInt32(counter) + 1).ToString().PadLeft(4, '0');
                     }
                     else
                     {
-                        str3 = "0001";
+                        counter = "0001";
                     }
                 }
                 else
                 {
-                    str3 = "0001";
+                    counter = "0001";
                 }
             }
             else
             {
-                str3 = "0001";
+                counter = "0001";
             }
-            return (str5 + arg + str3);
+            return (today + taxCode + counter);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
