@@ -25,10 +25,9 @@ namespace com
     public class ComTest : Form, IMyClass
     {
         /// <summary>
-        /// 0x0400 is WM_USER, not the system WM_COPYDATA; nothing in this class sends or handles
-        /// it.
+        /// Nothing in this class sends or handles it.
         /// </summary>
-        private const Int32 WM_COPYDATA = 0x0400;
+        private const Int32 WM_USER = 0x0400;
 
         private ToolStripLabel toolLabel;
         private ToolStripButton cardButton;

@@ -435,10 +435,9 @@ namespace Alritec.Framework.MainForm
 		protected override void OnLoad(EventArgs e)
 		{
 			base.OnLoad(e);
-			// Flags are AW_SLIDE + AW_ACTIVE + AW_VER_NEGATIVE (262144 + 131072 + 8 = 393224): the
-			// form slides in bottom to top over 1000 ms and is activated. It runs after
+			// The flags slide the form in bottom to top over 1000 ms and activate it. It runs after
 			// base.OnLoad, so TaxReportTips_Load has already placed the form.
-			AnimateWindow(base.Handle, 1000, 262144 + 131072 + 8);
+			AnimateWindow(base.Handle, 1000, AW_SLIDE + AW_ACTIVE + AW_VER_NEGATIVE);
 		}
 
 		protected override void OnClosing(CancelEventArgs e)
