@@ -57,7 +57,6 @@ namespace Alritec.FTaxBase.ClientCerts
         }
 
         /// <summary>
-        ///  SKXTTY010002 兼容性问题修改2
         ///  4.0 注册表中一些内容的访问权限发生变化，对开发人员开启，对用户关闭，修改方法，使用写配置文件
         ///  3.0 配置文件是唯一的区分，三层证书与公司证书的区别
         /// </summary>
@@ -68,7 +67,6 @@ namespace Alritec.FTaxBase.ClientCerts
         }
 
         /// <summary>
-        /// SKXTTY010002 兼容性问题修改2
         ///  4.0 注册表中一些内容的访问权限发生变化，对开发人员开启，对用户关闭，修改方法，使用配置文件
         ///  3.0 配置文件是唯一的区分，三层证书与公司证书的区别 
         /// </summary>
