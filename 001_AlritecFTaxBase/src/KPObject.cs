@@ -153,7 +153,7 @@ namespace App.Invoicing
         {
             // Adds the high part to the value: 0x0203 gives 0x0203 + 2 = 0x0205. The cast keeps
             // only the low 16 bits, so large sums wrap.
-            return (ushort) (value + ((int)(value / 0x100)));
+            return (ushort) (value + value / 0x100);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

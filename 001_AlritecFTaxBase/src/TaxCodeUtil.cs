@@ -120,7 +120,7 @@ namespace Alritec.FTaxBase
                 k = (cs.Length / 4) * 4;
             for (int a = 0; a < k; a += 4)
             {
-                l0 = (uint)(cs[a] << 24) | (uint)(cs[a + 1] << 16) | (uint)(cs[a + 2] << 8) | (uint)cs[a + 3];
+                l0 = (uint)(cs[a] << 24) | (uint)(cs[a + 1] << 16) | (uint)(cs[a + 2] << 8) | cs[a + 3];
                 result.Append(str[(int)(l0 >> 42)]);
                 result.Append(str[(int)((l0 >> 36) & 0x3F)]);
                 result.Append(str[(int)((l0 >> 30) & 0x3F)]);

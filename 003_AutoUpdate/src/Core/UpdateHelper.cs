@@ -38,7 +38,7 @@ namespace AutoUpdate.Core
                 Trace.TraceInformation("{0} {1}", this.GetType(), MethodInfo.GetCurrentMethod());
                 using (var wc = new WebClient())
                 {
-                    wc.Proxy = (IWebProxy)DownloadHelper.Instance.GetProxy();
+                    wc.Proxy = DownloadHelper.Instance.GetProxy();
                     ServicePointManager.ServerCertificateValidationCallback = delegate(
                         object sender, 
                         X509Certificate certificate, 
@@ -203,7 +203,7 @@ namespace AutoUpdate.Core
 
                 using (var client = new WebClient())
                 {
-                    client.Proxy = (IWebProxy)DownloadHelper.Instance.GetProxy();
+                    client.Proxy = DownloadHelper.Instance.GetProxy();
 
                     client.DownloadProgressChanged += progressHandler;
                     client.DownloadFileCompleted += completedHandler;

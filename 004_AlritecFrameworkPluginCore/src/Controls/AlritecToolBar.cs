@@ -60,7 +60,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
             leftButton.FlatStyle = FlatStyle.Flat;
             leftButton.FlatAppearance.BorderSize = 0;
             leftButton.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Bottom;
-            leftButton.Image = (Image)Resources.arrowLeft;
+            leftButton.Image = Resources.arrowLeft;
             leftButton.ImageAlign = ContentAlignment.MiddleCenter;
             leftButton.Size = new Size(19, 19);
             leftButton.ForeColor = Color.FromArgb(1, 89, 179);
@@ -75,7 +75,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
             rightButton.FlatStyle = FlatStyle.Flat;
             rightButton.FlatAppearance.BorderSize = 0;
             rightButton.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Bottom;
-            rightButton.Image = (Image)Resources.arrowRight;
+            rightButton.Image = Resources.arrowRight;
             rightButton.ImageAlign = ContentAlignment.MiddleCenter;
             rightButton.Size = new Size(19, 19);
             rightButton.ForeColor = Color.FromArgb(1, 89, 179);
@@ -90,7 +90,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
             expandButton.FlatStyle = FlatStyle.Flat;
             expandButton.FlatAppearance.BorderSize = 0;
             expandButton.Anchor = AnchorStyles.Right | AnchorStyles.Bottom;
-            expandButton.Image = (Image)Resources.arrowDown;
+            expandButton.Image = Resources.arrowDown;
             expandButton.ImageAlign = ContentAlignment.MiddleCenter;
             expandButton.Size = new Size(19, 19);
             expandButton.Click += new EventHandler(this.expandButton_Click);
@@ -360,12 +360,12 @@ namespace Alritec.Framework.Plugin.Core.Controls
                 //定义节点级文字描述
                 using (Font serifFont = new Font("宋体", 9.5f))
                 {
-                    SizeF size = pe.Graphics.MeasureString((string)this._sortedItems[i].Text, serifFont);
-                    pe.Graphics.DrawString((string)this._sortedItems[i].Text, serifFont, SystemBrushes.ControlText, (float)values[0].X + ((42 - size.Width) / 2), (float)stepY - 2);
+                    SizeF size = pe.Graphics.MeasureString(this._sortedItems[i].Text, serifFont);
+                    pe.Graphics.DrawString(this._sortedItems[i].Text, serifFont, SystemBrushes.ControlText, values[0].X + ((42 - size.Width) / 2), (float)stepY - 2);
                 }
                 //定义节点级图片描述
                 if (this._sortedItems[i].Bitmap != null)
-                    pe.Graphics.DrawImage((Image)this._sortedItems[i].Bitmap, values[0].X + 9, stepY + 1);
+                    pe.Graphics.DrawImage(this._sortedItems[i].Bitmap, values[0].X + 9, stepY + 1);
 
                 //定义指标转折点
                 if (i == (_curPos + _pageSize) - (2 + _curSizeMove) && _curSizeMove < 28)

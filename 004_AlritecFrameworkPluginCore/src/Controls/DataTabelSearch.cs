@@ -102,7 +102,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
                         node.Value = (1 / (float)(text.Length) );
                         RowNode row = new RowNode();
                         row.RowIndex = node.RowIndex;
-                        row.Value = (float)node.Value;
+                        row.Value = node.Value;
                         row.Nodes = new List<Node>();
                         row.Nodes.Add(node);
                         

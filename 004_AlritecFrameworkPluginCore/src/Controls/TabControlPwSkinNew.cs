@@ -294,8 +294,8 @@ namespace Alritec.Framework.Plugin.Core.Controls
 
                     //绘制下方直线：
                     graphics.DrawLine(new Pen(_lineColor, 2),
-                                       new Point(0, (int)startPoint.Y + (int)_tabmove),
-                                       new Point(this.ClientSize.Width, (int)startPoint.Y + (int)_tabmove));
+                                       new Point(0, startPoint.Y + _tabmove),
+                                       new Point(this.ClientSize.Width, startPoint.Y + _tabmove));
                 }
                 else
                 {
@@ -319,27 +319,27 @@ namespace Alritec.Framework.Plugin.Core.Controls
                     graphics.FillRectangle(cyanBrush1, _pl.Start_X + 3, _pl.Start_Y + 2, _pl.Width - 4, _pl.Height - 4);
                     //绘制下方直线：
                     graphics.DrawLine(new Pen(Color.FromArgb(70, 107, 136, 178), 2),
-                                             new Point(0, (int)startPoint.Y + (int)_tabmove),
-                                             new Point(_pl.Start_X, (int)startPoint.Y + (int)_tabmove));
+                                             new Point(0, startPoint.Y + _tabmove),
+                                             new Point(_pl.Start_X, startPoint.Y + _tabmove));
                     // The left lines run from x 0 to the left edge of the outline area, and the
                     // right lines run from its right edge to the control width.
                     graphics.DrawLine(new Pen(Color.FromArgb(70, 137, 180, 221), 4),
-                                         new Point(0, (int)startPoint.Y + (int)_tabmove + 1),
-                                         new Point(_pl.Start_X, (int)startPoint.Y + (int)_tabmove + 1));
+                                         new Point(0, startPoint.Y + _tabmove + 1),
+                                         new Point(_pl.Start_X, startPoint.Y + _tabmove + 1));
                     graphics.DrawLine(new Pen(Color.FromArgb(70, 209, 229, 251), 4),
-                                         new Point(0, (int)startPoint.Y + (int)_tabmove + 3),
-                                         new Point(_pl.Start_X, (int)startPoint.Y + (int)_tabmove + 3));
+                                         new Point(0, startPoint.Y + _tabmove + 3),
+                                         new Point(_pl.Start_X, startPoint.Y + _tabmove + 3));
                     // The right lines use startPoint1, not startPoint.
                     graphics.DrawLine(new Pen(Color.FromArgb(255, 219, 230, 244), 2),
-                                         new Point(_pl.Start_X + _pl.Width, (int)startPoint1.Y + (int)_tabmove),
-                                         new Point(this.Width, (int)startPoint1.Y + (int)_tabmove));
+                                         new Point(_pl.Start_X + _pl.Width, startPoint1.Y + _tabmove),
+                                         new Point(this.Width, startPoint1.Y + _tabmove));
 
                     graphics.DrawLine(new Pen(Color.FromArgb(255, 174, 209, 244), 4),
-                                         new Point(_pl.Start_X + _pl.Width, (int)startPoint1.Y + (int)_tabmove+1),
-                                         new Point(this.Width - 2 , (int)startPoint1.Y + (int)_tabmove+1));
+                                         new Point(_pl.Start_X + _pl.Width, startPoint1.Y + _tabmove + 1),
+                                         new Point(this.Width - 2 , startPoint1.Y + _tabmove + 1));
                     graphics.DrawLine(new Pen(Color.FromArgb(255, 209, 229, 251), 4),
-                                         new Point(_pl.Start_X + _pl.Width, (int)startPoint1.Y + (int)_tabmove+3),
-                                         new Point(this.Width - 2, (int)startPoint1.Y + (int)_tabmove+3));
+                                         new Point(_pl.Start_X + _pl.Width, startPoint1.Y + _tabmove + 3),
+                                         new Point(this.Width - 2, startPoint1.Y + _tabmove + 3));
                 }
                 
                 

@@ -227,7 +227,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
                 }
                 else
                 {
-                    ((Control)ctrl).Controls.Add((Control)splitContainer);
+                    ctrl.Controls.Add((Control)splitContainer);
                 }
 
                 //3.设置属性
@@ -287,8 +287,8 @@ namespace Alritec.Framework.Plugin.Core.Controls
                 // The Panel2 branch writes false to the same field, so the flag always matches the
                 // child being added.
                 FieldInfo fieldInfo = type.GetField("isPanel1");
-                fieldInfo.SetValue(((Control)ctrl), true);
-                ((Control)ctrl).Controls.Add((Control)objctrl);
+                fieldInfo.SetValue(ctrl, true);
+                ctrl.Controls.Add((Control)objctrl);
             }
 
             //2.2 检查该节点是否是splitcontenter的panel2节点,如果是则添加至其panel2中.
@@ -297,13 +297,13 @@ namespace Alritec.Framework.Plugin.Core.Controls
                 //向SplitContainer的Panel2添加控件
                 Type type = Type.GetType("Alritec.Framework.Plugin.FastInvoke120TaxPlugin.Controls.AlritecSPC,FastInvoke120TaxPlugin,Version=1.0.0.0");
                 FieldInfo fieldInfo = type.GetField("isPanel1");
-                fieldInfo.SetValue(((Control)ctrl), false);
-                ((Control)ctrl).Controls.Add((Control)objctrl);
+                fieldInfo.SetValue(ctrl, false);
+                ctrl.Controls.Add((Control)objctrl);
             }
 
             else
             {
-                ((Control)ctrl).Controls.Add((Control)objctrl);
+                ctrl.Controls.Add((Control)objctrl);
             }
 
             //4.设置属性
@@ -545,7 +545,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
                         }
                         // Keys are attribute nodes, distinct per element, so Add does not collide.
                         // Each value maps every attribute name to its string value.
-                        attributes.Add((XmlNode)node.Attributes[nodename], att);
+                        attributes.Add(node.Attributes[nodename], att);
                     }
                 }
             }
@@ -635,7 +635,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
                         // A SubControl element ends the scan at once. The root must carry a
                         // "source" attribute naming the file that holds the child definitions
                         // keyed by "id". Elements after it are ignored.
-                        attributes = GetMethodAttributes((string)root.Attributes.GetNamedItem("source").Value, "id");
+                        attributes = GetMethodAttributes(root.Attributes.GetNamedItem("source").Value, "id");
                         // The root is added with a null value, so callers that cast this entry's
                         // value get null back.
                         attributes.Add(root, null);
@@ -715,7 +715,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
                 string tag = (string)cmi.Tag;
                 if (tag != null)
                 {
-                    menuItems.Add((ToolStripMenuItem)cmi);
+                    menuItems.Add(cmi);
                 }
                 foreach (XmlNode m in node.ChildNodes)
                 {
@@ -735,7 +735,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
                 ToolStripMenuItem cmi = new ToolStripMenuItem();
 
                 //1.添加子菜单项
-                this.MainMenuStrip.Items.Insert(0, (ToolStripItem)cmi);
+                this.MainMenuStrip.Items.Insert(0, cmi);
 
                 //2.设置属性
                 SetToolStripItemProperty(node.Attributes, cmi);
@@ -743,11 +743,11 @@ namespace Alritec.Framework.Plugin.Core.Controls
                 string tag = (string)cmi.Tag;
                 if (tag != null)
                 {
-                    menuItems.Add((ToolStripMenuItem)cmi);
+                    menuItems.Add(cmi);
                 }
                 foreach (XmlNode m in node.ChildNodes)
                 {
-                    LoadMenuItem(m, (ToolStripMenuItem)cmi);
+                    LoadMenuItem(m, cmi);
                 }
             }
 
@@ -1038,7 +1038,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
 
             Hashtable Atrb = (Hashtable)(attributes[node]);
             ToolStripItem ctrl
-                = (ToolStripItem)this.GetToolStripItemByParas(node.Attributes.GetNamedItem("name").Value,
+                = this.GetToolStripItemByParas(node.Attributes.GetNamedItem("name").Value,
                 node.Attributes.GetNamedItem("type").Value,
                 node.Attributes.GetNamedItem("assmbly").Value);
             //如果该控件已经存在，则不再创建新的控件
@@ -1256,7 +1256,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
                 XmlElement methods = (XmlElement)enumt.Current;
                 // The first entry whose name compares equal wins. CompareTo is culture-sensitive
                 // and case-sensitive.
-                if (name.CompareTo((string)methods.GetAttribute("name")) == 0)
+                if (name.CompareTo(methods.GetAttribute("name")) == 0)
                 {
 
                     attri = methods.Attributes;
@@ -1294,7 +1294,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
             // The method name match ignores case. With throwOnBindFailure false, a signature that
             // does not fit the event's handler type yields null instead of an exception.
             Delegate temp = Delegate.CreateDelegate(sender.GetType().GetEvent(eventName).EventHandlerType, calc, methodName, true, false);
-            EventInfo evt = (EventInfo)sender.GetType().GetEvent(eventName);
+            EventInfo evt = sender.GetType().GetEvent(eventName);
             evt.AddEventHandler(sender, temp);
 
         }

@@ -32,11 +32,11 @@ namespace Alritec.Framework.Plugin.Core.Crypto
         {
             get
             {
-                return (uint)~crc;
+                return ~crc;
             }
             set
             {
-                crc = (uint)~value;
+                crc = ~value;
             }
 
         }
@@ -67,9 +67,9 @@ namespace Alritec.Framework.Plugin.Core.Crypto
 
         public void Update(int bval)
         {
-            uint c = (uint)~crc;
+            uint c = ~crc;
             c = CrcTable[(c ^ bval) & 0xff] ^ (c >> 8);
-            crc = (uint)~c;
+            crc = ~c;
         }
                
         public void Update(byte[] buffer)

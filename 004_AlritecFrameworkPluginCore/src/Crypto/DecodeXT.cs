@@ -65,7 +65,7 @@ namespace Alritec.Framework.Plugin.Core.Crypto
             int r = vValue & 1;
             for (int i = 0; i < vBitNum; i++)
                 vValue = (byte)((byte)(vValue >> 1) + (r << 7));
-            return (byte)vValue;
+            return vValue;
         }
         [CLSCompliant(false)]
         private static ushort ROL(ushort vValue, int vBitNum)

@@ -67,7 +67,7 @@ namespace Alritec.Framework.Plugin.Core.Crypto
                         temp[7] = (UInt16)(temp[1] << 9 | temp[0] >> 7);
                         for (int k = 0; k < 6; k++)
                         {
-                            temp[k] = (UInt16)temp[k + 2];
+                            temp[k] = temp[k + 2];
                         }
 
                         continue;
@@ -79,7 +79,7 @@ namespace Alritec.Framework.Plugin.Core.Crypto
                         temp[7] = (UInt16)(temp[1] << 9 | temp[0] >> 7);
                         for (int k = 0; k < 6; k++)
                         {
-                            temp[k] = (UInt16)temp[k + 2];
+                            temp[k] = temp[k + 2];
                         }
 
                         continue;
@@ -103,25 +103,25 @@ namespace Alritec.Framework.Plugin.Core.Crypto
             decodeKey[0] = (UInt16)(t | t1 << 8);
             decodeKey[1] = (UInt16)(t2 | t3 << 8);
             decodeKey[2] = mul(encodeKey[49], encodeKey[51]);
-            decodeKey[3] = (UInt16)mul(encodeKey[48], encodeKey[48]);
+            decodeKey[3] = mul(encodeKey[48], encodeKey[48]);
 
             for (int x = 4; x < 22; x = x + 7)
             {
                 t = (UInt16)((~encodeKey[n] + 1));
 
                 t1 = (UInt16)((~encodeKey[n - 2] + 1));
-                decodeKey[x] = (UInt16)(mul(t, encodeKey[n - 3]) | ((UInt16)mul(t1, encodeKey[n - 1]) << 8));
+                decodeKey[x] = (UInt16)(mul(t, encodeKey[n - 3]) | (mul(t1, encodeKey[n - 1]) << 8));
 
                 t2 = (UInt16)((~encodeKey[n - 1] + 1));
-                decodeKey[x + 1] = (UInt16)(mul(t, encodeKey[n - 1]) | ((UInt16)mul(t2, encodeKey[n - 3]) << 8));
+                decodeKey[x + 1] = (UInt16)(mul(t, encodeKey[n - 1]) | (mul(t2, encodeKey[n - 3]) << 8));
                 n = n - 3; t3 = (UInt16)((~encodeKey[n - 3] + 1));
-                decodeKey[x + 2] = (UInt16)(mul(t, encodeKey[n - 5]) | ((UInt16)mul(t3, encodeKey[n - 3]) << 8));
+                decodeKey[x + 2] = (UInt16)(mul(t, encodeKey[n - 5]) | (mul(t3, encodeKey[n - 3]) << 8));
                 n = n - 3;
                 UInt16 t4 = (UInt16)((~encodeKey[n - 5] + 1));
                 decodeKey[x + 3] = (UInt16)(mul(t, encodeKey[n - 7]) | (UInt16)(mul(t4, encodeKey[n - 3]) << 8));
-                decodeKey[x + 4] = (UInt16)mul(t1, encodeKey[n - 5]);
-                decodeKey[x + 5] = (UInt16)mul(t2, encodeKey[n - 7]);
-                decodeKey[x + 6] = (UInt16)mul(t3, encodeKey[n - 7]);
+                decodeKey[x + 4] = mul(t1, encodeKey[n - 5]);
+                decodeKey[x + 5] = mul(t2, encodeKey[n - 7]);
+                decodeKey[x + 6] = mul(t3, encodeKey[n - 7]);
 
                 n = n - 6;
             }
@@ -193,7 +193,7 @@ namespace Alritec.Framework.Plugin.Core.Crypto
                 x2 = (uint)(t8 ^ ((t5 * t10 + (ushort)(t9 + t7)) & 0xffff));
 
                 t3 = mul(encodeKey[4], (ushort)((ushort)x1 ^ (ushort)x2));
-                x3 = mul(encodeKey[5], (ushort)(t4 = (ushort)(t3 + (t0 = (ushort)((ushort)(t12 ^ t13))))));
+                x3 = mul(encodeKey[5], (ushort)(t4 = (ushort)(t3 + (t0 = (ushort)(t12 ^ t13)))));
                 x4 = mul(encodeKey[5], (ushort)((t0 = (ushort)(t3 + (ushort)(t0 ^ t2))) + t6 ^ t3));
 
                 x3 = x1 ^ x3;

@@ -93,7 +93,7 @@ namespace Alritec.Framework.Plugin.Core.MessageDlg
             else
             {
                 // Two buttons 40 pixels apart are centred as a pair: (594 - 150 - 40) / 2 = 202.
-                btnYes.Left = (int)((pnlBottom.Width - 2 * btnYes.Width - 40) / 2);
+                btnYes.Left = (pnlBottom.Width - 2 * btnYes.Width - 40) / 2;
 
                 if (buttons == MessageBoxButtons.YesNo)
                 {
@@ -114,7 +114,7 @@ namespace Alritec.Framework.Plugin.Core.MessageDlg
 
                     // Three buttons are repositioned with 20-pixel gaps, so the pair position set
                     // above is overwritten here.
-                    btnYes.Left = (int)((pnlBottom.Width - 3 * btnYes.Width - 40) / 2);
+                    btnYes.Left = (pnlBottom.Width - 3 * btnYes.Width - 40) / 2;
                     btnNo.Left = btnYes.Right + 20;
                     btnCancel.Left = btnNo.Right + 20;
                 }

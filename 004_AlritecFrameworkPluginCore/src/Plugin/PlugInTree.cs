@@ -180,7 +180,7 @@ namespace Alritec.Framework.Plugin.Core.Plugin
             PlugInTreeNode node;
             //查找其内的路径是否已经存在。
             if (ln.ChildNodes.ContainsKey(_path))
-                node = ln.ChildNodes[_path] as PlugInTreeNode;
+                node = ln.ChildNodes[_path];
             else
             {
                 node = new PlugInTreeNode();

@@ -161,19 +161,19 @@ namespace Alritec.Framework.Plugin.Core.Util
             hashtable.Add(MSGAttribute.STRERRCODE, Version + msgID);
             // Every field element must exist. SelectSingleNode returns null for a missing one, and
             // reading InnerText then throws NullReferenceException.
-            hashtable.Add(MSGAttribute.STRERRTYPE, (string)xmlDoc.SelectSingleNode(MSG_SEARCH_PATH + msgID + ".Type").InnerText);
-            hashtable.Add(MSGAttribute.STRMSG, (string)xmlDoc.SelectSingleNode(MSG_SEARCH_PATH + msgID + ".Body").InnerText);
-            hashtable.Add(MSGAttribute.STROPERATE, (string)xmlDoc.SelectSingleNode(MSG_SEARCH_PATH + msgID + ".Operate").InnerText);
-            hashtable.Add(MSGAttribute.STRSOLUTION, (string)xmlDoc.SelectSingleNode(MSG_SEARCH_PATH + msgID + ".Solution").InnerText);
-            hashtable.Add(MSGAttribute.strTitle, (string)xmlDoc.SelectSingleNode(MSG_SEARCH_PATH + msgID + ".Title").InnerText);
+            hashtable.Add(MSGAttribute.STRERRTYPE, xmlDoc.SelectSingleNode(MSG_SEARCH_PATH + msgID + ".Type").InnerText);
+            hashtable.Add(MSGAttribute.STRMSG, xmlDoc.SelectSingleNode(MSG_SEARCH_PATH + msgID + ".Body").InnerText);
+            hashtable.Add(MSGAttribute.STROPERATE, xmlDoc.SelectSingleNode(MSG_SEARCH_PATH + msgID + ".Operate").InnerText);
+            hashtable.Add(MSGAttribute.STRSOLUTION, xmlDoc.SelectSingleNode(MSG_SEARCH_PATH + msgID + ".Solution").InnerText);
+            hashtable.Add(MSGAttribute.strTitle, xmlDoc.SelectSingleNode(MSG_SEARCH_PATH + msgID + ".Title").InnerText);
 
-            string strValue=(string)xmlDoc.SelectSingleNode(MSG_SEARCH_PATH + msgID + ".MessageBoxButtons").InnerText;
+            string strValue=xmlDoc.SelectSingleNode(MSG_SEARCH_PATH + msgID + ".MessageBoxButtons").InnerText;
             // This Enum.Parse is case-sensitive, so the text must be an exact MessageBoxButtons
             // member name such as "YesNo", or its number.
             hashtable.Add(MSGAttribute.mesMsgBoxButtons, (MessageBoxButtons)Enum.Parse(typeof(MessageBoxButtons), strValue));
-            strValue =(string) xmlDoc.SelectSingleNode(MSG_SEARCH_PATH + msgID + ".MessageBoxDefaultButton").InnerText;
+            strValue = xmlDoc.SelectSingleNode(MSG_SEARCH_PATH + msgID + ".MessageBoxDefaultButton").InnerText;
             hashtable.Add(MSGAttribute.mesMsgBoxDefalutBtn,(MessageBoxDefaultButton) Enum.Parse(typeof(MessageBoxDefaultButton),strValue));
-            strValue=(string) xmlDoc.SelectSingleNode(MSG_SEARCH_PATH + msgID + ".MessageBoxIcon").InnerText;
+            strValue=xmlDoc.SelectSingleNode(MSG_SEARCH_PATH + msgID + ".MessageBoxIcon").InnerText;
             hashtable.Add(MSGAttribute.mesMsgBoxIcon, (MessageBoxIcon)Enum.Parse(typeof(MessageBoxIcon),strValue));
 
             return hashtable;

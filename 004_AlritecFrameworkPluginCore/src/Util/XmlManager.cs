@@ -237,7 +237,7 @@ namespace Alritec.Framework.Plugin.Core.Util
                 nodeList = strXmlDoc.SelectNodes(searchKey);
                 foreach(XmlNode nd in nodeList)
                 {
-                    node=(XmlNode)nd;                    
+                    node=nd;                    
                     // Only the first attribute that triggers either branch is acted on. The break
                     // then moves on to the next matched node.
                     foreach(XmlAttribute xa in node.Attributes)

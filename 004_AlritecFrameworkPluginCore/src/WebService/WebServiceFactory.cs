@@ -36,7 +36,7 @@ namespace Alritec.Framework.Plugin.Core.WebService
             // Creates a new instance through the public parameterless constructor on every call,
             // so no state carries over between calls. Only public instance methods match, and the
             // result is cast straight to T.
-            return (T)((object)type.InvokeMember(methodName, BindingFlags.Public | BindingFlags.InvokeMethod | BindingFlags.Instance, null, Activator.CreateInstance(type, null), args));
+            return (T)type.InvokeMember(methodName, BindingFlags.Public | BindingFlags.InvokeMethod | BindingFlags.Instance, null, Activator.CreateInstance(type, null), args);
         }
 
         public static object InvokeWebService(string url, string methodname, params object[] args)

@@ -108,7 +108,7 @@ namespace Alritec.Framework.Plugin.Core.Controls.PrintControl
 
                     // The element width is also used as the QR version, so resizing the element
                     // changes the version the encoder is given.
-                    int size = (int)Size.ToSize().Width;
+                    int size = Size.ToSize().Width;
                     qrCodeEncoder.QRCodeVersion = size;
                     qrCodeEncoder.QRCodeErrorCorrect = QRCodeEncoder.ERROR_CORRECTION.M;
                     graphics.DrawImage(qrCodeEncoder.Encode(_text), new RectangleF(Location, Size));
