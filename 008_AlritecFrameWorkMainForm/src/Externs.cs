@@ -44,8 +44,7 @@ namespace Alritec.Framework.MainForm
         {
             // CheckDevice always returns 0 and never reads m, so a caller of this method receives
             // the same result for every window message.
-            int iRet = 0;
-            return iRet;
+            return 0;
         }
 
         /// <summary>

@@ -305,8 +305,8 @@ namespace Alritec.Fwkp.BusinessObject
                 // The width counts ASCII as 1 column and any other character, such as a CJK glyph,
                 // as 2. For example, "ab中" with len 3 spends 1 and 1, then 中 takes len to -1, so
                 // the result is "ab".
-                int num4 = ch >= '\0' && ch <= '\x007f' ? 1 : 2;
-                len -= num4;
+                int charWidth = ch >= '\0' && ch <= '\x007f' ? 1 : 2;
+                len -= charWidth;
                 // The character that overflows the budget is dropped, so the cut is at i.
                 if (len < 0)
                 {
@@ -358,8 +358,8 @@ namespace Alritec.Fwkp.BusinessObject
         {
             decimal tv = Convert.ToDecimal(s);
             string text = tv.ToString(CultureInfo.InvariantCulture);
-            int num = text.IndexOf('.');
-            int num2 = num < 0 ? 0 : text.Length - num - 1;
+            int pointIndex = text.IndexOf('.');
+            int decimalPlaces = pointIndex < 0 ? 0 : text.Length - pointIndex - 1;
             //limit integer part length
             if (integer_max_len >= 0)
             {
@@ -369,16 +369,16 @@ namespace Alritec.Fwkp.BusinessObject
                 int limit = integer_max_len + len;
 
                 limit += len_include_sign ? 1 : 0;  //sign
-                // With no point, num is -1, so no column is added for it, and limit - num grows by
-                // one.
-                limit += num > 0 ? 1 : 0;  //dot
+                // With no point, pointIndex is -1, so no column is added for it, and
+                // limit - pointIndex grows by one.
+                limit += pointIndex > 0 ? 1 : 0;  //dot
 
-                num2 = Math.Max(0, Math.Min(limit - num, num2));
+                decimalPlaces = Math.Max(0, Math.Min(limit - pointIndex, decimalPlaces));
             }
 
             // This rounds to the capped place count first. The "0.00…" format below then rounds
             // again to len places.
-            s = Math.Round(tv, num2, MidpointRounding.AwayFromZero).ToString();
+            s = Math.Round(tv, decimalPlaces, MidpointRounding.AwayFromZero).ToString();
             if (len <= 0)
             {
                 return s.ToString();
@@ -390,7 +390,7 @@ namespace Alritec.Fwkp.BusinessObject
                 s = tv.ToString(s2);
                 return s.ToString();
             }
-            s = Tool.GetSubString(s, num + len, addTail, true);
+            s = Tool.GetSubString(s, pointIndex + len, addTail, true);
             return s.ToString();
         }
         #endregion

@@ -116,25 +116,25 @@ namespace Alritec.Framework.Plugin.Core.Controls
         /// <returns></returns>
         private GraphicsPath RoundRect(RectangleF r, float rCorner)
         {
-            // The rectangle is inset one pixel on each side and num4 is the corner diameter, twice
+            // The rectangle is inset one pixel on each side and the corner diameter is twice
             // the radius: a radius of 6 gives 12-pixel arcs.
             Rectangle rectangle = Rectangle.Round(r);
             int x = rectangle.X + 1;
             int y = rectangle.Y + 1;
-            int num2 = (rectangle.X + rectangle.Width) - 1;
-            int num3 = (rectangle.Y + rectangle.Height) - 1;
-            int num4 = ((int)rCorner) * 2;
+            int right = (rectangle.X + rectangle.Width) - 1;
+            int bottom = (rectangle.Y + rectangle.Height) - 1;
+            int diameter = ((int)rCorner) * 2;
             GraphicsPath path = new GraphicsPath();
             // Segments run clockwise from the top edge, each arc joining the line before and after
             // it, so the figure closes without gaps.
-            path.AddLine(x + num4, y, num2 - num4, y);
-            path.AddArc(num2 - num4, y, num4, num4, 270f, 90f);
-            path.AddLine(num2, y + num4, num2, num3 - num4);
-            path.AddArc(num2 - num4, num3 - num4, num4, num4, 0f, 90f);
-            path.AddLine(num2 - num4, num3, x + num4, num3);
-            path.AddArc(x, num3 - num4, num4, num4, 90f, 90f);
-            path.AddLine(x, num3 - num4, x, y + num4);
-            path.AddArc(x, y, num4, num4, 180f, 90f);
+            path.AddLine(x + diameter, y, right - diameter, y);
+            path.AddArc(right - diameter, y, diameter, diameter, 270f, 90f);
+            path.AddLine(right, y + diameter, right, bottom - diameter);
+            path.AddArc(right - diameter, bottom - diameter, diameter, diameter, 0f, 90f);
+            path.AddLine(right - diameter, bottom, x + diameter, bottom);
+            path.AddArc(x, bottom - diameter, diameter, diameter, 90f, 90f);
+            path.AddLine(x, bottom - diameter, x, y + diameter);
+            path.AddArc(x, y, diameter, diameter, 180f, 90f);
             path.CloseFigure();
             return path;
         }

@@ -306,10 +306,10 @@ namespace Alritec.Framework.Plugin.Core.Controls
                 // Round-trips through the "n14" text so d carries no trailing zeros; 120.50
                 // becomes 120.5.
                 decimal d = Convert.ToDecimal(this._AmountTotal.ToString("n14").TrimEnd(new char[] { '0' }).TrimEnd(new char[] { '.' }));
-                // num2 is whatever lies beyond the cents. Zero means the total has at most two
+                // beyondCents is whatever lies beyond the cents; zero means at most two
                 // decimals.
-                decimal num2 = d - MiscUtil.Round(d, 2M);
-                if (num2 == 0M)
+                decimal beyondCents = d - MiscUtil.Round(d, 2M);
+                if (beyondCents == 0M)
                 {
                     string text = MiscUtil.LargeAmountToString(d);
                     // Pads with zeros to a width of 10 before the trailing "00". For example, text
@@ -327,29 +327,29 @@ namespace Alritec.Framework.Plugin.Core.Controls
                 }
                 else
                 {
-                    string str2;
+                    string zeroSuffix;
                     // Decimal Equals compares values, not scale, so the 0.0 built below matches
                     // any remainder of zero, that is, d a whole multiple of 1000.
-                    decimal num3 = d % 1000M;
-                    if (num3.Equals(new decimal(0, 0, 0, false, 1)))
+                    decimal remainder = d % 1000M;
+                    if (remainder.Equals(new decimal(0, 0, 0, false, 1)))
                     {
-                        str2 = "0";
+                        zeroSuffix = "0";
                     }
                     else
                     {
-                        str2 = "";
+                        zeroSuffix = "";
                     }
-                    string str3 = MiscUtil.LargeAmountToString(Math.Floor(d)) + str2;
+                    string digits = MiscUtil.LargeAmountToString(Math.Floor(d)) + zeroSuffix;
                     // 0x10 is 16, so the pad is 13 - length zeros, floored at 0; a 9-character
                     // string gets 4.
-                    char[] chArray2 = new char[Math.Max(0, (0x10 - str3.Length) - 3)];
-                    for (int j = 0; j < chArray2.Length; j++)
+                    char[] padding = new char[Math.Max(0, (0x10 - digits.Length) - 3)];
+                    for (int j = 0; j < padding.Length; j++)
                     {
-                        chArray2[j] = '0';
+                        padding[j] = '0';
                     }
-                    str3 = new string(chArray2) + str3;
+                    digits = new string(padding) + digits;
                     this.lab_hj_xx.Text = "合计：￥" + this._AmountTotal.ToString("########0.00");
-                    this.lab_hj_dx.Text = "￥" + str3;
+                    this.lab_hj_dx.Text = "￥" + digits;
                     this.lab_hj_jshj.Text = "价税合计(大写)：" + MiscUtil.LargeAmountToString(d);
                 }
                 this.AmountTotal.Text = this._AmountTotal.ToString("########0.00");

@@ -184,9 +184,7 @@ namespace Alritec.Framework.Plugin.Core.Util
         /// </summary>
         private static string GetVersion()
         {
-            string Version = "I";
-
-            return Version;
+            return "I";
         }
 
         /// <summary>

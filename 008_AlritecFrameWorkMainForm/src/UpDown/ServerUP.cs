@@ -175,8 +175,7 @@ namespace Alritec.Framework.MainForm.UpDown
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string GetUPFPInfo(string pageNum)
         {
-            string str = "";
-            return str;
+            return "";
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

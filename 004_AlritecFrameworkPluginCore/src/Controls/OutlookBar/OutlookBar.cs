@@ -39,8 +39,8 @@ namespace Alritec.Framework.Plugin.Core.Controls.OutlookBar
 		protected override void OnPaint(PaintEventArgs pe)
 		{
 			base.OnPaint(pe);
-			bool flag = false;
-			int num = 0;
+			bool hasNodes = false;
+			int checkedHeight = 0;
 			Graphics graphics = pe.Graphics;
 			if (graphics != null)
 			{
@@ -48,15 +48,15 @@ namespace Alritec.Framework.Plugin.Core.Controls.OutlookBar
 			}
 			if (_nodes.Count > 0)
 			{
-				flag = true;
+				hasNodes = true;
 			}
-			int num2 = 0;
-			if (flag)
+			int nodeTop = 0;
+			if (hasNodes)
 			{
 				// The checked section gets the client height minus 3 pixels per gap between
 				// sections and minus 26, or minus 22 for a single node: with 300 pixels and 4
 				// nodes, 300 - 9 - 26 = 265.
-				num = ((_nodes.Count > 1) ? (base.ClientRectangle.Height - 3 * (_nodes.Count - 1) - 26) : (base.ClientRectangle.Height - 3 * (_nodes.Count - 1) - 22));
+				checkedHeight = ((_nodes.Count > 1) ? (base.ClientRectangle.Height - 3 * (_nodes.Count - 1) - 26) : (base.ClientRectangle.Height - 3 * (_nodes.Count - 1) - 22));
 			}
 			foreach (OutlookBarNode node in _nodes)
 			{
@@ -64,18 +64,18 @@ namespace Alritec.Framework.Plugin.Core.Controls.OutlookBar
 				// node is resized.
 				if (node != _nodes[0])
 				{
-					num2 += 3;
+					nodeTop += 3;
 				}
-				node.Top = num2;
+				node.Top = nodeTop;
 				if (node.Checked)
 				{
-					node.Height = num;
+					node.Height = checkedHeight;
 				}
 				else
 				{
 					node.Height = 26;
 				}
-				num2 += node.Height;
+				nodeTop += node.Height;
 			}
 		}
 

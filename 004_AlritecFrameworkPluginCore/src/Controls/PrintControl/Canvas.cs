@@ -203,8 +203,8 @@ namespace Alritec.Framework.Plugin.Core.Controls.PrintControl
 			// The cache is static and shared by all canvases; entries are never removed.
 			if ((this.name == null) || !Canvas.canvasCache.TryGetValue(this.name, out array) || (array == null))
 			{
-				int num = 0;
-				int num2 = 0;
+				int pageIndex = 0;
+				int rowIndex = 0;
 				using (MemoryStream stream = new MemoryStream())
 				{
 					Bitmap bitmap = new Bitmap((int)(this.PageSize.Width * 6f), (int)(this.PageSize.Height * 6f), PixelFormat.Format32bppArgb);
@@ -213,7 +213,7 @@ namespace Alritec.Framework.Plugin.Core.Controls.PrintControl
 						// The device context must be released before the Graphics is disposed and
 						// the bitmap is saved.
 						IntPtr hdc = graphics.GetHdc();
-						AlritecPrintControl.DrawImage(hdc, this.startPoint.X * 6f, this.startPoint.Y * 6f, this.Control, dict, ref num, ref num2);
+						AlritecPrintControl.DrawImage(hdc, this.startPoint.X * 6f, this.startPoint.Y * 6f, this.Control, dict, ref pageIndex, ref rowIndex);
 						graphics.ReleaseHdc(hdc);
 					}
 					bitmap.Save(stream, ImageFormat.Bmp);

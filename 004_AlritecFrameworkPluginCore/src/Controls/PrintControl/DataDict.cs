@@ -139,23 +139,23 @@ namespace Alritec.Framework.Plugin.Core.Controls.PrintControl
 		private KeyValuePair<string, object> TableRead(XmlElement xmlElement)
 		{
 			XmlNode xmlNode = xmlElement.ChildNodes[0];
-			List<string> list = new List<string>();
-			List<object[]> list2 = new List<object[]>();
+			List<string> headers = new List<string>();
+			List<object[]> rows = new List<object[]>();
 			foreach (XmlNode item in xmlNode.ChildNodes)
 			{
-				list.Add(item.Attributes["Header"].Value);
+				headers.Add(item.Attributes["Header"].Value);
 			}
 			foreach (XmlNode childNode in xmlElement.ChildNodes[1].ChildNodes)
 			{
-				List<object> list3 = new List<object>();
+				List<object> cells = new List<object>();
 				foreach (XmlNode childNode2 in childNode.ChildNodes)
 				{
 					KeyValuePair<string, object> keyValuePair = this.Read((XmlElement)childNode2);
-					list3.Add(keyValuePair.Value);
+					cells.Add(keyValuePair.Value);
 				}
-				list2.Add(list3.ToArray());
+				rows.Add(cells.ToArray());
 			}
-			return new KeyValuePair<string, object>(xmlElement.Attributes["ID"].Value, DataDict.CreateTable(list, list2));
+			return new KeyValuePair<string, object>(xmlElement.Attributes["ID"].Value, DataDict.CreateTable(headers, rows));
 		}
 
 		private static DataTable CreateTable(List<string> headers, List<object[]> rows)
