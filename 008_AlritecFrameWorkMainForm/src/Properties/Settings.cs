@@ -158,18 +158,18 @@ namespace Alritec.Framework.MainForm.Properties
 
         [global::System.Configuration.UserScopedSetting]
         [global::System.Configuration.DefaultSettingValue("-5")]
-        public string string_0
+        public string invalidSetting
         {
-            get { return (string)this["string_0"]; }
-            set { this["string_0"] = value; }
+            get { return (string)this["invalidSetting"]; }
+            set { this["invalidSetting"] = value; }
         }
 
         [global::System.Configuration.UserScopedSetting]
         [global::System.Configuration.DefaultSettingValue("0.01")]
-        public string string_1
+        public string toleranceSetting
         {
-            get { return (string)this["string_1"]; }
-            set { this["string_1"] = value; }
+            get { return (string)this["toleranceSetting"]; }
+            set { this["toleranceSetting"] = value; }
         }
 
         [global::System.Configuration.UserScopedSetting]

@@ -174,11 +174,11 @@ namespace Alritec.Framework.MainForm.UpDown
                     // with no parsing or range check.
                     if (string.IsNullOrEmpty(jo[globle].ToString()))
                     {
-                        Properties.Settings.Default.string_0 = "-5";
+                        Properties.Settings.Default.invalidSetting = "-5";
                     }
                     else
                     {
-                        Properties.Settings.Default.string_0 = jo[globle].ToString();
+                        Properties.Settings.Default.invalidSetting = jo[globle].ToString();
                     }
                 }
             } 
@@ -190,11 +190,11 @@ namespace Alritec.Framework.MainForm.UpDown
                     // so a non-numeric value is saved as sent.
                     if (string.IsNullOrEmpty(jo[globle].ToString()))
                     {
-                        Properties.Settings.Default.string_1 = "0.01";
+                        Properties.Settings.Default.toleranceSetting = "0.01";
                     }
                     else
                     {
-                        Properties.Settings.Default.string_1 = jo[globle].ToString();
+                        Properties.Settings.Default.toleranceSetting = jo[globle].ToString();
                     }
                 }
             }
