@@ -63,14 +63,14 @@ namespace Alritec.Framework.Plugin.Core.ExcelXml
 		/// </summary>
 		static BorderOptionsBase()
 		{
-			BorderSides value = default(BorderSides);
-			BorderOptionsBase.SidesAccessor = ((IStyle style) => value);
-			Color value2 = default(Color);
-			BorderOptionsBase.ColorAccessor = ((IStyle style) => value2);
-			int value3 = default(int);
-			BorderOptionsBase.WeightAccessor = ((IStyle style) => value3);
-			Borderline value4 = default(Borderline);
-			BorderOptionsBase.LineStyleAccessor = ((IStyle style) => value4);
+			BorderSides sides = default(BorderSides);
+			BorderOptionsBase.SidesAccessor = ((IStyle style) => sides);
+			Color color = default(Color);
+			BorderOptionsBase.ColorAccessor = ((IStyle style) => color);
+			int weight = default(int);
+			BorderOptionsBase.WeightAccessor = ((IStyle style) => weight);
+			Borderline lineStyle = default(Borderline);
+			BorderOptionsBase.LineStyleAccessor = ((IStyle style) => lineStyle);
 		}
 
 		internal BorderOptionsBase(Styles parent)

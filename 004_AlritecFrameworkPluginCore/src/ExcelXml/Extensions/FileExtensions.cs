@@ -44,16 +44,16 @@ public static bool MergeFiles(string firstFile, string secondFile, string merged
                 {
                     using (StreamWriter streamWriter = new StreamWriter(mergedFile))
                     {
-                        string value;
-                        string value2;
+                        string firstLine;
+                        string secondLine;
                         // Lines are written alternately, first file then second. The second file
                         // is read only after the first yields a line, and the loop ends when
                         // either file has no further line, so the output holds only complete
                         // pairs.
-                        while (((value = streamReader.ReadLine()) != null) && ((value2 = streamReader2.ReadLine()) != null))
+                        while (((firstLine = streamReader.ReadLine()) != null) && ((secondLine = streamReader2.ReadLine()) != null))
                         {
-                            streamWriter.WriteLine(value);
-                            streamWriter.WriteLine(value2);
+                            streamWriter.WriteLine(firstLine);
+                            streamWriter.WriteLine(secondLine);
                         }
                     }
                 }

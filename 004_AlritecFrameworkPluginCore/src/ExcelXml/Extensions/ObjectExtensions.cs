@@ -30,13 +30,13 @@ namespace Alritec.Framework.Plugin.Core.ExcelXml.Extensions
 public static DateSpan DateDifference(this DateTime date, DateTime dateToCompare)
         {
             DateTime rightNow = date;
-            DateTime time2 = dateToCompare;
-            // Swaps the dates so that rightNow is always the earlier one and time2 the later.
+            DateTime later = dateToCompare;
+            // Swaps the dates so that rightNow is always the earlier one and later the later one.
             // Equal dates return a span with every field zero.
             if (dateToCompare < date)
             {
                 rightNow = dateToCompare;
-                time2 = date;
+                later = date;
             }
             else
             {
@@ -52,17 +52,17 @@ public static DateSpan DateDifference(this DateTime date, DateTime dateToCompare
                     return span;
                 }
             }
-            DateSpan span2 = new DateSpan();
+            DateSpan result = new DateSpan();
             // The result depends on the clock, since this branch is chosen by comparing against
             // the current year.
             if (rightNow.Year < DateTime.Now.Year)
             {
-                int years = time2.Year - rightNow.Year;
-                int num = time2.Month - rightNow.Month;
-                int days = time2.Day - rightNow.Day;
-                int hours = time2.Hour - rightNow.Hour;
-                int minutes = time2.Minute - rightNow.Minute;
-                int seconds = time2.Second - rightNow.Second;
+                int years = later.Year - rightNow.Year;
+                int months = later.Month - rightNow.Month;
+                int days = later.Day - rightNow.Day;
+                int hours = later.Hour - rightNow.Hour;
+                int minutes = later.Minute - rightNow.Minute;
+                int seconds = later.Second - rightNow.Second;
                 // Each negative field borrows from the next larger unit: 60 seconds, 60 minutes,
                 // 24 hours.
                 if (seconds < 0)
@@ -80,53 +80,53 @@ public static DateSpan DateDifference(this DateTime date, DateTime dateToCompare
                     hours += 0x18;
                     days--;
                 }
-                // Days borrow the length of the month before time2's month, looked up in that
-                // month's own year. January wraps to December of the previous year. For a time2 in
-                // March 2020 that is DaysInMonth(2020, 2), which is 29.
+                // Days borrow the length of the month before later's month, looked up in that
+                // month's own year. January wraps to December of the previous year. For a later
+                // date in March 2020 that is DaysInMonth(2020, 2), which is 29.
                 if (days < 0)
                 {
-                    num--;
-                    int num6 = time2.Month - 1;
-                    int year6 = time2.Year;
-                    if (num6 < 1)
+                    months--;
+                    int prevMonth = later.Month - 1;
+                    int prevYear = later.Year;
+                    if (prevMonth < 1)
                     {
-                        num6 = 12;
-                        year6--;
+                        prevMonth = 12;
+                        prevYear--;
                     }
-                    days += DateTime.DaysInMonth(year6, num6);
+                    days += DateTime.DaysInMonth(prevYear, prevMonth);
                 }
-                if (num < 0)
+                if (months < 0)
                 {
-                    num += 12;
+                    months += 12;
                     years--;
                 }
-                span2.Years = years;
-                span2.Months = num;
-                span2.Days = days;
-                span2.Hours = hours;
-                span2.Minutes = minutes;
-                span2.Seconds = seconds;
-                return span2;
+                result.Years = years;
+                result.Months = months;
+                result.Days = days;
+                result.Hours = hours;
+                result.Minutes = minutes;
+                result.Seconds = seconds;
+                return result;
             }
             // Both dates are measured from 1 January of date's year, and Years and Months are not
             // set on this path.
-            DateTime time5 = new DateTime(date.Year, 1, 1);
-            TimeSpan span3 = rightNow.Subtract(time5);
-            TimeSpan span4 = time2.Subtract(time5);
-            int num7 = ((TimeSpan) (span4 - span3)).Days;
-            double num8 = Math.Round((double) (((TimeSpan) (span4 - span3)).TotalDays - num7), 4);
+            DateTime yearStart = new DateTime(date.Year, 1, 1);
+            TimeSpan nowOffset = rightNow.Subtract(yearStart);
+            TimeSpan laterOffset = later.Subtract(yearStart);
+            int wholeDays = (laterOffset - nowOffset).Days;
+            double fraction = Math.Round((laterOffset - nowOffset).TotalDays - wholeDays, 4);
             // Any fraction of a day left after rounding to four decimals counts as one more day. A
             // gap of 2.5 days gives Days = 3, while 2.00001 days rounds to 2.0 and stays 2.
-            if (num8 != 0.0)
+            if (fraction != 0.0)
             {
-                num7++;
+                wholeDays++;
             }
-            TimeSpan span5 = span4 - span3;
-            span2.Days = num7;
-            span2.Hours = span5.Hours;
-            span2.Minutes = span5.Minutes;
-            span2.Seconds = span5.Seconds;
-            return span2;
+            TimeSpan gap = laterOffset - nowOffset;
+            result.Days = wholeDays;
+            result.Hours = gap.Hours;
+            result.Minutes = gap.Minutes;
+            result.Seconds = gap.Seconds;
+            return result;
         }
 
         /// <summary>
