@@ -365,29 +365,29 @@ namespace Alritec.Framework.MainForm
 		{
 			// A stored value counts only when it equals the current tax-clock day or month. Older
 			// entries expire without being cleared.
-			bool flag = false;
-			string value = PropertyUtil.GetValue("TaxReportTipByDay", "");
-			if (value != "" && value == TaxCardInstance.TaxClock.ToString("yyyy-MM-dd"))
+			bool dayMatches = false;
+			string byDay = PropertyUtil.GetValue("TaxReportTipByDay", "");
+			if (byDay != "" && byDay == TaxCardInstance.TaxClock.ToString("yyyy-MM-dd"))
 			{
-				flag = true;
+				dayMatches = true;
 			}
-			bool flag2 = false;
-			string value2 = PropertyUtil.GetValue("TaxReportTipByMonth", "");
-			if (value2 != "" && value2 == TaxCardInstance.TaxClock.ToString("yyyy-MM"))
+			bool monthMatches = false;
+			string byMonth = PropertyUtil.GetValue("TaxReportTipByMonth", "");
+			if (byMonth != "" && byMonth == TaxCardInstance.TaxClock.ToString("yyyy-MM"))
 			{
-				flag2 = true;
+				monthMatches = true;
 			}
-			if (!flag)
+			if (!dayMatches)
 			{
-				return flag2;
+				return monthMatches;
 			}
 			return true;
 		}
 
 		private void loadShowByDayAndMonth()
 		{
-			string value = PropertyUtil.GetValue("TaxReportTipByDay", "");
-			if (value != "" && value == TaxCardInstance.TaxClock.ToString("yyyy-MM-dd"))
+			string byDay = PropertyUtil.GetValue("TaxReportTipByDay", "");
+			if (byDay != "" && byDay == TaxCardInstance.TaxClock.ToString("yyyy-MM-dd"))
 			{
 				checkBox1.Checked = true;
 			}
@@ -395,8 +395,8 @@ namespace Alritec.Framework.MainForm
 			{
 				checkBox1.Checked = false;
 			}
-			string value2 = PropertyUtil.GetValue("TaxReportTipByMonth", "");
-			if (value2 != "" && value2 == TaxCardInstance.TaxClock.ToString("yyyy-MM"))
+			string byMonth = PropertyUtil.GetValue("TaxReportTipByMonth", "");
+			if (byMonth != "" && byMonth == TaxCardInstance.TaxClock.ToString("yyyy-MM"))
 			{
 				checkBox2.Checked = true;
 			}

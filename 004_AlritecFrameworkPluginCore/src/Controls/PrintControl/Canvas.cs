@@ -94,10 +94,10 @@ namespace Alritec.Framework.Plugin.Core.Controls.PrintControl
 			}
 			foreach (AlritecPrintControl node in control.Nodes)
 			{
-				AlritecPrintControl control2 = this.GetControl(ID, node);
-				if (control2 != null)
+				AlritecPrintControl found = this.GetControl(ID, node);
+				if (found != null)
 				{
-					return control2;
+					return found;
 				}
 			}
 			return null;
