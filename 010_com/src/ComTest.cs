@@ -36,15 +36,11 @@ namespace com
         private BackgroundWorker backgroundWorkerCom;
 
         /// <summary>
-        /// Shared across instances and threads; the background worker, FPTK_Click and
-        /// MethodClass.printReceiptMethod all read or overwrite it.
+        /// Shared across instances and threads; the background worker sets it and
+        /// MethodClass.printReceiptMethod reads it.
         /// </summary>
         private static Form hostForm;
 
-        /// <summary>
-        /// FPTK_Click reassigns this to the confirmation dialog, so later code that expects the
-        /// host main window can find the wrong form.
-        /// </summary>
         public static Form form
         {
             get
@@ -190,6 +186,9 @@ namespace com
                     // before AddButton uses them.
                     Form1 frm = new Form1();
 
+                    // The host's toolbar is read and changed on the host window's own thread.
+                    form.Invoke(new Action(() =>
+                    {
                     Control[] controls = form.Controls.Find("toolStripMenu", true);
                     // Throws if the host has no "toolStripMenu"; the catch below logs it and skips
                     // adding the buttons.
@@ -205,6 +204,7 @@ namespace com
                         // GetIndex sets toolLabel only when the menu holds a label.
                         if (toolLabel != null) toolLabel.Width = 100;
                     }
+                    }));
                 }
             }
             catch (Exception ex) { WriteLog(ex.ToString()); };
@@ -298,20 +298,20 @@ namespace com
                 {
                     Thread.Sleep(500);
                     IntPtr ptrA = FindWindow(null, "发票号码确认");
-                    // Overwrites the shared host form reference with this dialog.
-                    form = Form.FromHandle(ptrA) as Form;
-                    if (form != null)
+                    // The dialog is kept apart from the shared host form reference.
+                    Form dialog = Form.FromHandle(ptrA) as Form;
+                    if (dialog != null)
                     {
                         string fpdm = string.Empty;
                         string fphm = string.Empty;
 
-                        Control[] controlsFpdm = form.Controls.Find("lab_dm", true);
+                        Control[] controlsFpdm = dialog.Controls.Find("lab_dm", true);
                         if (controlsFpdm.Length > 0)
                         {
                             Label fpdmlabel = controlsFpdm[0] as Label;
                             fpdm = fpdmlabel.Text;
                         }
-                        Control[] controlsFphm = form.Controls.Find("lab_hm", true);
+                        Control[] controlsFphm = dialog.Controls.Find("lab_hm", true);
                         if (controlsFphm.Length > 0)
                         {
                             Label fphmlabel = controlsFphm[0] as Label;

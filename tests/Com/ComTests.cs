@@ -44,15 +44,14 @@ namespace Tests.Com
 
         static ComTest AddTo(Form main, ComTest add = null)
         {
+            // the add-in finds the main window once it shows, when it has its window handle
+            Assert.NotEqual(IntPtr.Zero, main.Handle);
             ComTest.form = main;
             add = add ?? new ComTest();
             add.Initialize();
             var worker = (BackgroundWorker)typeof(ComTest).GetField("backgroundWorkerCom", Private).GetValue(add);
-            // the add-in's worker changes the toolbar from its own thread: pump events only after it is done
-            var done = new ManualResetEvent(false);
-            worker.DoWork += delegate { done.Set(); };
+            // the add-in's worker hands the toolbar change to the main window's thread: pump its events
             add.Add();
-            Assert.True(done.WaitOne(20000));
             Stopwatch timer = Stopwatch.StartNew();
             while (worker.IsBusy && timer.ElapsedMilliseconds < 20000)
             {
@@ -75,7 +74,10 @@ namespace Tests.Com
             {
                 ToolStrip menu = Menu(main);
                 string[] before = Names(menu);
+                Thread addedOn = null;
+                menu.ItemAdded += delegate { addedOn = Thread.CurrentThread; };
                 ComTest add = AddTo(main);
+                Assert.Same(Thread.CurrentThread, addedOn);
                 Assert.Equal(before.Concat(new[] { "cardButton", "encoderButton" }), Names(menu));
                 Assert.Equal(new[] { "查看我的企业名片", "智能编码" }, menu.Items.Cast<ToolStripItem>().Skip(before.Length).Select(i => i.Text));
 
