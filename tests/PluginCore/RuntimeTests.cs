@@ -142,6 +142,24 @@ namespace PluginCore.Tests
 
             Assert.Equal("请选择要删除的记录。", MessageManager.GetMessageInfo("FPZF-000001"));
             Assert.Equal("提示", MessageManager.GetMessageTitle("FPZF-000001"));
+
+            // a solution keeps only the parts whose placeholders have parameters
+            string fields = "<T.Type>提示</T.Type><T.Body>提示</T.Body><T.Operate>查询</T.Operate><T.Title>提示</T.Title>"
+                + "<T.MessageBoxButtons>OK</T.MessageBoxButtons><T.MessageBoxDefaultButton>Button1</T.MessageBoxDefaultButton><T.MessageBoxIcon>Information</T.MessageBoxIcon>";
+            string solutions = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+            File.WriteAllText(solutions, "<root><Message>" + fields.Replace("T.", "S3.") + "<S3.Solution>查 {0};改 {1};删 {2}</S3.Solution>"
+                + fields.Replace("T.", "S1.") + "<S1.Solution>{0} 与 {1}</S1.Solution></Message></root>");
+            typeof(MessageManager).GetField("strMsgFileName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, solutions);
+            try
+            {
+                Assert.Equal("查 发票", MessageManager.GetMessageSolution("S3", new object[] { "发票" }));
+                Assert.Equal("", MessageManager.GetMessageSolution("S1", new object[] { "发票" }));
+            }
+            finally
+            {
+                typeof(MessageManager).GetField("strMsgFileName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, catalogue);
+                File.Delete(solutions);
+            }
         }
 
         [Fact]

@@ -2,6 +2,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using log4net;
 using System.Xml;
@@ -250,9 +252,9 @@ namespace Alritec.Framework.Plugin.Core.Util
                 cnt++;
             }
 
-            // Drops every ';'-separated segment that mentions {cnt}; segments naming higher
-            // indexes are kept. Example: "A {0};B {1};C {2}" with two params gives cnt 2 and "A
-            // {0};B {1}".
+            // Drops every ';'-separated segment that names an index with no parameter. Example:
+            // "A {0};B {1};C {2}" with one param gives "A {0}"; when every segment is dropped the
+            // solution is empty.
             if (cnt > 0)
             {
                 string[] strs = (solution.Split(';'));
@@ -260,13 +262,13 @@ namespace Alritec.Framework.Plugin.Core.Util
                 string output = string.Empty;
                 for (i = 0; i < strs.Length; i++)
                 {
-                    if (!(strs[i].IndexOf("{" + cnt + "}") >= 0))
+                    if (!Regex.Matches(strs[i], @"\{(\d+)\}").Cast<Match>().Any(m => int.Parse(m.Groups[1].Value) >= param.Length))
                     {
                         output += strs[i] + ";";
                     }
                 }
                 // Removes the trailing ';' added by the loop.
-                solution = output.Substring(0, output.Length - 1);
+                solution = output.Length > 0 ? output.Substring(0, output.Length - 1) : output;
             }
 
             return string.Format(solution, param);
