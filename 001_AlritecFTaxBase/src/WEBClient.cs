@@ -452,10 +452,6 @@ namespace Alritec.FTaxBase
 			{
 				httpWebRequest.Proxy = WEBClient.proxy;
 				httpWebRequest.Credentials = WEBClient.proxy.Credentials;
-				// The request takes the proxy's current credentials, then the shared proxy is
-				// switched to the default credentials, so later requests through it use those
-				// instead.
-				WEBClient.proxy.Credentials = CredentialCache.DefaultCredentials;
 			}
 			// Default headers are copied into each new request, so changes to RequestHeaders
 			// affect only requests created afterwards.
