@@ -322,9 +322,10 @@ namespace Alritec.Framework.Plugin.Core.Controls
             {
                 // Painting starts at the first row shown by the scroll bar. The brush and text
                 // color are reset for each row, and the selected row is drawn with white text on
-                // the selection color.
+                // the selection color. Each row shows the column that ShowText names.
                 for (int index = ((VScrollBar)vScrollBar).Value; index < Count; index++)
                 {
+                    int column = DefaultsTpye.ColunmIndex[((AlritecMultiCombox)owner).ShowText];
                     Color TextColor = ((AlritecMultiCombox)owner).ForeColor;
                     Brush sb = new SolidBrush(((AlritecMultiCombox)owner).BackColor);
 
@@ -346,7 +347,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
                                 ((VScrollBar)vScrollBar).Value * ItemHeight),
                                 new Size(this.Width - DefaultsTpye.scrollWidth, ItemHeight - 1)));
 
-                            e.Graphics.DrawString(((AlritecMultiCombox)owner).Columns[SelectedIndexMx].HeaderText + ":",
+                            e.Graphics.DrawString(((AlritecMultiCombox)owner).Columns[column].HeaderText + ":",
                                 DefaultsTpye.viewFont,
                                 new SolidBrush(DefaultsTpye.columnForeColor),
                                 new Rectangle(DefaultsTpye.columnTextPointLeft,
@@ -366,10 +367,10 @@ namespace Alritec.Framework.Plugin.Core.Controls
                             // The value text starts 5 pixels to the right of the measured width of
                             // the "Header:" label, so the label and the value never overlap
                             // however long the header is.
-                            e.Graphics.DrawString(((AlritecMultiCombox)owner).DSView.Rows[index][SelectedIndexMx].ToString(),
+                            e.Graphics.DrawString(((AlritecMultiCombox)owner).DSView.Rows[index][column].ToString(),
                                     DefaultsTpye.viewFont,
                                     new SolidBrush(TextColor),
-                                    new RectangleF(new PointF(5 + e.Graphics.MeasureString(((AlritecMultiCombox)owner).Columns[SelectedIndexMx].HeaderText + ":", DefaultsTpye.viewFont).Width, 1 + (ItemHeight) * (index - ((VScrollBar)vScrollBar).Value)),
+                                    new RectangleF(new PointF(5 + e.Graphics.MeasureString(((AlritecMultiCombox)owner).Columns[column].HeaderText + ":", DefaultsTpye.viewFont).Width, 1 + (ItemHeight) * (index - ((VScrollBar)vScrollBar).Value)),
                                     new SizeF(this.Width, ItemHeight)),
                                 new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.LineLimit | StringFormatFlags.NoClip)
                                 {
@@ -389,7 +390,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
 
                                 if (DrawHead && index == 0)
                                 {
-                                    e.Graphics.DrawString(((AlritecMultiCombox)owner).Columns[SelectedIndexMx].HeaderText + ":",
+                                    e.Graphics.DrawString(((AlritecMultiCombox)owner).Columns[column].HeaderText + ":",
                                         DefaultsTpye.viewFont,
                                         new SolidBrush(DefaultsTpye.columnForeColor),
                                         new Rectangle(DefaultsTpye.columnTextPointLeft,
@@ -414,7 +415,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
                         e.Graphics.FillRectangle(sb,
                             new Rectangle(new Point(0, (2 + ItemHeight * (index))),
                             new Size(this.Width, ItemHeight - 1)));
-                        e.Graphics.DrawString(((AlritecMultiCombox)owner).DSView.Rows[index][SelectedIndexMx].ToString(),
+                        e.Graphics.DrawString(((AlritecMultiCombox)owner).DSView.Rows[index][column].ToString(),
                             ((AlritecMultiCombox)owner).Font,
                             new SolidBrush(TextColor),
                             new Rectangle(DefaultsTpye.columnTextPointLeft,

@@ -145,15 +145,15 @@ namespace Alritec.Framework.Plugin.Core.Controls
         /// <param name="e">系统事件</param>
         private void tpButton_Click(object sender, EventArgs e)
         {
-            // The left arrow raises _curPos and the right arrow lowers it; there is no bound check
-            // here, and OnPaint shows the left arrow only while _curPos > 0.
+            // The left arrow lowers _curPos and the right arrow raises it; OnPaint shows the left
+            // arrow only while _curPos > 0 and the right one only while items follow the page.
             if ((sender as Button) == leftButton)
             {
-                ++_curPos;
+                --_curPos;
             }
             else if ((sender as Button) == rightButton)
             {
-                --_curPos;
+                ++_curPos;
             }
             // Each scroll click resets the turn animation to its start state.
             _curSizeMove = 10;
@@ -190,6 +190,9 @@ namespace Alritec.Framework.Plugin.Core.Controls
                 Bitmap menuImage;
                 for (XmlNode node = menus.FirstChild; node != null; node = node.NextSibling)
                 {
+                    // Comments and other non-element nodes carry no attributes and are skipped.
+                    if (node.NodeType != XmlNodeType.Element)
+                        continue;
                     // Each child element of the root needs MenuID, Text and Image attributes; a
                     // missing one throws and is wrapped with the message below.
                     menuID = node.Attributes["MenuID"].InnerText;
@@ -221,7 +224,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
         /// <param name="image">菜单图片</param>
         public void NodeAdd(string text, string menuID, Bitmap image)
         {
-            ToolBarItem resItem = new ToolBarItem();
+            ToolBarItem resItem = null;
             // Keys are always 0..Count-1 because items are only added under key Count, so indexing
             // by i is safe here.
             for (int i = 0; i < _sortedItems.Count; ++i)
@@ -233,7 +236,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
                 }
             }
             // A duplicate Text is silently ignored, so the first node with a given caption wins.
-            if (resItem.Text == null)
+            if (resItem == null)
             {
                 ToolBarItem item = new ToolBarItem { Text = text, MenuID = menuID, Bitmap = image };
                 _sortedItems.Add(_sortedItems.Count, item);
@@ -274,14 +277,14 @@ namespace Alritec.Framework.Plugin.Core.Controls
         /// <param name="pe">系统渲染参数</param>
         protected override void OnPaint(PaintEventArgs pe)
         {
-            // Every collapsed repaint changes _pageSize: 10 or more goes down by one, anything
-            // below 10 becomes 11, and it is then clamped to the item count below.
+            // Every collapsed repaint sets _pageSize from the width: 10 or more slots less one,
+            // fewer than 10 gives 11, and it is then clamped to the item count below.
             if (!_isExpand)
             {
                 //减去左右滚动栏的控制
-                if (_pageSize >= 10)
+                if (GetPageSize() >= 10)
                 {
-                    --_pageSize;
+                    _pageSize = GetPageSize() - 1;
                 }
                 else
                 {
@@ -381,7 +384,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
             }
 
             //右滚动选择区
-            if (_toX < 21)
+            if (_curPos + _pageSize < _sortedItems.Count)
             {
                 rightButton.Visible = true;
                 rightButton.Location = new Point(Width - 19, Height - 19);

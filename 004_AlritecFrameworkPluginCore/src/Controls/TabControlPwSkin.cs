@@ -146,13 +146,13 @@ namespace Alritec.Framework.Plugin.Core.Controls
         #region Private Methods
 
         /// <summary>
-        /// Builds a 5x5 box near the tab's lower left. For a tab at (0,0) sized 80x20: start
-        /// (0,14), width 3+2=5, X += 16-5 gives 11, Y += (20-5)/2 gives 21, so the box is
-        /// (11,21,5,5).
+        /// Builds a 5x5 box near the tab's left, centred in its height. For a tab at (0,0) sized
+        /// 80x20: start (0,0), width 3+2=5, X += 16-5 gives 11, Y += (20-5)/2 gives 7, so the box
+        /// is (11,7,5,5).
         /// </summary>
         private static Rectangle GetCloseRect(Rectangle rect)
         {
-            Point point = new Point(rect.Left, rect.Bottom - 6);
+            Point point = new Point(rect.Left, rect.Top);
             Rectangle rect2 = new Rectangle(point, new Size(3, 3));
             rect2.Width += 2;
             // The offset 16 is fixed, so the box sits at the same spot whatever the tab width.

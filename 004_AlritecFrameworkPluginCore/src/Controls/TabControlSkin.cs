@@ -136,17 +136,17 @@ namespace Alritec.Framework.Plugin.Core.Controls
             Rectangle tabRect;
 
             tabRect = this.GetTabRect(0);
-            // This outer rectangle is computed but not drawn; only borderRect is used for tab 0.
+            // Tab 0 is drawn in the strip like the others, in its own filled rectangle.
             Rectangle outsideRect = new Rectangle(tabRect.Left, 0,
-                this.Width - 5, tabRect.Height + 4);
+                tabRect.Width, tabRect.Height + 4);
 
-            // Tab 0 is drawn across the whole page body below the strip, using the first tab's
-            // height as the top offset. Passing a non-null path skips the fill in DrawTabPage.
+            // The page body below the strip, using the first tab's height as the top offset; its
+            // path is built but not drawn.
             Rectangle borderRect = new Rectangle(0, tabRect.Height,
                 this.Width - 5, this.Height - tabRect.Height - 4);
 
             GraphicsPath paths = this.CreateTabPath(borderRect);
-            DrawTabPage(g, borderRect, TabPages[0], paths);
+            DrawTabPage(g, outsideRect, TabPages[0], null);
 
             // Tabs 1 and up each get their own filled rectangle that is 2 px taller than the tab.
             for (int i = 1; i < this.TabPages.Count; i++)

@@ -88,9 +88,9 @@ namespace Alritec.Framework.Plugin.Core.Controls.PrintControl
 
 		private AlritecPrintControl GetControl(string ID, AlritecPrintControl control)
 		{
-			if (this.name == ID)
+			if (control.Name == ID)
 			{
-				return this.Control;
+				return control;
 			}
 			foreach (AlritecPrintControl node in control.Nodes)
 			{
@@ -193,15 +193,14 @@ namespace Alritec.Framework.Plugin.Core.Controls.PrintControl
 		}
 
 		/// <summary>
-		/// Renders at 6 pixels per page unit, then scales down by 6 onto g. Output is cached by
-		/// name, so later calls for the same named canvas reuse the first rendering and ignore
-		/// dict.
+		/// Renders at 6 pixels per page unit, then scales down by 6 onto g. Output without data
+		/// (a null dict) is cached by name, so later such calls for the same named canvas reuse it.
 		/// </summary>
 		public void Print(Graphics g, Dictionary<string, object> dict, bool isSix)
 		{
 			byte[] array = null;
 			// The cache is static and shared by all canvases; entries are never removed.
-			if ((this.name == null) || !Canvas.canvasCache.TryGetValue(this.name, out array) || (array == null))
+			if ((this.name == null) || (dict != null) || !Canvas.canvasCache.TryGetValue(this.name, out array) || (array == null))
 			{
 				int pageIndex = 0;
 				int rowIndex = 0;
@@ -219,7 +218,7 @@ namespace Alritec.Framework.Plugin.Core.Controls.PrintControl
 					bitmap.Save(stream, ImageFormat.Bmp);
 					stream.Flush();
 					array = stream.ToArray();
-					if (this.name != null)
+					if (this.name != null && dict == null)
 					{
 						Canvas.canvasCache[this.name] = array;
 					}

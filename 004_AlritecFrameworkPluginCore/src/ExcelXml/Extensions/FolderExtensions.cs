@@ -8,14 +8,14 @@ namespace Alritec.Framework.Plugin.Core.ExcelXml.Extensions
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 public static string[] GetFileList(string rootPath)
         {
-            // Searches only this folder, not its subfolders.
-            return Directory.GetFiles(rootPath, "*", SearchOption.TopDirectoryOnly);
+            // Like the overload below with a match-all pattern: this folder and every subfolder.
+            return Directory.GetFiles(rootPath, "*", SearchOption.AllDirectories);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 public static string[] GetFileList(string rootPath, string pattern)
         {
-            // Unlike the overload above, this also searches every subfolder.
+            // Searches this folder and every subfolder.
             return Directory.GetFiles(rootPath, pattern, SearchOption.AllDirectories);
         }
     }
