@@ -213,8 +213,8 @@ namespace com
         }
 
         /// <summary>
-        /// Deletes every other file in this assembly's folder whose name holds "com" together with
-        /// "dll" or "tlb", keeping only this assembly and its matching .tlb.
+        /// Deletes every other .dll or .tlb file in this assembly's folder whose name starts with
+        /// "com", keeping only this assembly and its matching .tlb.
         /// </summary>
         private void DeleteUpdateFile()
         {
@@ -229,9 +229,7 @@ namespace com
                 foreach (string filePath in files)
                 {
                     string fileName = filePath.Substring(filePath.LastIndexOf('\\') + 1);
-                    // Substring match, not an extension check, so a name like "comdll_backup.txt"
-                    // also matches.
-                    if (fileName.Contains("com") && (fileName.Contains("dll") || fileName.Contains("tlb")))
+                    if (fileName.StartsWith("com") && (fileName.EndsWith(".dll") || fileName.EndsWith(".tlb")))
                     {
                         if (filePath != fullPath && filePath != tlbPath)
                         {
