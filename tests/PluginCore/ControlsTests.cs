@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Alritec.Framework.Plugin.Core.Controls;
 using Alritec.Framework.Plugin.Core.Controls.PrintControl;
 using Alritec.Framework.Plugin.Core.ExcelXml.Extensions;
+using Alritec.Framework.Plugin.Core.MessageDlg;
 using Xunit;
 
 namespace PluginCore.Tests
@@ -47,8 +48,26 @@ namespace PluginCore.Tests
             return true;
         }
 
-        // A menu file with a comment loads every item; the page stays the same on repaint, and the
-        // arrows scroll within the items.
+        // The wait window closes when the work is done, and the next wait opens a new one.
+        [Fact]
+        public void WaitWindow_ClosesAndOpensAgain()
+        {
+            FieldInfo window = typeof(ProcessHelper).GetField("msg", BindingFlags.Static | BindingFlags.NonPublic);
+            ProcessHelper.MsgWait("正在处理", 10, 1);
+            Form first = (Form)window.GetValue(null);
+            ProcessHelper.CloseMsg(null, 10, 10);
+            Assert.True(first.IsDisposed);
+
+            System.Threading.Thread again = new System.Threading.Thread(() => ProcessHelper.MsgWait("再次处理", 10, 2)) { IsBackground = true };
+            again.Start();
+            Assert.True(again.Join(5000));
+            Form second = (Form)window.GetValue(null);
+            Assert.True(second.Visible);
+            ProcessHelper.CloseMsg(null, 10, 10);
+        }
+
+        // A menu file with a comment loads every item; the page fills the bar and stays the same on
+        // repaint, and the arrows scroll within the items.
         [Fact]
         public void ToolBar_LoadsItsMenuAndScrollsWithinTheItems()
         {
@@ -68,7 +87,10 @@ namespace PluginCore.Tests
 
                 using (Bitmap first = Paint(bar))
                 using (Bitmap second = Paint(bar))
+                {
                     Assert.True(SameImage(first, second));
+                    Assert.Equal(Color.FromArgb(240, 246, 255).ToArgb(), first.GetPixel(bar.Width - 95, bar.Height - 11).ToArgb());
+                }
                 Assert.True(right.Visible);
                 Assert.False(left.Visible);
 
@@ -80,6 +102,29 @@ namespace PluginCore.Tests
                 Assert.False(right.Visible);
                 Assert.True(left.Visible);
             }
+        }
+
+        // With more menus than MaxMenuCount the menu keeps its height; the left half of the header
+        // toggle lays out every menu, the right half only those that fit.
+        [Fact]
+        public void NavigateMenu_ShowMoreLaysOutEveryMenu()
+        {
+            Control menu = (Control)Activator.CreateInstance(typeof(NavigateMenuNode).Assembly.GetType("Alritec.Framework.Plugin.Core.Controls.NavigateMenu"));
+            menu.Size = new Size(200, 100);
+            NavigateMenuNode root = new NavigateMenuNode();
+            for (int i = 0; i < 8; i++)
+                root.Children.Add(new NavigateMenuNode("菜单" + i));
+            menu.GetType().GetProperty("MaxMenuCount").SetValue(menu, 2);
+            menu.GetType().GetProperty("Nodes").SetValue(menu, root);
+            MethodInfo mouseUp = typeof(Control).GetMethod("OnMouseUp", Private);
+            NavigateMenuNodeRect last = root.Children[7].NodeRect;
+
+            mouseUp.Invoke(menu, new object[] { new MouseEventArgs(MouseButtons.Left, 1, menu.Width - 5, 10, 0) });
+            Paint(menu).Dispose();
+            Assert.Equal(0, last.Y);
+            mouseUp.Invoke(menu, new object[] { new MouseEventArgs(MouseButtons.Left, 1, menu.Width - 25, 10, 0) });
+            Paint(menu).Dispose();
+            Assert.NotEqual(0, last.Y);
         }
 
         class PwTabs : TabControlPwSkin

@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Alritec.Framework.Plugin.Core.Controls;
 using Xunit;
@@ -32,6 +33,25 @@ namespace PluginCore.Tests
                 combo.DrawToBitmap(bitmap, new Rectangle(0, 0, 300, 40));
                 Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(200, 21).ToArgb());
             }
+        }
+
+        // A drop-down item of a tool strip gets its child items; a comment among them is skipped.
+        [Fact]
+        public void Layout_BuildsADropDownItemWithItsChildren()
+        {
+            const string Forms = "assmbly='System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089'";
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+            File.WriteAllText(file, "<Control type='System.Windows.Forms.ToolStrip' " + Forms + " name='toolStrip1'>"
+                + "<Item type='System.Windows.Forms.ToolStripMenuItem' " + Forms + " name='FileMenu' Text='文件'><!-- 子菜单 -->"
+                + "<Item type='System.Windows.Forms.ToolStripMenuItem' " + Forms + " name='OpenMenu' Text='打开'/></Item></Control>");
+            XmlComponentLoader loader = new XmlComponentLoader();
+            loader.XMLPath = file;
+            new Panel().Controls.Add(loader);
+            File.Delete(file);
+
+            ToolStripMenuItem menu = loader.GetControlByName<ToolStripMenuItem>("FileMenu");
+            Assert.Same(menu, loader.GetControlByName<ToolStrip>("toolStrip1").Items[0]);
+            Assert.Equal("打开", Assert.Single(menu.DropDownItems.Cast<ToolStripItem>()).Text);
         }
     }
 }

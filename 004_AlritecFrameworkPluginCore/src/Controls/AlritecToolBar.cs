@@ -325,7 +325,8 @@ namespace Alritec.Framework.Plugin.Core.Controls
             //循环控制渲染
             int stepX = 0;
             // Drawn right to left: stepX starts at 0 and drops by about 96 per node, so nodes are
-            // placed to the left of _turnPos.
+            // placed to the left of _turnPos, the last slot of the page.
+            _turnPos = (GetPageSize() * 96) - 96 - _curSizeMove;
             for (int i = _curPos + _pageSize - 1; i >= _curPos; --i)
             {
                 //节点渲染y轴
@@ -375,7 +376,7 @@ namespace Alritec.Framework.Plugin.Core.Controls
                 {
                     stepX -= (96 - _curSizeMove);
                     ++_curSizeMove;
-                    _turnPos = 96 + _curSizeMove - (GetPageSize() * 96);
+                    _turnPos = (GetPageSize() * 96) - 96 - _curSizeMove;
                 }
                 else
                 {

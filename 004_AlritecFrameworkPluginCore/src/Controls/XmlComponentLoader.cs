@@ -1058,8 +1058,11 @@ namespace Alritec.Framework.Plugin.Core.Controls
             // 添加子节点
             foreach (XmlNode m in node.ChildNodes)
             {
-                ((ToolStripDropDownItem)ctrl).DropDownItems.Add(
-                LoadToolStripItem(m, attributes));
+                ToolStripItem item = LoadToolStripItem(m, attributes);
+                if (item != null)
+                {
+                    ((ToolStripDropDownItem)ctrl).DropDownItems.Add(item);
+                }
             }
 
             // 设置属性

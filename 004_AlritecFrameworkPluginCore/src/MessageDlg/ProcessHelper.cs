@@ -102,7 +102,7 @@ namespace Alritec.Framework.Plugin.Core.MessageDlg
         {
             Application.Run(msg);
         }
-        private static void CloseMsg(object strMsg,int percent,int count)
+        public static void CloseMsg(object strMsg,int percent,int count)
         {
             msg.DialogResult = DialogResult.OK;
             // Posted before Close, so it may run after the form starts closing; the 100 ms sleep
@@ -112,9 +112,11 @@ namespace Alritec.Framework.Plugin.Core.MessageDlg
                 msg.progressBar1.Value = percent;
             }));
             System.Threading.Thread.Sleep(100);
-            msg.Close();
+            msg.Invoke(new EventHandler(delegate { msg.Close(); }));
             msgBoxThread.Abort();
             msgBoxThread = null;
+            // A closed form can't be shown again; the next MsgWait runs a new one.
+            msg = new ProcessBarForm();
         }
 
 
